@@ -1,0 +1,47 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WelnoRix.Client
+{
+    /// <summary>
+    /// 主窗口: 菜单按模块分组, 打开各模块的界面
+    /// </summary>
+    public class MainForm : Form
+    {
+        readonly MenuStrip _menu = new MenuStrip();
+
+        public MainForm()
+        {
+            Text = "WelnoRix";
+            Size = new Size(1024, 700);
+            MainMenuStrip = _menu;
+            Controls.Add(_menu);
+            AddScreen("疾病防治", "项目管理", f => new DiseaseObjectOp.ObjectList(f));
+        }
+
+        ToolStripMenuItem Module(string name)
+        {
+            foreach (ToolStripMenuItem item in _menu.Items)
+                if (item.Text == name) return item;
+            ToolStripMenuItem module = new ToolStripMenuItem(name);
+            _menu.Items.Add(module);
+            return module;
+        }
+
+        /// <summary>用户控件放进一个以菜单文字为标题的窗体, 并把该窗体传给控件</summary>
+        void AddScreen(string module, string text, Func<Form, Control> create)
+        {
+            Module(module).DropDownItems.Add(text, null, (s, e) => OpenScreen(text, create).Show(this));
+        }
+
+        public static Form OpenScreen(string text, Func<Form, Control> create)
+        {
+            Form host = new Form { Text = text, Size = new Size(1000, 650), StartPosition = FormStartPosition.CenterScreen };
+            Control screen = create(host);
+            screen.Dock = DockStyle.Fill;
+            host.Controls.Add(screen);
+            return host;
+        }
+    }
+}
