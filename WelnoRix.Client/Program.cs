@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Windows.Forms;
 using SharedLibrary;
@@ -23,7 +24,7 @@ namespace WelnoRix.Client
             UserAuth.deptID = int.Parse(ConfigurationManager.AppSettings["DeptID"]);
             UserAuth.userID = int.Parse(ConfigurationManager.AppSettings["UserID"]);
             UserAuth.userName = ConfigurationManager.AppSettings["UserName"];
-            UserAuth.rightCodeList = ConfigurationManager.AppSettings["RightCodes"];
+            UserAuth.rightCodeList = new List<string>(ConfigurationManager.AppSettings["RightCodes"].Split(','));
         }
     }
 }

@@ -6,11 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DataBaseOperation;
 using DataBaseOperation.Entities;
-using Common.Utility;
-using PerformanceComon;
 using WelnoRix.Models.Entities;
-using Common.Utility.DbHelper;
-using Common.Utility.ExtensionMethod;
 
 namespace WelnoRix
 {

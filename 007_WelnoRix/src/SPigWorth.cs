@@ -1,9 +1,6 @@
 using DataBaseOperation;
 using log4net;
 using WelnoRix.Models.Entities;
-using WelnoRix.Models.ServiceInterfaces;
-using WelnoRix.Models.SpecialModels.BaseInfo;
-using WelnoRix.Models.SpecialModels.PigFarmModel;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DataBaseOperation.Entities;
-using DataBaseOperation.Interfaces;
 using DataBaseOperation;
 using System.Data.SqlClient;
 using WelnoRix.Models.Entities;
