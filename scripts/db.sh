@@ -9,7 +9,7 @@ for i in $(seq 30); do su postgres -c "pg_isready -q" && break; sleep 1; done
 psu() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
 [ "$(psu "-c \"select 1 from pg_roles where rolname='welnorix'\"")" = 1 ] ||
   psu "-c \"create role welnorix login password 'welnorix'\""
-if [ "${1:-}" = --fresh ]; then psu "-c 'drop database if exists welnorix'"; fi
+if [ "${1:-}" = --fresh ]; then psu "-c 'drop database if exists welnorix with (force)'"; fi
 if [ "$(psu "-c \"select 1 from pg_database where datname='welnorix'\"")" != 1 ]; then
   psu "-c 'create database welnorix owner welnorix'"
   # the T-SQL helpers first, then the program's schema in file-name order
