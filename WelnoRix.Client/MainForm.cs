@@ -39,6 +39,7 @@ namespace WelnoRix.Client
         {
             Form host = new Form { Text = text, Size = new Size(1000, 650), StartPosition = FormStartPosition.CenterScreen };
             Control screen = create(host);
+            host.ClientSize = screen.Size;
             screen.Dock = DockStyle.Fill;
             host.Controls.Add(screen);
             return host;

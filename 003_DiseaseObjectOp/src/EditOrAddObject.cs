@@ -36,16 +36,6 @@ namespace DiseaseObjectOp
             _AsyncLoad.running += new SharedLibrary.Async.Running(_AsyncLoad_running_Query);
             _AsyncLoad.afterRunning += new SharedLibrary.Async.AfterRunning(_AsyncLoad_afterRunning_Query);
             _AsyncLoad.run();
-
-            if (_DB_DiseaseObject.ID > 0)
-            {
-                textEdit_ObjSubType.Text = _DB_DiseaseObject.ObjSubType;
-                textEdit_ObjName.Text = _DB_DiseaseObject.ObjName;
-                memoEdit1.Text = _DB_DiseaseObject.ObjDescribe;
-                textEdit_ObjResults.Text = _DB_DiseaseObject.ObjResults;
-                textEdit_ObjRemark.Text = _DB_DiseaseObject.ObjRemark;
-            }
-            
         }
 
         /// <summary>
@@ -55,14 +45,14 @@ namespace DiseaseObjectOp
         private void _AsyncLoad_running_Query()
         {
             _AsyncLoad.running -= new SharedLibrary.Async.Running(_AsyncLoad_running_Query);
-            // _id is the ID passed to the constructor. The reply replaces the empty placeholder
-            // object that the field starts with.
-            _DB_DiseaseObject = _ObjectOpClient.GetObjectByID(_id);
+            // _id is the ID passed to the constructor. A found record replaces the empty placeholder
+            // object that the field starts with (the reply is null for 0 or an unknown ID).
+            _DB_DiseaseObject = _ObjectOpClient.GetObjectByID(_id) ?? _DB_DiseaseObject;
         }
 
         /// <summary>
-        /// Fills the type combo after the fetch. It selects the entry whose key matches the stored
-        /// ObjType.
+        /// Fills the type combo and the text boxes after the fetch. It selects the entry whose key
+        /// matches the stored ObjType.
         /// </summary>
         private void _AsyncLoad_afterRunning_Query()
         {
@@ -89,7 +79,15 @@ namespace DiseaseObjectOp
             }
 
             combo_ObjType.SelectedIndex = selectIndex;
-            
+
+            if (_DB_DiseaseObject.ID > 0)
+            {
+                textEdit_ObjSubType.Text = _DB_DiseaseObject.ObjSubType;
+                textEdit_ObjName.Text = _DB_DiseaseObject.ObjName;
+                memoEdit1.Text = _DB_DiseaseObject.ObjDescribe;
+                textEdit_ObjResults.Text = _DB_DiseaseObject.ObjResults;
+                textEdit_ObjRemark.Text = _DB_DiseaseObject.ObjRemark;
+            }
         }
 
         /// <summary>
@@ -98,6 +96,7 @@ namespace DiseaseObjectOp
         /// </summary>
         private void simpleButton_sure_Click(object sender, EventArgs e)
         {
+            if (combo_ObjType.SelectedItem == null) { DevExpress.XtraEditors.XtraMessageBox.Show("请选择项目类别"); return; }
             _Async.running += new SharedLibrary.Async.Running(_Async_running_Query);
             _Async.afterRunning += new SharedLibrary.Async.AfterRunning(_Async_afterRunning_Query);
             _Async.run();

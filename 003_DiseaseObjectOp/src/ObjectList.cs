@@ -433,7 +433,7 @@ namespace DiseaseObjectOp
             int[] _selIndexs = _ucPaging.gridView.GetSelectedRows();
             if (_selIndexs.Length < 1)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show("选中至少一项需要修改的数据");
+                DevExpress.XtraEditors.XtraMessageBox.Show("选中至少一项需要删除的数据");
             }
             else
             {
