@@ -14,6 +14,9 @@ namespace WelnoRix.Client
         [STAThread]
         static void Main()
         {
+            // No UI-thread SynchronizationContext: under Mono a WCF call made on the UI thread (e.g. the
+            // item import) otherwise now and then hangs until its timeout, its reply posted to the blocked thread
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             LoadUser();
             Application.EnableVisualStyles();
             Application.Run(new MainForm());

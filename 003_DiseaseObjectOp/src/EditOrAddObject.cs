@@ -96,7 +96,6 @@ namespace DiseaseObjectOp
         /// </summary>
         private void simpleButton_sure_Click(object sender, EventArgs e)
         {
-            if (combo_ObjType.SelectedItem == null) { DevExpress.XtraEditors.XtraMessageBox.Show("请选择项目类别"); return; }
             _Async.running += new SharedLibrary.Async.Running(_Async_running_Query);
             _Async.afterRunning += new SharedLibrary.Async.AfterRunning(_Async_afterRunning_Query);
             _Async.run();

@@ -1,0 +1,319 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DiseaseObjectOp.SObjectOp;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using SharedLibrary;
+using WelnoRix.Client;
+using Xunit;
+
+// Screens and their dialogs share Application.OpenForms: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WelnoRix.Tests
+{
+    /// <summary>003 item catalogue (ObjectList, EditOrAddObject) opened from the client's menu, driven through its controls against the server (needs a display: xvfb-run).</summary>
+    [Collection("server")]
+    public class ObjectListTests : IDisposable
+    {
+        readonly ObjectOpClient _client = new ObjectOpClient();
+        readonly MainForm _main;
+        readonly Form _host;
+        readonly ucPaging _paging;
+        readonly int _dept;
+        readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly List<Func<Form, bool>> _steps = new List<Func<Form, bool>>();
+        readonly HashSet<Form> _answered = new HashSet<Form>();
+        readonly List<string> _messages = new List<string>();
+
+        public ObjectListTests()
+        {
+            // as WelnoRix.Client's Program.Main (WCF calls on this thread would otherwise now and then hang)
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _main = new MainForm();
+            typeof(MainForm).Assembly.GetType("WelnoRix.Client.Program").GetMethod("LoadUser").Invoke(null, null);
+            UserAuth.deptID = _dept = new Random().Next(100000, int.MaxValue);
+            _timer.Tick += Answer;
+            _timer.Start();
+            try
+            {
+                _main.Show();
+                ((ToolStripMenuItem)_main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "疾病防治"))
+                    .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "项目管理").PerformClick();
+                _host = _main.OwnedForms.Single(f => f.Text == "项目管理");
+                _paging = All(_host).OfType<ucPaging>().Single();
+                // the first list query; a failed one shows its error in a message box
+                Wait(() => _paging.dt.Columns.Count > 0 || _messages.Count > 0);
+                Assert.Empty(_messages);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+            _host?.Dispose();
+            _main.Dispose();
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+        }
+
+        static T Get<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static void Wait(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            for (; !done(); Thread.Sleep(10))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Answers the newest unanswered modal form with the next step (one that returns false is tried again on the next tick); an unexpected one is cancelled.</summary>
+        void Answer(object sender, EventArgs e)
+        {
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && !o.InvokeRequired && !_answered.Contains(o));
+            if (f == null) return;
+            Func<Form, bool> step = _steps.Count > 0 ? _steps[0] : Reply(DialogResult.Cancel);
+            if (_steps.Count > 0) _steps.RemoveAt(0);
+            _answered.Add(f);
+            if (!step(f))
+            {
+                _answered.Remove(f);
+                _steps.Insert(0, step);
+            }
+        }
+
+        /// <summary>A message box (Mono's MessageBoxForm holds its text in msgbox_text): the text goes to _messages, the box closes with result.</summary>
+        Func<Form, bool> Reply(DialogResult result)
+        {
+            return f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                _messages.Add(text == null ? f.Text : (string)text.GetValue(f));
+                f.DialogResult = result;
+                return true;
+            };
+        }
+
+        /// <summary>An open or save file dialog: types path as the file name and accepts.</summary>
+        static Func<Form, bool> FileName(string path)
+        {
+            return f =>
+            {
+                f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>EditOrAddObject, once its load has filled the category combo: fill runs, then 确定 is clicked
+        /// (after this tick: Mono's timer does not tick again inside its own handler).</summary>
+        static Func<Form, bool> Edit(Action<Form> fill)
+        {
+            return f =>
+            {
+                if (Get<ComboBox>(f, "combo_ObjType").Items.Count == 0) return false;
+                fill(f);
+                f.BeginInvoke(new Action(() => Get<Button>(f, "simpleButton_sure").PerformClick()));
+                return true;
+            };
+        }
+
+        void Steps(params Func<Form, bool>[] steps)
+        {
+            _steps.AddRange(steps);
+        }
+
+        void Click(string button)
+        {
+            Get<Button>(_host, button).PerformClick();
+        }
+
+        /// <summary>Does act (answering its dialogs) and waits until the list has been queried again.</summary>
+        void Requery(Action act)
+        {
+            DataTable before = _paging.dt;
+            act();
+            Wait(() => _paging.dt != before);
+        }
+
+        void Query()
+        {
+            Requery(() => Click("simpleButton_Query"));
+        }
+
+        string[] Column(string name)
+        {
+            return _paging.dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
+        }
+
+        void Select(params int[] rows)
+        {
+            DataGridView grid = All(_paging).OfType<DataGridView>().Single();
+            grid.CurrentCell = grid.Rows[rows[0]].Cells[0];
+            grid.ClearSelection();
+            foreach (int r in rows) grid.Rows[r].Selected = true;
+        }
+
+        DB_DiseaseObject[] Stored()
+        {
+            return _client.GetObjectListByPage(_dept, -1, null, null, null, null, null, 100, 1).OrderBy(o => o.ID).ToArray();
+        }
+
+        DB_DiseaseObject Item(int type, string name, string sub = "病毒", string describe = "描述", string results = "结论", string remark = "")
+        {
+            return new DB_DiseaseObject { DeptID = _dept, ObjType = type, ObjName = name, ObjSubType = sub, ObjDescribe = describe, ObjResults = results, ObjRemark = remark };
+        }
+
+        [Fact]
+        public void ListsWithEveryFilterAndPages()
+        {
+            _client.InsertObjectList(Enumerable.Range(1, 11).Select(i => Item(1, "n" + i.ToString("00"))).Concat(new[] { Item(2, "栏舍消毒", "环境", "喷洒", "合格", "每周") }).ToArray());
+            Query();
+            Assert.Equal(12, _paging.total);
+            Assert.Equal(12, _paging.dt.Rows.Count);
+            Assert.False(_paging.gridView.Columns[0].Visible);
+
+            Requery(() => All(_paging).OfType<ComboBox>().Single().SelectedItem = "10");
+            Assert.Equal(Enumerable.Range(1, 10).Select(i => "n" + i.ToString("00")), Column("项目名称"));
+            Requery(() => All(_paging).OfType<Button>().Single(b => b.Text == "下一页").PerformClick());
+            Assert.Equal(new[] { "n11", "栏舍消毒" }, Column("项目名称"));
+            Assert.Equal(2, _paging.index);
+            Requery(() => All(_paging).OfType<Button>().Single(b => b.Text == "上一页").PerformClick());
+            Assert.Equal(10, _paging.dt.Rows.Count);
+
+            foreach (var filter in new[] { "textEdit_ObjSubType:环境", "textEdit_ObjName:栏舍", "textEdit_ObjDescribe:喷洒", "textEdit_ObjResults:合格", "textEdit_ObjRemark:每周" }.Select(s => s.Split(':')))
+            {
+                Get<TextBox>(_host, filter[0]).Text = filter[1];
+                Query();
+                Assert.Equal(new[] { "栏舍消毒" }, Column("项目名称"));
+                Get<TextBox>(_host, filter[0]).Text = "";
+            }
+
+            Get<ComboBox>(_host, "combo_ObjType").SelectedIndex = 1;
+            Get<TextBox>(_host, "textEdit_ObjName").Text = "n1";
+            Query();
+            Assert.Equal(new[] { "n10", "n11" }, Column("项目名称"));
+            Assert.Equal(new[] { "疾病", "疾病" }, Column("项目类别"));
+        }
+
+        [Fact]
+        public void AddsAnItem()
+        {
+            Steps(Edit(f =>
+            {
+                Get<ComboBox>(f, "combo_ObjType").SelectedIndex = 4;
+                Get<TextBox>(f, "textEdit_ObjSubType").Text = "营养";
+                Get<TextBox>(f, "textEdit_ObjName").Text = "补铁";
+                Get<TextBox>(f, "memoEdit1").Text = "三日龄注射";
+                Get<TextBox>(f, "textEdit_ObjResults").Text = "完成";
+                Get<TextBox>(f, "textEdit_ObjRemark").Text = "新增";
+            }), Reply(DialogResult.OK));
+            Requery(() => Click("simpleButton2"));
+
+            Assert.Equal(new[] { "添加成功" }, _messages);
+            DB_DiseaseObject o = Stored().Single();
+            Assert.Equal(new object[] { 4, "营养", "补铁", "三日龄注射", "完成", "新增" }, new object[] { o.ObjType, o.ObjSubType, o.ObjName, o.ObjDescribe, o.ObjResults, o.ObjRemark });
+            Assert.Equal(new object[] { o.ID.ToString(), "保健", "营养", "补铁", "三日龄注射", "完成", "新增" }, _paging.gridView.GetDataRow(0).ItemArray);
+        }
+
+        [Fact]
+        public void EditShowsStoredTextsThenSavesChanges()
+        {
+            _client.InsertObject(Item(1, "猪瘟", "病毒", "高热", "隔离", "旧"));
+            Query();
+            Select(0);
+            string[] shown = null;
+            Steps(Edit(f =>
+            {
+                shown = new[] { "combo_ObjType", "textEdit_ObjSubType", "textEdit_ObjName", "memoEdit1", "textEdit_ObjResults", "textEdit_ObjRemark" }.Select(n => Get<Control>(f, n).Text).ToArray();
+                Get<ComboBox>(f, "combo_ObjType").SelectedIndex = 5;
+                Get<TextBox>(f, "textEdit_ObjName").Text = "猪瘟抗体";
+            }), Reply(DialogResult.OK));
+            Requery(() => Click("simpleButton3"));
+
+            Assert.Equal(new[] { "疾病", "病毒", "猪瘟", "高热", "隔离", "旧" }, shown);
+            Assert.Equal(new[] { "修改成功" }, _messages);
+            DB_DiseaseObject o = Stored().Single();
+            Assert.Equal(new object[] { 5, "病毒", "猪瘟抗体", "高热", "隔离", "旧" }, new object[] { o.ObjType, o.ObjSubType, o.ObjName, o.ObjDescribe, o.ObjResults, o.ObjRemark });
+            Assert.Equal(new[] { "检疫" }, Column("项目类别"));
+            Assert.Equal(new[] { "猪瘟抗体" }, Column("项目名称"));
+        }
+
+        [Fact]
+        public void DeletesSelectedItemsAfterConfirm()
+        {
+            _client.InsertObjectList(new[] { Item(1, "a"), Item(2, "b"), Item(3, "c") });
+            Query();
+            Select(0, 2);
+            Steps(Reply(DialogResult.OK));
+            Requery(() => Click("simpleButton4"));
+
+            Assert.Equal(new[] { "将要删除项目:[疾病,驱虫]" }, _messages);
+            Assert.Equal("b", Stored().Single().ObjName);
+            Assert.Equal(new[] { "b" }, Column("项目名称"));
+        }
+
+        [Fact]
+        public void ImportsTheSettingsSheet()
+        {
+            Steps(FileName(Path.Combine(Path.GetDirectoryName(typeof(ObjectListTests).Assembly.Location), "data", "ObjectImport.xls")), Reply(DialogResult.OK));
+            Requery(() => Click("simpleButton6"));
+
+            Assert.Equal(new[] { "成功添加 3 条数据" }, _messages);
+            Assert.Equal(new[] { 1, 2, 6 }, Stored().Select(o => o.ObjType.Value));
+            Assert.Equal(new[] { "疾病", "消毒", "体检" }, Column("项目类别"));
+            Assert.Equal(new[] { "猪瘟", "栏舍消毒", "体温测量" }, Column("项目名称"));
+            Assert.Equal(new[] { "导入", "", "导入" }, Column("备注"));
+        }
+
+        [Fact]
+        public void ExportsTheListToXls()
+        {
+            _client.InsertObjectList(new[] { Item(0, "青霉素", "抗生素", "肌注", "有效", "x"), Item(6, "称重") });
+            Query();
+            string path = Path.Combine(Path.GetTempPath(), "objectlist-" + _dept + ".xls");
+            Steps(FileName(path), Reply(DialogResult.No));
+            Click("simpleButton7");
+
+            Assert.Equal(new[] { "导出成功，是否打开该文件？" }, _messages);
+            ISheet sheet;
+            using (FileStream fs = File.OpenRead(path)) sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+            File.Delete(path);
+            Func<int, string[]> row = r => Enumerable.Range(0, 6).Select(c => sheet.GetRow(r).GetCell(c)?.StringCellValue ?? "").ToArray();
+            Assert.Equal(2, sheet.LastRowNum);
+            Assert.Equal(new[] { "项目类别", "项目类型", "项目名称", "项目描述", "项目结论", "备注" }, row(0));
+            Assert.Equal(new[] { "处方", "抗生素", "青霉素", "肌注", "有效", "x" }, row(1));
+            Assert.Equal(new[] { "体检", "病毒", "称重", "描述", "结论", "" }, row(2));
+        }
+
+        [Fact]
+        public void MistakesShowTheirMessages()
+        {
+            Steps(Reply(DialogResult.OK), Reply(DialogResult.OK));
+            Click("simpleButton3");
+            Click("simpleButton4");
+
+            Assert.Equal(new[] { "选中一项需要修改的数据", "选中至少一项需要删除的数据" }, _messages);
+            Assert.Empty(Stored());
+        }
+    }
+}
