@@ -5,6 +5,7 @@ using System.Linq;
 using DataBaseOperation;
 using DataBaseOperation.Entities;
 using Xunit;
+using Row = WelnoRix.Models.Entities.DB_DiseaseObject;
 
 namespace WelnoRix.Tests
 {
@@ -13,18 +14,6 @@ namespace WelnoRix.Tests
     /// </summary>
     public class DataOperationTests : IDisposable
     {
-        public class Row
-        {
-            [DataColumn("ID", SqlDbType.Int, 4, true)]
-            public int ID { get; set; }
-            [DataColumn("DeptID", SqlDbType.Int, 4)]
-            public int? DeptID { get; set; }
-            [DataColumn("ObjType", SqlDbType.Int, 4)]
-            public int? ObjType { get; set; }
-            [DataColumn("ObjName", SqlDbType.VarChar, 100)]
-            public string ObjName { get; set; }
-        }
-
         public class Alias
         {
             public string Name { get; set; }
