@@ -37,7 +37,7 @@ namespace WelnoRix.Client
 
         public static Form OpenScreen(string text, Func<Form, Control> create)
         {
-            Form host = new Form { Text = text, Size = new Size(1000, 650), StartPosition = FormStartPosition.CenterScreen };
+            Form host = new Form { Text = text, StartPosition = FormStartPosition.CenterScreen };
             Control screen = create(host);
             host.ClientSize = screen.Size;
             screen.Dock = DockStyle.Fill;
