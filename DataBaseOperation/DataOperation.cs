@@ -32,6 +32,21 @@ namespace DataBaseOperation
             return Query<T>(sql);
         }
 
+        public static List<T> Select<T>(string sql, params SqlParameter[] parameters) where T : new()
+        {
+            return Query<T>(sql, parameters);
+        }
+
+        public static DataSet Select(string sql, params SqlParameter[] parameters)
+        {
+            return Run(sql, parameters, cmd =>
+            {
+                DataSet ds = new DataSet();
+                new SqlDataAdapter(cmd).Fill(ds);
+                return ds;
+            });
+        }
+
         public static DataSet Select(string sql)
         {
             DataSet ds = new DataSet();
@@ -54,6 +69,11 @@ namespace DataBaseOperation
             string order = string.IsNullOrWhiteSpace(orderBy) ? "" : " order by " + orderBy;
             return Query<T>("select * from " + table + Where(where) + order + " limit @Size offset @Skip",
                 new SqlParameter("@Size", pageSize), new SqlParameter("@Skip", (index - 1) * pageSize));
+        }
+
+        public static int GetRecordCount(string table, string where, params SqlParameter[] parameters)
+        {
+            return Convert.ToInt32(Run("select count(*) from " + table + Where(where), parameters, cmd => cmd.ExecuteScalar()));
         }
 
         public static int GetRecordCount(string table, string where)
@@ -100,6 +120,11 @@ namespace DataBaseOperation
                 return false;
             string sql = "delete from " + table + " where ID in (" + string.Join(",", ids.Select(p => p.ParameterName)) + ")";
             return Run(sql, ids, cmd => cmd.ExecuteNonQuery()) > 0;
+        }
+
+        public static int ExecuteSql(string sql, params SqlParameter[] parameters)
+        {
+            return Run(sql, parameters, cmd => cmd.ExecuteNonQuery());
         }
 
         public static int ExecuteSql(string sql)
