@@ -27,11 +27,6 @@ namespace DataBaseOperation
             return Query<T>("select * from " + table + " where " + KeyColumn(typeof(T)) + "=@ID", new SqlParameter("@ID", id)).FirstOrDefault();
         }
 
-        public static List<T> Select<T>(string sql) where T : new()
-        {
-            return Query<T>(sql);
-        }
-
         public static List<T> Select<T>(string sql, params SqlParameter[] parameters) where T : new()
         {
             return Query<T>(sql, parameters);
@@ -45,16 +40,6 @@ namespace DataBaseOperation
                 new SqlDataAdapter(cmd).Fill(ds);
                 return ds;
             });
-        }
-
-        public static DataSet Select(string sql)
-        {
-            DataSet ds = new DataSet();
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
-            {
-                new SqlDataAdapter(sql, conn).Fill(ds);
-            }
-            return ds;
         }
 
         /// <summary>
@@ -74,11 +59,6 @@ namespace DataBaseOperation
         public static int GetRecordCount(string table, string where, params SqlParameter[] parameters)
         {
             return Convert.ToInt32(Run("select count(*) from " + table + Where(where), parameters, cmd => cmd.ExecuteScalar()));
-        }
-
-        public static int GetRecordCount(string table, string where)
-        {
-            return Convert.ToInt32(Run("select count(*) from " + table + Where(where), null, cmd => cmd.ExecuteScalar()));
         }
 
         /// <summary>
@@ -125,11 +105,6 @@ namespace DataBaseOperation
         public static int ExecuteSql(string sql, params SqlParameter[] parameters)
         {
             return Run(sql, parameters, cmd => cmd.ExecuteNonQuery());
-        }
-
-        public static int ExecuteSql(string sql)
-        {
-            return Run(sql, null, cmd => cmd.ExecuteNonQuery());
         }
 
         public static void ExecuteSqlTran(List<StructClass> list)
