@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-namespace AticleUse
+namespace SharedLibrary
 {
     public static class PublicMethod
     {
