@@ -18,6 +18,7 @@ namespace WelnoRix.Client
             MainMenuStrip = _menu;
             Controls.Add(_menu);
             AddScreen("疾病防治", "项目管理", f => new DiseaseObjectOp.ObjectList(f));
+            AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
         }
 
         ToolStripMenuItem Module(string name)
@@ -33,6 +34,12 @@ namespace WelnoRix.Client
         void AddScreen(string module, string text, Func<Form, Control> create)
         {
             Module(module).DropDownItems.Add(text, null, (s, e) => OpenScreen(text, create).Show(this));
+        }
+
+        /// <summary>对话框窗体: 模态打开, 关闭后释放</summary>
+        void AddDialog(string module, string text, Func<Form> create)
+        {
+            Module(module).DropDownItems.Add(text, null, (s, e) => { using (Form f = create()) f.ShowDialog(this); });
         }
 
         public static Form OpenScreen(string text, Func<Form, Control> create)

@@ -581,6 +581,8 @@ namespace PigInfo
                 
                 ////////////////////////////入场育种信息/////////
 
+                insertChange = null;
+                insertMoveSty = null;
                 if (((CmbInfo)comboBoxEdit7.SelectedItem)._key==1)
                 {
                     if (comboBoxEdit8.SelectedIndex < 0)
@@ -601,8 +603,6 @@ namespace PigInfo
                         throw new Exception("请正确输入重量");
                     }
                     insertBreeder.NowWeight = weight;
-                    insertChange = null;
-                    insertMoveSty = null;
                     // Index 0 is 育种, because that item is always inserted first. It produces a sty
                     // move; every other type produces a change record.
                     if (comboBoxEdit8.SelectedIndex == 0)
@@ -651,7 +651,7 @@ namespace PigInfo
                         // rejected before it is stored.
                         TimeSpan pigDay=dateEdit3.DateTime-dateEdit1.DateTime;
                         if (dateEdit3.DateTime < dateEdit1.DateTime)
-                            throw new Exception("出生时间不能小于变动时间");
+                            throw new Exception("变动时间不能小于出生时间");
                         insertChange.PigDays = pigDay.Days;
                         insertChange.PigStyID = ((CmbInfo)(comboBoxEdit9.SelectedItem))._key;
                         try
