@@ -40,7 +40,7 @@ namespace WelnoRix.Tests
         }
 
         // The stand-in's SqlParameter has a namesake in System.Data, so it is made by reflection here.
-        static StructClass Statement(string sql, params object[] values)
+        internal static StructClass Statement(string sql, params object[] values)
         {
             Type type = typeof(StructClass).GetProperty("Parameters").PropertyType.GetElementType();
             Array ps = Array.CreateInstance(type, values.Length);

@@ -114,7 +114,7 @@ namespace WelnoRix.Tests
         }
 
         /// <summary>An open or save file dialog: types path as the file name and accepts.</summary>
-        static Func<Form, bool> FileName(string path)
+        internal static Func<Form, bool> FileName(string path)
         {
             return f =>
             {
