@@ -184,7 +184,7 @@ insert into Code (CodeTypeCode, CodeCode, CodeName) values
     ('OnlineStatus', '1', '在场'), ('OnlineStatus', '0', '离场'),
     ('IsOut', '0', '未出场'), ('IsOut', '1', '已出场'),
     ('BreederStatus', '0', '待配种'), ('BreederStatus', '1', '待分娩'), ('BreederStatus', '2', '待断奶'),
-    ('PriceType', '1', '按头计价'), ('PriceType', '2', '按重计价'),
+    ('PriceType', '1', '按数量'), ('PriceType', '2', '按重量'),
     ('Variety', '1', '长白'), ('Variety', '2', '大白'), ('Variety', '3', '杜洛克'),
     ('Source', '1', '自繁'), ('Source', '2', '外购'),
     ('InbreedDegree', '0', '无'), ('InbreedDegree', '1', '轻度'),

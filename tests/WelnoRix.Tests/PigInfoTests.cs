@@ -215,7 +215,7 @@ namespace WelnoRix.Tests
                 {
                     Set("textEdit1", "A002");
                     Pick("comboBoxEdit8", "购入");
-                    Pick("comboBoxEdit12", "按重计价");
+                    Pick("comboBoxEdit12", "按重量");
                     Set("textEdit18", "1500");
                     Pick("comboBoxEdit13", "种猪公司");
                     Set("textEdit17", "90");
