@@ -185,7 +185,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return value; }
-            set { SetValue(value == null ? null : (object)Convert.ToDateTime(value)); ShowText(); }
+            set { SetValue(value == null ? null : (object)Convert.ToDateTime(value), true); }
         }
 
         public DateTime DateTime
@@ -194,11 +194,13 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        void SetValue(object v)
+        /// <summary>show: the text shows the new value before EditValueChanged is raised, as the handlers read Text</summary>
+        void SetValue(object v, bool show = false)
         {
-            if (Equals(v, value)) return;
+            bool changed = !Equals(v, value);
             value = v;
-            RaiseEditValueChanged();
+            if (show) ShowText();
+            if (changed) RaiseEditValueChanged();
         }
 
         void Parse()
