@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.ServiceModel;
-using System.Xml;
 using DataBaseOperation;
 using WelnoRix.Models.Entities;
 using Xunit;
@@ -20,13 +18,7 @@ namespace WelnoRix.Tests
         class CodeRow { public string CorpID { get; set; } public string CodeTypeCode { get; set; } public string CodeCode { get; set; } public string CodeName { get; set; } }
 
         readonly int _dept = new Random().Next(100000, int.MaxValue);
-        readonly ISPigPaling _pens = Channel<ISPigPaling>("SPigPaling");
-
-        static T Channel<T>(string service)
-        {
-            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
-            return new ChannelFactory<T>(binding, "http://127.0.0.1:8731/WelnoRix/" + service).CreateChannel();
-        }
+        readonly ISPigPaling _pens = Farm.Channel<ISPigPaling>("SPigPaling");
 
         int Sty(string number, int type) => DataOperation.Insert("PigSty", new StyRow { DeptID = _dept, PigstyNumber = number, PigTypeID = type });
         int Pen(int sty, string name) => _pens.addPigPaling(new DB_PigPaling { DeptID = _dept, PigStyID = sty, Name = name });
@@ -115,7 +107,7 @@ namespace WelnoRix.Tests
             DataOperation.ExecuteSql("insert into Dept (ID, CorpID, DeptName) values (" + _dept + ", '" + corp + "', 'farm')");
             DataOperation.Insert("CorpCode", new CodeRow { CorpID = corp, CodeTypeCode = "Variety", CodeCode = "V1", CodeName = "长白" });
             DataOperation.Insert("CorpCode", new CodeRow { CorpID = corp, CodeTypeCode = "Source", CodeCode = "S1", CodeName = "自繁" });
-            ISCorpCode codes = Channel<ISCorpCode>("SCorpCode");
+            ISCorpCode codes = Farm.Channel<ISCorpCode>("SCorpCode");
             Assert.Equal(corp, codes.GetCorpID(_dept));
             Assert.True(string.IsNullOrEmpty(codes.GetCorpID(-_dept)));
             DataTable t = codes.getCorpCodeTable(corp, " and codetypecode = 'Variety'").Tables[0];
@@ -126,7 +118,7 @@ namespace WelnoRix.Tests
         [Fact]
         public void WorkTimeAgainstLastStocktake()
         {
-            ISPigSty sties = Channel<ISPigSty>("SPigSty");
+            ISPigSty sties = Farm.Channel<ISPigSty>("SPigSty");
             int a = Sty("A", 1);
             string msg;
             Assert.True(sties.ChackWorkingOrder(a, new DateTime(2024, 1, 1), out msg));

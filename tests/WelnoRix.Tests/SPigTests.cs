@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
+using System.Xml;
 using DataBaseOperation;
 using WelnoRix.Models.Entities;
 using Xunit;
@@ -181,7 +182,7 @@ namespace WelnoRix.Tests
 
         public static T Channel<T>(string service)
         {
-            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
             return new ChannelFactory<T>(binding, "http://127.0.0.1:8731/WelnoRix/" + service).CreateChannel();
         }
     }
