@@ -43,17 +43,17 @@ namespace DataBaseOperation
         }
 
         /// <summary>
-        /// One page (index from 1) of the rows matching where (no WHERE keyword, may be empty),
-        /// in orderBy order, or by the key column when orderBy is empty.
+        /// One page (index from 1) of the rows matching where (no WHERE keyword, may be empty, its values
+        /// in parameters), in orderBy order, or by the key column when orderBy is empty.
         /// </summary>
-        public static List<T> SelectByPage<T>(string table, string where, string orderBy, int pageSize, int index) where T : new()
+        public static List<T> SelectByPage<T>(string table, string where, string orderBy, int pageSize, int index, params SqlParameter[] parameters) where T : new()
         {
             PropertyInfo key = Key(typeof(T));
             if (string.IsNullOrWhiteSpace(orderBy) && key != null)
                 orderBy = ColumnName(key);
             string order = string.IsNullOrWhiteSpace(orderBy) ? "" : " order by " + orderBy;
             return Query<T>("select * from " + table + Where(where) + order + " limit @Size offset @Skip",
-                new SqlParameter("@Size", pageSize), new SqlParameter("@Skip", (index - 1) * pageSize));
+                parameters.Concat(new[] { new SqlParameter("@Size", pageSize), new SqlParameter("@Skip", (index - 1) * pageSize) }).ToArray());
         }
 
         public static int GetRecordCount(string table, string where, params SqlParameter[] parameters)

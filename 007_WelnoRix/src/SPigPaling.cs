@@ -31,7 +31,7 @@ namespace WelnoRix
         public List<V_PigPaling> getPigPaling(int deptID, string pigStyIDList, string pigTypeIDList, string name, int pageSize, int index)
         {
             List<SqlParameter> ps = new List<SqlParameter>();
-            return Page(Where(deptID, pigStyIDList, pigTypeIDList, name, ps), ps, pageSize, index);
+            return DataOperation.SelectByPage<V_PigPaling>("V_PigPaling", Where(deptID, pigStyIDList, pigTypeIDList, name, ps), "ID", pageSize, index, ps.ToArray());
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace WelnoRix
         public List<V_PigPaling> getPigPalingWeb(int deptID, string Pigstynumber, string name, int pageSize, int index)
         {
             List<SqlParameter> ps = new List<SqlParameter>();
-            return Page(WebWhere(deptID, Pigstynumber, name, ps), ps, pageSize, index);
+            return DataOperation.SelectByPage<V_PigPaling>("V_PigPaling", WebWhere(deptID, Pigstynumber, name, ps), "ID", pageSize, index, ps.ToArray());
         }
 
         public int getPigPalingCountWeb(int deptID, string Pigstynumber, string name)
@@ -228,14 +228,6 @@ namespace WelnoRix
         {
             ps.Add(new SqlParameter("@DeptID", deptID));
             return "DeptID=@DeptID" + Like("PigstyNumber", pigstyNumber, ps) + Like("Name", name, ps);
-        }
-
-        static List<V_PigPaling> Page(string where, List<SqlParameter> ps, int pageSize, int index)
-        {
-            ps.Add(new SqlParameter("@Skip", (index - 1) * pageSize));
-            ps.Add(new SqlParameter("@Size", pageSize));
-            return DataOperation.Select<V_PigPaling>("select * from V_PigPaling where " + where
-                + " order by ID offset @Skip rows fetch next @Size rows only", ps.ToArray());
         }
 
         /// <summary>
