@@ -407,23 +407,23 @@ namespace WelnoRix
         #region 预警管理
 
         /// <summary>
-        /// Reminder queries take deptID as a string, unlike the int deptID used elsewhere. type
-        /// selects the kind of amount warning, and the paging parameter is named page, not index.
+        /// type selects the kind of amount warning, and the paging parameter is named page, not
+        /// index.
         /// </summary>
         [OperationContract]
-        int RemindAmountCount(string deptID, int type);
+        int RemindAmountCount(int deptID, int type);
 
         [OperationContract]
-        List<V_ArticleStockRemain> RemindAmountByPage(string deptID, int type, int pageSize, int page);
+        List<V_ArticleStockRemain> RemindAmountByPage(int deptID, int type, int pageSize, int page);
 
         /// <summary>
         /// Expiry reminders take no type filter, only the department.
         /// </summary>
         [OperationContract]
-        int RemindExpiryCount(string deptID);
+        int RemindExpiryCount(int deptID);
 
         [OperationContract]
-        List<V_ArticleStockExpire> RemindExpiryByPage(string deptID, int pageSize, int page);
+        List<V_ArticleStockExpire> RemindExpiryByPage(int deptID, int pageSize, int page);
         #endregion
 
         /// <summary>

@@ -233,7 +233,7 @@ namespace WelnoRix
         /// <summary>
         /// " and column like @column" with %value%, or "" when value is empty
         /// </summary>
-        static string Like(string column, string value, List<SqlParameter> ps)
+        internal static string Like(string column, string value, List<SqlParameter> ps)
         {
             if (string.IsNullOrEmpty(value))
                 return "";
@@ -245,7 +245,7 @@ namespace WelnoRix
         /// " and column in (@column0,…)", one parameter per item of the comma separated list
         /// (blank items skipped, each converted by convert), or "" when the list is empty.
         /// </summary>
-        static string In(string column, string list, List<SqlParameter> ps, Func<string, object> convert)
+        internal static string In(string column, string list, List<SqlParameter> ps, Func<string, object> convert)
         {
             string[] items = (list ?? "").Split(',').Select(s => s.Trim()).Where(s => s != "").ToArray();
             if (items.Length == 0)
@@ -255,7 +255,7 @@ namespace WelnoRix
             return " and " + column + " in (" + string.Join(",", items.Select((s, i) => "@" + column + i)) + ")";
         }
 
-        static object Int(string s)
+        internal static object Int(string s)
         {
             return int.Parse(s, CultureInfo.InvariantCulture);
         }
