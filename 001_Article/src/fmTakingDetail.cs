@@ -154,7 +154,7 @@ namespace Article
             else
             {
                 DataRow SelectRow = this.gridView1.GetDataRow(SelectedRows[0]);
-                fmTakingDetailEdit fm = new fmTakingDetailEdit(_TakingID, SelectRow, this.Text);
+                fmTakingIn fm = new fmTakingIn(_TakingID, int.Parse(SelectRow["ID"].ToString()), this.Text);
                 if (fm.ShowDialog() == DialogResult.OK)
                 {
                     // The detail is reloaded only when the edit dialog returns OK.

@@ -9,7 +9,8 @@ using SharedLibrary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using AticleUse.SArticle;
+using Article;
+using Article.SArticle;
 
 namespace AticleUse
 {
