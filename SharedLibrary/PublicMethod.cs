@@ -55,6 +55,18 @@ namespace SharedLibrary
                     {
                         return "淘汰";
                     }
+                case 4:
+                    {
+                        return "初期导入";
+                    }
+                case 5:
+                    {
+                        return "其它";
+                    }
+                case 6:
+                    {
+                        return "自配料";
+                    }
                 default:
                     {
                         // Unknown codes fall through to an error label instead of throwing, so one

@@ -17,6 +17,12 @@ namespace WelnoRix.Client
             Size = new Size(1024, 700);
             MainMenuStrip = _menu;
             Controls.Add(_menu);
+            AddScreen("物资管理", "库存汇总", f => new Article.ucStockList(f));
+            AddScreen("物资管理", "出入库记录", f => new Article.ucUseList(f));
+            AddScreen("物资管理", "供应商管理", f => new Article.ucSuppList(f));
+            AddScreen("物资管理", "物资盘点", f => new Article.ucTakingList(f));
+            AddScreen("物资管理", "库存提醒", f => new Article.uc_Remind(f));
+            AddScreen("物资管理", "物资使用", f => new AticleUse.ucUseStockList(f));
             AddScreen("疾病防治", "项目管理", f => new DiseaseObjectOp.ObjectList(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
         }

@@ -33,6 +33,7 @@ namespace Article
         /// </summary>
         private CmbInfo[] _createType = new CmbInfo[] { new CmbInfo(1, "购入"), new CmbInfo(0, "赠入"), new CmbInfo(2, "盘盈"), new CmbInfo(3, "退库"), new CmbInfo(4, "初期导入"), new CmbInfo(5, "其它"), new CmbInfo(6, "自配料") };
         private string _AsyncErrMsg = "";
+        private bool _saved;
         private List<SArticle.CmbClass> CmbClass_ArticleType = new List<SArticle.CmbClass>();
         private List<SArticle.CmbClass> CmbClass_ArticleSupp = new List<SArticle.CmbClass>();
         private int articleTypeID = 0;
@@ -173,6 +174,7 @@ namespace Article
             else
             {
                 XtraMessageBox.Show("保存成功");
+                this._saved = true;
                 // Quantity, price and remark are cleared after a save; item, type, supplier, dates
                 // and batch name stay for the next entry.
                 this.textEdit1.Text = string.Empty;
@@ -180,6 +182,16 @@ namespace Article
                 this.memoEdit1.Text = string.Empty;
             }
             this.simpleButton1.Enabled = true;
+        }
+
+        /// <summary>
+        /// Once something was saved the form answers OK however it is closed, so its caller refreshes.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (this._saved)
+                base.DialogResult = DialogResult.OK;
+            base.OnFormClosing(e);
         }
 
         private void _Async_running_Article()

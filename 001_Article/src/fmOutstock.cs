@@ -36,6 +36,7 @@ namespace Article
         /// 异步方法错误信息
         /// </summary>
         private string _AsyncErrMsg = "";
+        private bool _saved;
 
         /// <summary>
         /// 定义异步动作
@@ -262,6 +263,7 @@ namespace Article
             else
             {
                 XtraMessageBox.Show("保存成功");
+                _saved = true;
                 // Clear each list together with its table, so the lists sent to the service always
                 // match the rows shown.
                 _listStockOutArticle.Clear();
@@ -529,17 +531,17 @@ namespace Article
             int[] t_rows = gridViewArticle.GetSelectedRows();
             if (t_rows != null && t_rows.Length > 0)
             {
-                foreach (int i in t_rows)
+                foreach (DataRow t_dr in t_rows.Select(gridViewArticle.GetDataRow).ToList())
                 {
                     // The table columns are untyped, so values come back as strings and must be
                     // parsed to compare with the list IDs.
-                    int t_StockID = int.Parse(_tableOutArticle.Rows[i]["StockID"].ToString());
+                    int t_StockID = int.Parse(t_dr["StockID"].ToString());
                     var t_article = _listStockOutArticle.Where(o => o.ID== t_StockID).ToList();
                     if (t_article != null && t_article.Count > 0)
                     {
                         _listStockOutArticle.Remove(t_article[0]);
                     }
-                    _tableOutArticle.Rows.RemoveAt(i);
+                    _tableOutArticle.Rows.Remove(t_dr);
                 }
             }
         }
@@ -637,11 +639,11 @@ namespace Article
             int[] t_rows = gridViewPig.GetSelectedRows();
             if (t_rows != null && t_rows.Length > 0)
             {
-                foreach (int i in t_rows)
+                foreach (DataRow t_dr in t_rows.Select(gridViewPig.GetDataRow).ToList())
                 {
                     // The row's UseID and UseType form the key that matches list entries.
-                    int t_UseID = int.Parse(_tableOutUse.Rows[i]["UseID"].ToString());
-                    string t_UseType = _tableOutUse.Rows[i]["UseType"].ToString();
+                    int t_UseID = int.Parse(t_dr["UseID"].ToString());
+                    string t_UseType = t_dr["UseType"].ToString();
 
                     var t_use = _listStockOutUse.Where(o => o.UseID == t_UseID && o.UseType == t_UseType).ToList();
                     if (t_use != null && t_use.Count > 0)
@@ -692,6 +694,16 @@ namespace Article
             {
                 XtraMessageBox.Show("没有任何出库物品");
             }
+        }
+
+        /// <summary>
+        /// Once something was saved the form answers OK however it is closed, so its caller refreshes.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (_saved)
+                DialogResult = DialogResult.OK;
+            base.OnFormClosing(e);
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

@@ -8,12 +8,12 @@ using NPOI.SS.UserModel;
 
 namespace System.Data.OleDb
 {
-    public static class OleDbSchemaGuid
+    internal static class OleDbSchemaGuid
     {
         public static readonly Guid Tables = new Guid("c8b52229-5cf3-11ce-ade5-00aa0044773d");
     }
 
-    public class OleDbConnection : IDisposable
+    internal class OleDbConnection : IDisposable
     {
         private readonly string _path;
         internal IWorkbook Workbook;
@@ -53,13 +53,13 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbCommand
+    internal class OleDbCommand
     {
         public string CommandText { get; set; }
         public OleDbConnection Connection { get; set; }
     }
 
-    public class OleDbDataAdapter : IDisposable
+    internal class OleDbDataAdapter : IDisposable
     {
         public OleDbCommand SelectCommand { get; set; }
 
