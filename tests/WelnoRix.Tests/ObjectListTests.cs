@@ -20,33 +20,16 @@ namespace WelnoRix.Tests
 {
     /// <summary>003 item catalogue (ObjectList, EditOrAddObject) opened from the client's menu, driven through its controls against the server (needs a display: xvfb-run).</summary>
     [Collection("server")]
-    public class ObjectListTests : IDisposable
+    public class ObjectListTests : ScreenTest
     {
         readonly ObjectOpClient _client = new ObjectOpClient();
-        readonly MainForm _main;
-        readonly Form _host;
         readonly ucPaging _paging;
-        readonly int _dept;
-        readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
-        readonly List<Func<Form, bool>> _steps = new List<Func<Form, bool>>();
-        readonly HashSet<Form> _answered = new HashSet<Form>();
-        readonly List<string> _messages = new List<string>();
 
-        public ObjectListTests()
+        public ObjectListTests() : base(new Random().Next(100000, int.MaxValue))
         {
-            // as WelnoRix.Client's Program.Main (WCF calls on this thread would otherwise now and then hang)
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            _main = new MainForm();
-            typeof(MainForm).Assembly.GetType("WelnoRix.Client.Program").GetMethod("LoadUser").Invoke(null, null);
-            UserAuth.deptID = _dept = new Random().Next(100000, int.MaxValue);
-            _timer.Tick += Answer;
-            _timer.Start();
             try
             {
-                _main.Show();
-                ((ToolStripMenuItem)_main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "疾病防治"))
-                    .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "项目管理").PerformClick();
-                _host = _main.OwnedForms.Single(f => f.Text == "项目管理");
+                Open("疾病防治", "项目管理");
                 _paging = All(_host).OfType<ucPaging>().Single();
                 // the first list query; a failed one shows its error in a message box
                 Wait(() => _paging.dt.Columns.Count > 0 || _messages.Count > 0);
@@ -57,71 +40,6 @@ namespace WelnoRix.Tests
                 Dispose();
                 throw;
             }
-        }
-
-        public void Dispose()
-        {
-            _timer.Dispose();
-            _host?.Dispose();
-            _main.Dispose();
-        }
-
-        static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
-        }
-
-        static T Get<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        static void Wait(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            for (; !done(); Thread.Sleep(10))
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-            }
-        }
-
-        /// <summary>Answers the newest unanswered modal form with the next step (one that returns false is tried again on the next tick); an unexpected one is cancelled.</summary>
-        void Answer(object sender, EventArgs e)
-        {
-            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && !o.InvokeRequired && !_answered.Contains(o));
-            if (f == null) return;
-            Func<Form, bool> step = _steps.Count > 0 ? _steps[0] : Reply(DialogResult.Cancel);
-            if (_steps.Count > 0) _steps.RemoveAt(0);
-            _answered.Add(f);
-            if (!step(f))
-            {
-                _answered.Remove(f);
-                _steps.Insert(0, step);
-            }
-        }
-
-        /// <summary>A message box (Mono's MessageBoxForm holds its text in msgbox_text): the text goes to _messages, the box closes with result.</summary>
-        Func<Form, bool> Reply(DialogResult result)
-        {
-            return f =>
-            {
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                _messages.Add(text == null ? f.Text : (string)text.GetValue(f));
-                f.DialogResult = result;
-                return true;
-            };
-        }
-
-        /// <summary>An open or save file dialog: types path as the file name and accepts.</summary>
-        internal static Func<Form, bool> FileName(string path)
-        {
-            return f =>
-            {
-                f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                f.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-                return true;
-            };
         }
 
         /// <summary>EditOrAddObject, once its load has filled the category combo: fill runs, then 确定 is clicked
@@ -135,16 +53,6 @@ namespace WelnoRix.Tests
                 f.BeginInvoke(new Action(() => Get<Button>(f, "simpleButton_sure").PerformClick()));
                 return true;
             };
-        }
-
-        void Steps(params Func<Form, bool>[] steps)
-        {
-            _steps.AddRange(steps);
-        }
-
-        void Click(string button)
-        {
-            Get<Button>(_host, button).PerformClick();
         }
 
         /// <summary>Does act (answering its dialogs) and waits until the list has been queried again.</summary>
@@ -163,14 +71,6 @@ namespace WelnoRix.Tests
         string[] Column(string name)
         {
             return _paging.dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
-        }
-
-        void Select(params int[] rows)
-        {
-            DataGridView grid = All(_paging).OfType<DataGridView>().Single();
-            grid.CurrentCell = grid.Rows[rows[0]].Cells[0];
-            grid.ClearSelection();
-            foreach (int r in rows) grid.Rows[r].Selected = true;
         }
 
         DB_DiseaseObject[] Stored()
@@ -240,7 +140,7 @@ namespace WelnoRix.Tests
         {
             _client.InsertObject(Item(1, "猪瘟", "病毒", "高热", "隔离", "旧"));
             Query();
-            Select(0);
+            Select(_paging, 0);
             string[] shown = null;
             Steps(Edit(f =>
             {
@@ -263,7 +163,7 @@ namespace WelnoRix.Tests
         {
             _client.InsertObjectList(new[] { Item(1, "a"), Item(2, "b"), Item(3, "c") });
             Query();
-            Select(0, 2);
+            Select(_paging, 0, 2);
             Steps(Reply(DialogResult.OK));
             Requery(() => Click("simpleButton4"));
 

@@ -240,7 +240,7 @@ namespace WelnoRix.Tests
         [Fact]
         public void ImportsBreedersFromExcel()
         {
-            _answers.AddRange(new[] { ObjectListTests.FileName(Data("BreederImport.xls")), Reply(DialogResult.OK) });
+            _answers.AddRange(new[] { ScreenTest.FileName(Data("BreederImport.xls")), Reply(DialogResult.OK) });
             bool errorShown = true;
             Open(Loaded, Do(() => Click("btnBatchImport")), () => _messages.Count == 1, Do(() => errorShown = Get<Control>("txtErrorInfo").Visible));
 
@@ -261,7 +261,7 @@ namespace WelnoRix.Tests
         [Fact]
         public void ImportWithUnknownStyShowsErrorsAndImportsNothing()
         {
-            _answers.AddRange(new[] { ObjectListTests.FileName(Data("BreederImportBadSty.xls")), Reply(DialogResult.OK) });
+            _answers.AddRange(new[] { ScreenTest.FileName(Data("BreederImportBadSty.xls")), Reply(DialogResult.OK) });
             string error = null;
             Open(Loaded, Do(() => Click("btnBatchImport")), Do(() => error = Get<Control>("txtErrorInfo").Visible + ":" + Get<Control>("txtErrorInfo").Text));
 
