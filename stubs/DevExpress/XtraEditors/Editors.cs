@@ -91,6 +91,23 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>Text other than the selected item's clears the selection (Mono's ComboBox keeps it), so EditValue follows the text.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (SelectedIndex >= 0 && value != GetItemText(base.SelectedItem))
+                {
+                    busy = true;
+                    SelectedIndex = -1;
+                    busy = false;
+                }
+                base.Text = value;
+                RaiseEditValueChanged();
+            }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             if (quiet) return;
