@@ -80,7 +80,6 @@ namespace Article
 
         private void _Async_running_Query()
         {
-            _Async.running -= new SharedLibrary.Async.Running(_Async_running_Query);
             try
             {
                 // The total is fetched before the page so that the page size fallback below can
@@ -131,7 +130,6 @@ namespace Article
 
         private void _Async_afterRunning_Query()
         {
-            _Async.afterRunning -= new SharedLibrary.Async.AfterRunning(_Async_afterRunning_Query);
             // On error the grid is not reloaded, so the previous page stays visible.
             if (showErrMsg())
             {
