@@ -11,10 +11,12 @@ namespace Article
     {
         private ucPaging _ucPagingRemain = new ucPaging();
         private ucPaging _ucPagingLog = new ucPaging();
-        private SArticle.SArticleClient _SArticleClient = new SArticle.SArticleClient();
         /// <summary>
-        /// One Async and one error text per list, so paging one list leaves the other alone.
+        /// One client, one Async and one error text per list: both lists load at once, and two
+        /// first calls on one client at the same time fail under Mono while it is still opening.
         /// </summary>
+        private SArticle.SArticleClient _SArticleClientRemain = new SArticle.SArticleClient();
+        private SArticle.SArticleClient _SArticleClientLog = new SArticle.SArticleClient();
         private Async _AsyncRemain;
         private Async _AsyncLog;
         private string _errRemain = "";
@@ -55,9 +57,9 @@ namespace Article
         {
             try
             {
-                _ucPagingRemain.total = _SArticleClient.StockGetRemainCount(UserAuth.deptID.Value, articleID.ToString(), "");
+                _ucPagingRemain.total = _SArticleClientRemain.StockGetRemainCount(UserAuth.deptID.Value, articleID.ToString(), "");
                 // Page size 0 (全部) asks for every row as one page.
-                SArticle.V_ArticleStock[] _objs = _SArticleClient.StockQueryRemainByPage(UserAuth.deptID.Value, articleID.ToString(), "", _ucPagingRemain.pageSize > 0 ? _ucPagingRemain.pageSize : _ucPagingRemain.total, _ucPagingRemain.index);
+                SArticle.V_ArticleStock[] _objs = _SArticleClientRemain.StockQueryRemainByPage(UserAuth.deptID.Value, articleID.ToString(), "", _ucPagingRemain.pageSize > 0 ? _ucPagingRemain.pageSize : _ucPagingRemain.total, _ucPagingRemain.index);
 
                 _ucPagingRemain.dt = new DataTable();
                 _ucPagingRemain.dt.Columns.Add("批次");
@@ -102,8 +104,8 @@ namespace Article
         {
             try
             {
-                _ucPagingLog.total = _SArticleClient.StockGetLogCount(UserAuth.deptID.Value, "", articleID.ToString(), "", "", "", "");
-                SArticle.V_ArticleStock[] _objs = _SArticleClient.StockQueryLogByPage(UserAuth.deptID.Value, "", articleID.ToString(), "", "", "", "", _ucPagingLog.pageSize > 0 ? _ucPagingLog.pageSize : _ucPagingLog.total, _ucPagingLog.index);
+                _ucPagingLog.total = _SArticleClientLog.StockGetLogCount(UserAuth.deptID.Value, "", articleID.ToString(), "", "", "", "");
+                SArticle.V_ArticleStock[] _objs = _SArticleClientLog.StockQueryLogByPage(UserAuth.deptID.Value, "", articleID.ToString(), "", "", "", "", _ucPagingLog.pageSize > 0 ? _ucPagingLog.pageSize : _ucPagingLog.total, _ucPagingLog.index);
 
                 _ucPagingLog.dt = new DataTable();
                 _ucPagingLog.dt.Columns.Add("批次");
