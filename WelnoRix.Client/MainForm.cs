@@ -23,6 +23,8 @@ namespace WelnoRix.Client
             AddScreen("物资管理", "物资盘点", f => new Article.ucTakingList(f));
             AddScreen("物资管理", "库存提醒", f => new Article.uc_Remind(f));
             AddScreen("物资管理", "物资使用", f => new AticleUse.ucUseStockList(f));
+            AddScreen("物资管理", "猪群物资消耗", f => new Article.ucCostPiggroup(f));
+            AddScreen("物资管理", "条码打印", f => new Article.ucPrintAttr(f));
             AddScreen("疾病防治", "项目管理", f => new DiseaseObjectOp.ObjectList(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
         }
