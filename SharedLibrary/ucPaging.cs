@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -52,6 +53,14 @@ namespace SharedLibrary
             gridView.OptionsSelection.MultiSelect = multiSelect;
             _grid.DoubleClick += delegate { if (doubleClickEvent != null) doubleClickEvent(); };
             _grid.Click += delegate { if (onClickEvent != null) onClickEvent(); };
+            // a row whose "ForeColor" column names a colour (e.g. "red") is drawn in it
+            foreach (DataGridView view in _grid.Controls.OfType<DataGridView>())
+                view.CellFormatting += (s, e) =>
+                {
+                    DataRowView row = e.RowIndex >= 0 ? view.Rows[e.RowIndex].DataBoundItem as DataRowView : null;
+                    if (row != null && row.Row.Table.Columns.Contains("ForeColor") && !string.IsNullOrEmpty(row["ForeColor"].ToString()))
+                        e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = Color.FromName(row["ForeColor"].ToString());
+                };
 
             FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, WrapContents = false };
             AddButton(bar, "首页", () => 1);
