@@ -59,7 +59,7 @@ namespace SharedLibrary
                 {
                     DataRowView row = e.RowIndex >= 0 ? view.Rows[e.RowIndex].DataBoundItem as DataRowView : null;
                     if (row != null && row.Row.Table.Columns.Contains("ForeColor") && !string.IsNullOrEmpty(row["ForeColor"].ToString()))
-                        e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = Color.FromName(row["ForeColor"].ToString());
+                        e.CellStyle.ForeColor = Color.FromName(row["ForeColor"].ToString());
                 };
 
             FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, WrapContents = false };

@@ -92,11 +92,13 @@ create view V_ArticleStockExpire as
     from ArticleStock s join ArticleAttr a on a.ID = s.articleID
     where s.state > -1 and coalesce(s.parentID, 0) = 0 and s.remain > 0 and a.expiry is not null and s.productDate is not null;
 
+-- every article of the taking's farm, with its count once made (systemAmount: the stock then, else now)
 create view V_ArticleTakingDetail as
-    select d.ID, d.takingID, d.deptID, d.articleID, a.name as articleName, a.ArticleModel as articleModel,
-        a.unitName as articleUnitName, d.systemAmount, r.stockRemain as nowAmount, d.takingAmount, d.finishAmount
-    from ArticleTakingDetail d left join V_ArticleAttr a on a.ID = d.articleID
-        left join V_ArticleStockRemain r on r.ID = d.articleID;
+    select coalesce(d.ID, 0) as ID, t.ID as takingID, r.deptID, r.ID as articleID, r.name as articleName,
+        r.ArticleModel as articleModel, r.unitName as articleUnitName, coalesce(d.systemAmount, r.stockRemain) as systemAmount,
+        r.stockRemain as nowAmount, d.takingAmount, d.finishAmount
+    from ArticleTaking t join V_ArticleStockRemain r on r.deptID = t.deptID
+        left join ArticleTakingDetail d on d.takingID = t.ID and d.articleID = r.ID;
 
 -- the farm's pig groups, for the consumption cost of each group
 create view V_ArticleCostPiggroup as

@@ -504,12 +504,12 @@ namespace WelnoRix
         }
 
         /// <summary>
-        /// The counted articles: the stock when counted (system), now, the count and, once
-        /// finished, the final amount
+        /// Every article of the farm: the stock when counted, else now (system), now, the count
+        /// and, once finished, the final amount
         /// </summary>
         public List<V_ArticleTakingDetail> TakingGetDetail(int stockTakingID, int deptID)
         {
-            return DataOperation.Select<V_ArticleTakingDetail>("select * from V_ArticleTakingDetail where takingID=@TakingID and deptID=@DeptID order by ID",
+            return DataOperation.Select<V_ArticleTakingDetail>("select * from V_ArticleTakingDetail where takingID=@TakingID and deptID=@DeptID order by articleID",
                 new SqlParameter("@TakingID", stockTakingID), new SqlParameter("@DeptID", deptID));
         }
 
@@ -540,7 +540,7 @@ namespace WelnoRix
         }
 
         /// <summary>
-        /// 结束盘点, only while open: the counts become the final amounts and each difference to
+        /// 结束盘点, only while open: the counts become the final amounts and each counted article's difference to
         /// the stock now is posted once, a gain as a 盘盈 batch (createType 2) at the article's
         /// default price, a loss as 淘汰 issues (createType -4) from the oldest batches.
         /// </summary>
@@ -557,7 +557,7 @@ namespace WelnoRix
                 new StructClass("update ArticleTaking set state=1, endTime=@Now where ID=@ID", new[] { new SqlParameter("@Now", now), new SqlParameter("@ID", takingID) }),
                 new StructClass("update ArticleTakingDetail set finishAmount=takingAmount where takingID=@ID", new[] { new SqlParameter("@ID", takingID) })
             };
-            foreach (V_ArticleTakingDetail detail in TakingGetDetail(takingID, deptID))
+            foreach (V_ArticleTakingDetail detail in TakingGetDetail(takingID, deptID).Where(d => d.takingAmount.HasValue))
             {
                 decimal diff = (detail.takingAmount ?? 0) - (detail.nowAmount ?? 0);
                 if (diff > 0)

@@ -230,6 +230,9 @@ namespace WelnoRix.Tests
             int a1 = StockIn(a, "A1", 3, 2), a2 = StockIn(a, "A2", 5, 2);
             StockIn(b, "V1", 10, 1);
             StockIn(c, "C1", 1, 1);
+            // an article not counted is listed but left as it is
+            int d = Attr("碘酒");
+            StockIn(d, "D1", 7, 1);
             _article.TakingInsert(new DB_ArticleTaking { deptID = _farm.Dept, name = "五月盘点", remark = "r" });
             DB_ArticleTaking taking = _article.TakingQueryByPage("五月", "0", DateTime.Today.ToShortDateString(), DateTime.Today.ToShortDateString(), _farm.Dept, 10, 1).Single();
             Assert.Equal(0, taking.state);
@@ -240,7 +243,7 @@ namespace WelnoRix.Tests
             _article.TakingInsertDetail(taking.ID, c, _farm.Dept, 1, "t", 1);
             V_ArticleTakingDetail row = _article.TakingGetDetail(taking.ID, _farm.Dept).First();
             Assert.Equal(new object[] { a, "阿莫西林", "1kg", "千克", 8m, 8m, 4m, null }, new object[] { row.articleID, row.articleName, row.articleModel, row.articleUnitName, row.systemAmount, row.nowAmount, row.takingAmount, row.finishAmount });
-            Assert.Equal(3, _article.TakingGetDetail(taking.ID, _farm.Dept).Count);
+            Assert.Equal(new decimal?[] { 7, 7, null }, _article.TakingGetDetail(taking.ID, _farm.Dept).Where(x => x.articleID == d).Select(x => new[] { x.systemAmount, x.nowAmount, x.takingAmount }).Single());
 
             _article.TakingFinish(taking.ID, _farm.Dept, "t", 1);
             // the loss of 4 comes from the oldest batch first; the gain of 2 is a 盘盈 batch at the default price
@@ -248,8 +251,8 @@ namespace WelnoRix.Tests
             Assert.Equal(-4, Children(a1).Single().createType);
             V_ArticleStock gain = _article.StockQueryLogByPage(_farm.Dept, "", b.ToString(), "", "2", "", "", 10, 1).Single();
             Assert.Equal(new object[] { 2m, 2m, 4m, "五月盘点" }, new object[] { gain.amount, gain.remain, gain.unitPrice, gain.batchName });
-            Assert.Equal(new decimal?[] { 4, 12, 1 }, _article.TakingGetDetail(taking.ID, _farm.Dept).Select(d => d.finishAmount));
-            Assert.Equal(new[] { 4m, 12m, 1m }, _article.StockGetRemain("", a + "," + b + "," + c, "", _farm.Dept).Select(r => r.remain.Value));
+            Assert.Equal(new decimal?[] { 4, 12, 1, null }, _article.TakingGetDetail(taking.ID, _farm.Dept).Select(x => x.finishAmount));
+            Assert.Equal(new[] { 4m, 12m, 1m, 7m }, _article.StockGetRemain("", a + "," + b + "," + c + "," + d, "", _farm.Dept).Select(r => r.remain.Value));
             Assert.Equal(1, _article.TakingQueryByPage("", "0", "", "", _farm.Dept, 10, 1).Single().state);
             Assert.Equal("盘点已结束", Fault(() => _article.TakingFinish(taking.ID, _farm.Dept, "t", 1)));
             Assert.Equal(2, _article.StockGetLogCount(_farm.Dept, "", b.ToString(), "", "", "", ""));
