@@ -102,6 +102,9 @@ namespace Article
             try
             {
                 this.CmbClass_ArticleType = this._SArticleClient.TypeGetCmb(UserAuth.deptID.Value).ToList<SArticle.CmbClass>();
+                // the article the caller passed starts selected, in its own type
+                if (this._articleID > 0)
+                    this.articleTypeID = this._SArticleClient.AttrGetV(this._articleID).typeID ?? 0;
                 this._AsyncErrMsg = "";
             }
             catch (Exception exception)
@@ -124,7 +127,7 @@ namespace Article
             // Selecting the first entry raises comboBoxEdit_articleType_SelectedIndexChanged,
             // which starts the article load. That load in turn selects an article, which loads its
             // details.
-            this.comboBoxEdit_articleType.SelectedIndex = 0;
+            this.comboBoxEdit_articleType.SelectedIndex = Math.Max(0, this.CmbClass_ArticleType.FindIndex(c => c.ID == this.articleTypeID));
         }
 
         private void _Async_running_Article()
@@ -153,7 +156,7 @@ namespace Article
             // Cleared before the new selection so Save stays blocked until AttrGetV succeeds for
             // an article of the new type.
             this._V_settingArticle = null;
-            this.comboBoxEdit_article.SelectedIndex = 0;
+            this.comboBoxEdit_article.SelectedIndex = Math.Max(0, this.CmbClass_Article.FindIndex(c => c.ID == this._articleID));
         }
 
         private void _Async_running_ArticleInfo()
