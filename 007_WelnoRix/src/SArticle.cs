@@ -411,9 +411,16 @@ namespace WelnoRix
             DataOperation.ExecuteSqlTran(sqls);
         }
 
+        /// <summary>
+        /// 批量入库; a row with no state is a live one (state 0)
+        /// </summary>
         public void StockInsertList(List<V_ArticleStock> items)
         {
-            items.ForEach(item => DataOperation.Insert<DB_ArticleStock>("ArticleStock", item));
+            foreach (V_ArticleStock item in items)
+            {
+                item.state = item.state ?? 0;
+                DataOperation.Insert<DB_ArticleStock>("ArticleStock", item);
+            }
         }
 
         /// <summary>

@@ -161,7 +161,7 @@ namespace WelnoRix.Tests
         {
             int a = Attr("阿莫西林", "1kg"), a5 = Attr("阿莫西林", "5kg");
             V_ArticleStock Row(string name, string model) => new V_ArticleStock { deptID = _farm.Dept, articleID = 0, articleName = name, articleModel = model, batchName = "I" + model,
-                createType = 4, amount = 8, remain = 8, unitPrice = 1, optTime = Day, productDate = Day, parentID = 0, state = 0 };
+                createType = 4, amount = 8, remain = 8, unitPrice = 1, optTime = Day, productDate = Day, parentID = 0 };
             Assert.Equal("物资[青霉素(1kg)]不存在", Fault(() => _article.StockInsertListEXT(new List<V_ArticleStock> { Row("阿莫西林", "5kg"), Row("青霉素", "1kg") })));
             Assert.Empty(_article.StockGetCmbRemain(_farm.Dept, a5.ToString()));
             Assert.Equal(2, _article.StockInsertListEXT(new List<V_ArticleStock> { Row("阿莫西林", "5kg"), Row("阿莫西林", null) }));
