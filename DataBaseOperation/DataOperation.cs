@@ -120,13 +120,14 @@ namespace DataBaseOperation
         /// <summary>
         /// As ExecuteSqlTran; a statement with "select @@IDENTITY" yields an id, and a later parameter
         /// whose Direction is InputOutput and whose Value is that statement's index gets that id.
+        /// Returns those ids in statement order.
         /// </summary>
-        public static void ExecuteSqlTranWithIndentity(List<StructClass> list)
+        public static List<int> ExecuteSqlTranWithIndentity(List<StructClass> list)
         {
-            Transaction(list, true);
+            return Transaction(list, true);
         }
 
-        static void Transaction(List<StructClass> list, bool identity)
+        static List<int> Transaction(List<StructClass> list, bool identity)
         {
             object[] ids = new object[list.Count];
             using (SqlConnection conn = new SqlConnection(ConnectionString))
@@ -154,6 +155,7 @@ namespace DataBaseOperation
                                 cmd.ExecuteNonQuery();
                         }
                         tran.Commit();
+                        return ids.Where(id => id != null).Select(Convert.ToInt32).ToList();
                     }
                     catch
                     {

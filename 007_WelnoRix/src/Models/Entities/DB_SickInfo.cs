@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using DataBaseOperation;
 namespace WelnoRix.Models.Entities
@@ -17,5 +18,14 @@ namespace WelnoRix.Models.Entities
 
         [DataColumn("DeptID", SqlDbType.Int, 4)]
         public int? DeptID { get; set; }
+
+        [DataColumn("SickName", SqlDbType.VarChar, 100)]
+        public string SickName { get; set; }
+
+        [DataColumn("Describe", SqlDbType.VarChar, 500)]
+        public string Describe { get; set; }
+
+        [DataColumn("opTime", SqlDbType.DateTime, 8)]
+        public DateTime? opTime { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using DataBaseOperation;
 namespace WelnoRix.Models.Entities
@@ -17,5 +18,17 @@ namespace WelnoRix.Models.Entities
 
         [DataColumn("DeptID", SqlDbType.Int, 4)]
         public int? DeptID { get; set; }
+
+        [DataColumn("SickRecipeName", SqlDbType.VarChar, 100)]
+        public string SickRecipeName { get; set; }
+
+        [DataColumn("BeginTime", SqlDbType.DateTime, 8)]
+        public DateTime? BeginTime { get; set; }
+
+        [DataColumn("EndTime", SqlDbType.DateTime, 8)]
+        public DateTime? EndTime { get; set; }
+
+        [DataColumn("Describe", SqlDbType.VarChar, 500)]
+        public string Describe { get; set; }
     }
 }
