@@ -489,7 +489,9 @@ namespace Article
                 return;
             }
             DataRow dr = gridViewArticle.GetDataRow(rowHandles[0]);
-            // Column 0 is "ID", the item ID passed to the detail form.
+            // Column 0 is "ID", the item ID passed to the detail form; the 合计 row has none.
+            if (dr[0].ToString() == "")
+                return;
             fmStockDetail _fmAddCondition_fmStockDetail = new fmStockDetail(int.Parse(dr[0].ToString()));
             _fmAddCondition_fmStockDetail.ShowDialog();
         }

@@ -510,7 +510,8 @@ namespace Article
         private void buttonDelete_Click(object sender, EventArgs e)
         {
             int[] selectRows = _ucPaging.gridView.GetSelectedRows();
-            if (selectRows.Length != 1)
+            // the 合计 row has no ID and is not a record
+            if (selectRows.Length != 1 || _ucPaging.gridView.GetDataRow(selectRows[0])[0].ToString() == "")
             {
                 XtraMessageBox.Show("选中一项需要删除的数据");
                 return;
