@@ -26,6 +26,12 @@ namespace WelnoRix.Client
             AddScreen("物资管理", "猪群物资消耗", f => new Article.ucCostPiggroup(f));
             AddScreen("物资管理", "条码打印", f => new Article.ucPrintAttr(f));
             AddScreen("疾病防治", "项目管理", f => new DiseaseObjectOp.ObjectList(f));
+            AddScreen("疾病防治", "疾病记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("疾病防治", "消毒记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("疾病防治", "驱虫记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("疾病防治", "保健记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("疾病防治", "检疫记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("疾病防治", "体检记录", f => new DiseaseObjectOp.ucDisRecord(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
         }
 

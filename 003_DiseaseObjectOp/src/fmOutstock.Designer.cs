@@ -1,3 +1,5 @@
+using SArticle = Article.SArticle;
+
 namespace DiseaseObjectOp
 {
     partial class fmOutstock

@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
+using SArticle = Article.SArticle;
 
 namespace DiseaseObjectOp
 {
@@ -22,7 +23,7 @@ namespace DiseaseObjectOp
         private SharedLibrary.Async _AsyncArticle;
         private SharedLibrary.Async _AsyncStockArticle;
         private SharedLibrary.Async _AsyncStockArticleInfo;
-        private DiseaseObjectOp.SArticle.V_ArticleStock _V_stockArticle = new SArticle.V_ArticleStock();
+        private SArticle.V_ArticleStock _V_stockArticle = new SArticle.V_ArticleStock();
         private List<SArticle.CmbClass> CmbClass_ArticleType = new List<SArticle.CmbClass>();
         private List<SArticle.CmbClass> CmbClass_Article = new List<SArticle.CmbClass>();
         private List<SArticle.CmbClass> CmbClass_StockArticle = new List<SArticle.CmbClass>();
@@ -375,15 +376,15 @@ namespace DiseaseObjectOp
             int[] rows = gridViewArticle.GetSelectedRows();
             if (rows != null && rows.Length > 0)
             {
-                foreach (int row in rows)
+                foreach (DataRow row in rows.Select(gridViewArticle.GetDataRow).ToList())
                 {
-                    int stockID = int.Parse(_tableOutArticle.Rows[row]["StockID"].ToString());
+                    int stockID = int.Parse(row["StockID"].ToString());
                     var o = _listStockOutArticle.Where(t => t.ID == stockID).ToList();
                     if (o != null && o.Count > 0)
                     {
                         _listStockOutArticle.Remove(o[0]);
                     }
-                    _tableOutArticle.Rows.RemoveAt(row);
+                    _tableOutArticle.Rows.Remove(row);
 
                 }
             }
@@ -468,10 +469,10 @@ namespace DiseaseObjectOp
             int[] rows = gridViewPig.GetSelectedRows();
             if (rows != null && rows.Length > 0)
             {
-                foreach (int row in rows)
+                foreach (DataRow row in rows.Select(gridViewPig.GetDataRow).ToList())
                 {
-                    int t_UseID = int.Parse(_tableOutUse.Rows[row]["UseID"].ToString());
-                    string t_UseType = _tableOutUse.Rows[row]["UseType"].ToString();
+                    int t_UseID = int.Parse(row["UseID"].ToString());
+                    string t_UseType = row["UseType"].ToString();
                     var o = _listStockOutUse.Where(t => t.UseID == t_UseID && t.UseType == t_UseType).ToList();
                     if (o != null && o.Count > 0)
                     {
@@ -599,7 +600,14 @@ namespace DiseaseObjectOp
             // SetTxt fills the combo, so it is posted back to the form's thread. The string
             // argument is not read.
             MyInvoke d = new MyInvoke(SetTxt);
-            this.BeginInvoke(d, "abc");
+            // The form may have closed meanwhile (its handle gone): then there is nothing to fill.
+            try
+            {
+                this.BeginInvoke(d, "abc");
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void SetTxt(string s)
         {

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 using SharedLibrary;
 using DevExpress.XtraEditors;
-using DiseaseObjectOp.SPig;
+using PigInfo.SPig;
+using SPig = PigInfo.SPig;
 using DiseaseObjectOp.SDiseaseRecord;
 
 namespace DiseaseObjectOp
@@ -403,6 +404,7 @@ namespace DiseaseObjectOp
         #region 页面按钮事件
         private void simpleButton_query_Click(object sender, EventArgs e)
         {
+            this._ucPaging.index = 1;
             this._Async.run();
         }
 
@@ -448,6 +450,8 @@ namespace DiseaseObjectOp
                 if (new fmDisRecord((int)DisType, int.Parse(dr[0].ToString())).ShowDialog() == DialogResult.OK)
                     this._Async.run();
             }
+            else
+                XtraMessageBox.Show("选中一项需要修改的数据");
         }
 
         private void simpleButton5_Click(object sender, EventArgs e)

@@ -224,6 +224,14 @@ namespace DiseaseObjectOp.SDiseaseRecord {
             return base.Channel.getDisRecordPage(RecordName, DeptID, PigEarNumber, PigTyp, STime, ETime, PigStyID, ObjType, pageSize, index);
         }
         
+        public int getDisRecordCountExtend(string recordName_, int deptID_, string earNumber_, string styNumber_, System.Nullable<System.DateTime> beginTime_, System.Nullable<System.DateTime> endTime_, string pigType_, System.Nullable<int> objType_) {
+            return base.Channel.getDisRecordCountExtend(recordName_, deptID_, earNumber_, styNumber_, beginTime_, endTime_, pigType_, objType_);
+        }
+        
+        public DiseaseObjectOp.SDiseaseRecord.V_DiseaseRecord[] getDisRecordPageExtend(string recordName_, int deptID_, string earNumber_, string styNumber_, System.Nullable<System.DateTime> beginTime_, System.Nullable<System.DateTime> endTime_, string pigType_, System.Nullable<int> objType_, int pageSize_, int pageIndex_) {
+            return base.Channel.getDisRecordPageExtend(recordName_, deptID_, earNumber_, styNumber_, beginTime_, endTime_, pigType_, objType_, pageSize_, pageIndex_);
+        }
+        
         public DiseaseObjectOp.SDiseaseRecord.V_DiseaseDetail[] getDisRecordDetail(int RecordID) {
             return base.Channel.getDisRecordDetail(RecordID);
         }

@@ -26,6 +26,9 @@ namespace DiseaseObjectOp.SDiseaseRecord {
         private System.Nullable<int> ObjIDField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string RealdescribeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> RecordIDField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -94,6 +97,19 @@ namespace DiseaseObjectOp.SDiseaseRecord {
                 if ((this.ObjIDField.Equals(value) != true)) {
                     this.ObjIDField = value;
                     this.RaisePropertyChanged("ObjID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Realdescribe {
+            get {
+                return this.RealdescribeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.RealdescribeField, value) != true)) {
+                    this.RealdescribeField = value;
+                    this.RaisePropertyChanged("Realdescribe");
                 }
             }
         }
