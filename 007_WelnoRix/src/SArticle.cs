@@ -521,12 +521,14 @@ namespace WelnoRix
         }
 
         /// <summary>
-        /// A new taking starts open (state 0), at now unless given.
+        /// A new taking starts open (state 0), at now unless given; a time is kept to the second,
+        /// as the list's date filters show it.
         /// </summary>
         public void TakingInsert(DB_ArticleTaking item)
         {
             item.state = item.state ?? 0;
-            item.optTime = item.optTime ?? DateTime.Now;
+            DateTime time = item.optTime ?? DateTime.Now;
+            item.optTime = time.AddTicks(-(time.Ticks % TimeSpan.TicksPerSecond));
             DataOperation.Insert("ArticleTaking", item);
         }
 
