@@ -787,8 +787,15 @@ namespace Article
             // Matches are limited to the user's department and to the text typed so far.
             CmbClass_UseType = _ArticleClient.UseGetCmb(UserAuth.deptID.Value, useType, filed, key).ToList();
             MyInvoke mi = new MyInvoke(SetTxt);
-            // The results are filled in on the UI thread. SetTxt ignores the string argument.
-            this.BeginInvoke(mi, new object[] { "abc" });
+            // The results are filled in on the UI thread. SetTxt ignores the string argument. A form
+            // closed during the search has no handle left: the results are dropped.
+            try
+            {
+                this.BeginInvoke(mi, new object[] { "abc" });
+            }
+            catch (InvalidOperationException)
+            {
+            }
             
         }
         private void SetTxt(string s)
