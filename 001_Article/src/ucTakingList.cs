@@ -113,9 +113,7 @@ namespace Article
             // Filter values are copied into fields here on the UI thread so the background query
             // never reads the editors; a query started later overwrites them.
             sDate = dateEdit_sDate.Text;
-            // The end takes in the whole second it shows: a batch created within that second (as
-            // after 新增盘点, which moves the end to now) has milliseconds past it.
-            eDate = dateEdit_eDate.Text.Trim() == "" ? "" : dateEdit_eDate.DateTime.ToString("yyyy-MM-dd HH:mm:ss") + ".999";
+            eDate = dateEdit_eDate.Text;
             takingName = textEdit1.Text;
 
             _Async.run();
