@@ -795,10 +795,7 @@ namespace WelnoRix
         /// </summary>
         static string Dates(string column, string sDate, string eDate, List<SqlParameter> ps)
         {
-            DateTime? end = string.IsNullOrWhiteSpace(eDate) ? (DateTime?)null : DateTime.Parse(eDate);
-            if (end.HasValue && end.Value.TimeOfDay == TimeSpan.Zero)
-                end = end.Value.AddDays(1).AddMilliseconds(-1);
-            return Range(column, string.IsNullOrWhiteSpace(sDate) ? (DateTime?)null : DateTime.Parse(sDate), end, ps);
+            return SDiseaseRecord.From(column, SDiseaseRecord.Date(sDate), ps) + SDiseaseRecord.To(column, SDiseaseRecord.Date(eDate), ps);
         }
 
         static string Range(string column, object from, object to, List<SqlParameter> ps)
