@@ -58,11 +58,7 @@ namespace WelnoRix.Tests
 
         static ucPaging Paging(Control owner) => All(owner).OfType<ucPaging>().Single();
 
-        static string[] Column(DataTable dt, string name) => dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
-
         static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(o => o.ToString()).ToArray();
-
-        static string Data(string name) => Path.Combine(Path.GetDirectoryName(typeof(ArticleTests).Assembly.Location), "data", name);
 
         /// <summary>Double-clicks a row of the grid in owner (as a user's double-click on a cell).</summary>
         static void DoubleClick(Control owner, int row)
@@ -71,21 +67,6 @@ namespace WelnoRix.Tests
             Wait(() => grid.Rows.Count > row);
             Select(owner, row);
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
-        }
-
-        /// <summary>Does act (answering its dialogs) and waits until the paging grid has been filled again.</summary>
-        static void Requery(ucPaging paging, Action act)
-        {
-            DataTable before = paging.dt;
-            act();
-            Wait(() => paging.dt != before && Loaded(paging));
-        }
-
-        /// <summary>The paging grid shows its dt (the grid's rows are bound a moment after its data source is set).</summary>
-        static bool Loaded(ucPaging paging)
-        {
-            return paging.gridView.Columns.Count > 0 && paging.gridView.GetDataRow(0) == (paging.dt.Rows.Count > 0 ? paging.dt.Rows[0] : null)
-                && All(paging).OfType<DataGridView>().Single().Rows.Count == paging.dt.Rows.Count;
         }
 
         /// <summary>The text of Mono's message box form, else null.</summary>

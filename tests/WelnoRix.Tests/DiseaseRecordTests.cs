@@ -95,7 +95,7 @@ namespace WelnoRix.Tests
 
         string[] Column(string name)
         {
-            return _paging.dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
+            return Column(_paging.dt, name);
         }
 
         /// <summary>The rows of a detail grid, less their first two (key) columns.</summary>

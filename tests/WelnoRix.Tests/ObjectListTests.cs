@@ -58,9 +58,7 @@ namespace WelnoRix.Tests
         /// <summary>Does act (answering its dialogs) and waits until the list has been queried again.</summary>
         void Requery(Action act)
         {
-            DataTable before = _paging.dt;
-            act();
-            Wait(() => _paging.dt != before);
+            Requery(_paging, act);
         }
 
         void Query()
@@ -70,7 +68,7 @@ namespace WelnoRix.Tests
 
         string[] Column(string name)
         {
-            return _paging.dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
+            return Column(_paging.dt, name);
         }
 
         DB_DiseaseObject[] Stored()
@@ -175,7 +173,7 @@ namespace WelnoRix.Tests
         [Fact]
         public void ImportsTheSettingsSheet()
         {
-            Steps(FileName(Path.Combine(Path.GetDirectoryName(typeof(ObjectListTests).Assembly.Location), "data", "ObjectImport.xls")), Reply(DialogResult.OK));
+            Steps(FileName(Data("ObjectImport.xls")), Reply(DialogResult.OK));
             Requery(() => Click("simpleButton6"));
 
             Assert.Equal(new[] { "成功添加 3 条数据" }, _messages);

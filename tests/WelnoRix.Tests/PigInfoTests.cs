@@ -169,11 +169,6 @@ namespace WelnoRix.Tests
             Get<Button>(button).PerformClick();
         }
 
-        static string Data(string name)
-        {
-            return Path.Combine(Path.GetDirectoryName(typeof(PigInfoTests).Assembly.Location), "data", name);
-        }
-
         List<T> Rows<T>(string table) where T : new()
         {
             return DataOperation.Select<T>("select * from " + table + " where DeptID=" + _dept + " order by EarNumber");
@@ -240,7 +235,7 @@ namespace WelnoRix.Tests
         [Fact]
         public void ImportsBreedersFromExcel()
         {
-            _answers.AddRange(new[] { ScreenTest.FileName(Data("BreederImport.xls")), Reply(DialogResult.OK) });
+            _answers.AddRange(new[] { ScreenTest.FileName(ScreenTest.Data("BreederImport.xls")), Reply(DialogResult.OK) });
             bool errorShown = true;
             Open(Loaded, Do(() => Click("btnBatchImport")), () => _messages.Count == 1, Do(() => errorShown = Get<Control>("txtErrorInfo").Visible));
 
@@ -261,7 +256,7 @@ namespace WelnoRix.Tests
         [Fact]
         public void ImportWithUnknownStyShowsErrorsAndImportsNothing()
         {
-            _answers.AddRange(new[] { ScreenTest.FileName(Data("BreederImportBadSty.xls")), Reply(DialogResult.OK) });
+            _answers.AddRange(new[] { ScreenTest.FileName(ScreenTest.Data("BreederImportBadSty.xls")), Reply(DialogResult.OK) });
             string error = null;
             Open(Loaded, Do(() => Click("btnBatchImport")), Do(() => error = Get<Control>("txtErrorInfo").Visible + ":" + Get<Control>("txtErrorInfo").Text));
 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -115,6 +117,32 @@ namespace WelnoRix.Tests
         protected void Click(string button)
         {
             Get<Button>(_host, button).PerformClick();
+        }
+
+        /// <summary>A file of the tests' data folder.</summary>
+        internal static string Data(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(typeof(ScreenTest).Assembly.Location), "data", name);
+        }
+
+        protected static string[] Column(DataTable dt, string name)
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
+        }
+
+        /// <summary>Does act (answering its dialogs) and waits until the paging grid has been filled again.</summary>
+        protected static void Requery(ucPaging paging, Action act)
+        {
+            DataTable before = paging.dt;
+            act();
+            Wait(() => paging.dt != before && Loaded(paging));
+        }
+
+        /// <summary>The paging grid shows its dt (the grid's rows are bound a moment after its data source is set).</summary>
+        protected static bool Loaded(ucPaging paging)
+        {
+            return paging.gridView.Columns.Count > 0 && paging.gridView.GetDataRow(0) == (paging.dt.Rows.Count > 0 ? paging.dt.Rows[0] : null)
+                && All(paging).OfType<DataGridView>().Single().Rows.Count == paging.dt.Rows.Count;
         }
 
         /// <summary>Selects rows of the grid in owner (the first one focused).</summary>
