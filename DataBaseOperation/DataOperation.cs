@@ -66,10 +66,19 @@ namespace DataBaseOperation
         /// </summary>
         public static int Insert<T>(string table, T item)
         {
+            StructClass insert = InsertSql(table, item);
+            return Convert.ToInt32(Run(insert.Sql, insert.Parameters, cmd => cmd.ExecuteScalar()));
+        }
+
+        /// <summary>
+        /// Insert's statement, for a transaction: each column's value in the parameter "@" + column.
+        /// </summary>
+        public static StructClass InsertSql<T>(string table, T item)
+        {
             List<PropertyInfo> cols = Columns(typeof(T));
             string sql = "insert into " + table + " (" + string.Join(",", cols.Select(ColumnName))
-                + ") values (" + string.Join(",", cols.Select((p, i) => "@P" + i)) + ");select @@IDENTITY";
-            return Convert.ToInt32(Run(sql, Parameters(cols, item), cmd => cmd.ExecuteScalar()));
+                + ") values (" + string.Join(",", cols.Select(p => "@" + ColumnName(p))) + ");select @@IDENTITY";
+            return new StructClass(sql, cols.Select(p => new SqlParameter("@" + ColumnName(p), p.GetValue(item, null) ?? DBNull.Value)).ToArray());
         }
 
         /// <summary>

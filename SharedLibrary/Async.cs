@@ -15,6 +15,9 @@ namespace SharedLibrary
         public event Running running;
         public event AfterRunning afterRunning;
 
+        // Running handlers run one at a time: under Mono two calls that open the same proxy at once
+        // fail ("not at created state but at Opening state").
+        private static readonly object Gate = new object();
         private readonly Form _owner;
         private readonly string _caption;
         private readonly string _text;
@@ -42,7 +45,8 @@ namespace SharedLibrary
             {
                 Running r = running;
                 if (r != null)
-                    r();
+                    lock (Gate)
+                        r();
                 SendOrPostCallback done = delegate
                 {
                     if (wait != null)

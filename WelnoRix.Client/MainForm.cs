@@ -32,6 +32,7 @@ namespace WelnoRix.Client
             AddScreen("疾病防治", "保健记录", f => new DiseaseObjectOp.ucDisRecord(f));
             AddScreen("疾病防治", "检疫记录", f => new DiseaseObjectOp.ucDisRecord(f));
             AddScreen("疾病防治", "体检记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("猪只数据", "猪只称重", f => new WelnoRix.PigData.FormPigWeightMain(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
         }
 

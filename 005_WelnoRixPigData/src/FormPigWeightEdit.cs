@@ -102,6 +102,7 @@ namespace WelnoRix.PigData
 
                 spinPigCount.Value = vPigWeight_.Amount.Value;
                 spinWeightTotal.Value = vPigWeight_.Weight.Value;
+                dateOptTime.DateTime = vPigWeight_.OptTime.Value;
                 textRemark.Text = vPigWeight_.Remark;
             }
             else
@@ -166,9 +167,9 @@ namespace WelnoRix.PigData
         /// </summary>
         private void AsyncAfterInitData()
         {
-            // The fields are refreshed only when there is no error; the weight is reset and the
-            // count comes from the group.
-            if (WelnoRix.Common.FunctionClass.ShowErrMsg(_asyncErrMsg))
+            // The fields are refreshed only when there is no error and the record is new; the
+            // weight is reset and the count comes from the group.
+            if (WelnoRix.Common.FunctionClass.ShowErrMsg(_asyncErrMsg) && _isNew)
             {
                 spinPigCount.Value = 0;
                 spinWeightTotal.Value = 0;

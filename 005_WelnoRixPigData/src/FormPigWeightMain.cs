@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using WelnoRix.PigData.SFeedConversion;
-using PigService.Common;
+using WelnoRix.Common;
 using SharedLibrary;
 
 namespace WelnoRix.PigData
