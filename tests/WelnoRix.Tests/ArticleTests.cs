@@ -60,15 +60,6 @@ namespace WelnoRix.Tests
 
         static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
-        /// <summary>Double-clicks a row of the grid in owner (as a user's double-click on a cell).</summary>
-        static void DoubleClick(Control owner, int row)
-        {
-            DataGridView grid = All(owner).OfType<DataGridView>().Single();
-            Wait(() => grid.Rows.Count > row);
-            Select(owner, row);
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
-        }
-
         /// <summary>The text of Mono's message box form, else null.</summary>
         static string BoxText(Form f)
         {

@@ -30,7 +30,6 @@ namespace WelnoRix.Tests
         readonly ISArticle _article = Farm.Channel<ISArticle>("SArticle");
         readonly Dictionary<string, int> _items;
         ucPaging _paging;
-        Exception _error;
 
         public DiseaseRecordTests() : this(new Farm()) { }
 
@@ -104,43 +103,6 @@ namespace WelnoRix.Tests
             return ((DataTable)Get<GridControl>(form, grid).DataSource).Rows.Cast<DataRow>().Select(r => r.ItemArray.Skip(2).Select(Convert.ToString).ToArray()).ToArray();
         }
 
-        /// <summary>Keeps the first failure of a dialog phase and cancels the open dialogs, so the click that opened them returns.</summary>
-        void Fail(Exception ex)
-        {
-            _error = _error ?? ex;
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                f.DialogResult = DialogResult.Cancel;
-        }
-
-        /// <summary>Phases run in turn, each on the newest open modal form until it returns true (30 s in all).</summary>
-        Func<Form, bool> Script(params Func<Form, bool>[] phases)
-        {
-            int i = 0;
-            DateTime end = DateTime.Now.AddSeconds(30);
-            return f =>
-            {
-                if (DateTime.Now > end)
-                    Fail(new TimeoutException("phase " + i + " not done; messages: " + string.Join(" / ", _messages)));
-                return _error != null || phases[i](f) && ++i == phases.Length;
-            };
-        }
-
-        /// <summary>A phase: once the newest modal form is a T and ready, act runs on it after this tick.</summary>
-        Func<Form, bool> On<T>(Func<T, bool> ready, Action<T> act) where T : Form
-        {
-            return f =>
-            {
-                T t = f as T;
-                if (t == null || !ready(t)) return false;
-                t.BeginInvoke(new Action(() =>
-                {
-                    try { act(t); }
-                    catch (Exception ex) { Fail(ex); }
-                }));
-                return true;
-            };
-        }
-
         /// <summary>A phase on fmDisRecord once loaded.</summary>
         Func<Form, bool> Dialog(Action<fmDisRecord> act)
         {
@@ -156,12 +118,6 @@ namespace WelnoRix.Tests
                 Select(c, names.Select(n => dt.Rows.IndexOf(dt.Rows.Cast<DataRow>().Single(r => (string)r["项目名称"] == n))).ToArray());
                 Get<Button>(c, "simpleButton1").PerformClick();
             });
-        }
-
-        /// <summary>A phase answering a message box.</summary>
-        Func<Form, bool> Box(DialogResult result)
-        {
-            return f => !(f is XtraForm) && Reply(result)(f);
         }
 
         static void Press(Form f, string button)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using SharedLibrary;
 using WelnoRix.Client;
 using Xunit;
@@ -20,6 +21,7 @@ namespace WelnoRix.Tests
         protected readonly int _dept;
         protected readonly List<string> _messages = new List<string>();
         protected Form _host;
+        protected Exception _error;
         readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         readonly List<Func<Form, bool>> _steps = new List<Func<Form, bool>>();
         readonly HashSet<Form> _answered = new HashSet<Form>();
@@ -98,6 +100,49 @@ namespace WelnoRix.Tests
             };
         }
 
+        /// <summary>Keeps the first failure of a dialog phase and cancels the open dialogs, so the click that opened them returns.</summary>
+        protected void Fail(Exception ex)
+        {
+            _error = _error ?? ex;
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                f.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>Phases run in turn, each on the newest open modal form until it returns true (30 s in all).</summary>
+        protected Func<Form, bool> Script(params Func<Form, bool>[] phases)
+        {
+            int i = 0;
+            DateTime end = DateTime.Now.AddSeconds(30);
+            return f =>
+            {
+                if (DateTime.Now > end)
+                    Fail(new TimeoutException("phase " + i + " not done; messages: " + string.Join(" / ", _messages)));
+                return _error != null || phases[i](f) && ++i == phases.Length;
+            };
+        }
+
+        /// <summary>A phase: once the newest modal form is a T and ready, act runs on it after this tick.</summary>
+        protected Func<Form, bool> On<T>(Func<T, bool> ready, Action<T> act) where T : Form
+        {
+            return f =>
+            {
+                T t = f as T;
+                if (t == null || !ready(t)) return false;
+                t.BeginInvoke(new Action(() =>
+                {
+                    try { act(t); }
+                    catch (Exception ex) { Fail(ex); }
+                }));
+                return true;
+            };
+        }
+
+        /// <summary>A phase answering a message box.</summary>
+        protected Func<Form, bool> Box(DialogResult result)
+        {
+            return f => !(f is XtraForm) && Reply(result)(f);
+        }
+
         /// <summary>An open or save file dialog: types path as the file name and accepts.</summary>
         internal static Func<Form, bool> FileName(string path)
         {
@@ -143,6 +188,15 @@ namespace WelnoRix.Tests
         {
             return paging.gridView.Columns.Count > 0 && paging.gridView.GetDataRow(0) == (paging.dt.Rows.Count > 0 ? paging.dt.Rows[0] : null)
                 && All(paging).OfType<DataGridView>().Single().Rows.Count == paging.dt.Rows.Count;
+        }
+
+        /// <summary>Double-clicks a row of the grid in owner (as a user's double-click on a cell).</summary>
+        protected static void DoubleClick(Control owner, int row)
+        {
+            DataGridView grid = All(owner).OfType<DataGridView>().Single();
+            Wait(() => grid.Rows.Count > row);
+            Select(owner, row);
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
         }
 
         /// <summary>Selects rows of the grid in owner (the first one focused).</summary>
