@@ -475,7 +475,7 @@ namespace WelnoRix
                         foreach (DB_PigSaleDetail sale in saleList)
                         {
                             DB_PigSaleDetail item = sale as DB_PigSaleDetail;
-                            if (item.ChangeTime <= detailByTime.optTime)
+                            if (item.ChangeTime >= detailByTime.optTime)
                             {
                                 sql = " select * from [GetPigstyEar](" + detailByTime.deptID + ",'";
                                 sql = sql + detailByTime.optTime + "',";
