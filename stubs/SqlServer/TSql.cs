@@ -35,7 +35,7 @@ namespace System.Data.SqlClient
             s = Regex.Replace(s, @"\bisnull\s*\(", "coalesce(", I);
             s = Regex.Replace(s, @"\blike\b", "ilike", I);
             // T-SQL compares text without case and converts a code column's text to a number it is compared with
-            s = Regex.Replace(s, @"(?<=(?:\b(?:where|and|or|on|when)|\()\s*[\w.]+\s*)(=|<>)(\s*)(\x01(\d+)\x02)", m =>
+            s = Regex.Replace(s, @"(?<=(?:\b(?:where|and|or|on|when)\s|\()\s*[\w.]+\s*)(=|<>)(\s*)(\x01(\d+)\x02)", m =>
                 !Regex.IsMatch(literals[int.Parse(m.Groups[4].Value)], "^'[a-z]+'$", I) ? m.Value
                     : (m.Groups[1].Value == "=" ? " ilike" : " not ilike") + m.Groups[2].Value + m.Groups[3].Value, I);
             s = Regex.Replace(s, @"(\w+cod[du]_\w+\s*(?:=|<>)\s*)(-?\d+)\b(?!\.)", "$1'$2'", I);
