@@ -205,5 +205,6 @@ insert into PigSty (DeptID, PigstyNumber, PigTypeID) values
 insert into PigPaling (DeptID, PigStyID, Name)
     select 1, ID, PigstyNumber || n from PigSty, (values ('1栏'), ('2栏')) v(n) where DeptID = 1 and PigTypeID in (3, 6, 7);
 
+-- IDs as the reports read them: 1 死亡, 2 淘汰, 3 销售, 4 调出, 5 调入, 6 购入
 insert into ChangeType (ChangeTypeName, NnjydCodd_NumberAdd) values
-    ('购入', 1), ('调入', 1), ('死亡', -1), ('淘汰', -1), ('销售', -1), ('调出', -1);
+    ('死亡', -1), ('淘汰', -1), ('销售', -1), ('调出', -1), ('调入', 1), ('购入', 1);
