@@ -95,5 +95,59 @@ namespace WelnoRix.Tests
                 new object[] { detail[0].AritcleName, detail[0].ArticleType, detail[0].UseCount, detail[0].ArticleUnitPrice, detail[0].ArticleSummary, detail[0].PigCount, detail[0].AloneCost, detail[0].UseTime });
             Assert.Equal(new[] { 23.08m }, _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 1, 2, " ORDER BY OptTime DESC", out count).Select(d => d.AloneCost));
         }
+
+        [Fact]
+        public void GroupCostFollowsTheGroupThroughItsPens()
+        {
+            const string end = "2026-03-31 00:00:00";
+            // G1: 10 pigs bought at 100 into 育肥舍 on 3-01 08:00; fed 200 and dosed 50 there; 2 died on 3-10; the 8 left moved to
+            // 母猪舍 on 3-15, fed 160 there; 3 sold on 3-25, 1 moved on to 公猪舍 on 3-27
+            int g1 = Group("G1", _farm.FatSty, At(3, 1, 8), 1, Change(6, _farm.FatSty, 10, At(3, 1, 8), 100));
+            Issue(1, 2, _farm.FatSty, 100, At(3, 5));
+            Issue(2, 5, _farm.FatSty, 10, At(3, 8));
+            Change(1, _farm.FatSty, 2, At(3, 10));
+            Move(_farm.FatSty, _farm.SowSty, 8, At(3, 15));
+            DataOperation.Insert("GroupMoveSty", new DB_GroupMoveSty { DeptID = _farm.Dept, GroupNumber = "G1", PigStyID = _farm.FatSty, IntoPigStyID = _farm.SowSty, Amount = 8, MoveTime = At(3, 15) });
+            Issue(1, 2, _farm.FatSty, 50, At(3, 18));      // the pen after the group left it
+            Issue(1, 2, _farm.SowSty, 80, At(3, 20));
+            Change(3, _farm.SowSty, 3, At(3, 25));
+            Move(_farm.SowSty, _farm.BoarSty, 1, At(3, 27));
+            // G4: 6 pigs counted into 公猪舍 by a stocktake on 3-02; 1 moved to 育肥舍 on 3-20
+            int take = DataOperation.Insert("PigInventory", new PigInventory_DB { DeptID = _farm.Dept, InventoryDate = At(3, 2) });
+            DataOperation.ExecuteSql("insert into PigAmount (DeptID, PigStyID, PigInventoryID, RealAmount) values (" + _farm.Dept + ", " + _farm.BoarSty + ", " + take + ", 6)");
+            Move(_farm.BoarSty, _farm.FatSty, 1, At(3, 20));
+            int g4 = Group("G4", _farm.BoarSty, At(3, 2), 0, take);
+            Group("G2", _farm.PigletSty, At(3, 1), 1, 0, At(3, 20));   // ended before
+            Group("G3", _farm.PigletSty, At(4, 5), 1, 0);             // made after
+            Amounts(_farm.FatSty, 1, _farm.SowSty, 4, _farm.BoarSty, 6);
+
+            Assert.Equal(new[] { 2, 1, 1, 0 }, new[] { _report.QueryPigGroupCostCount(_farm.Dept, "", "", end), _report.QueryPigGroupCostCount(_farm.Dept, "G1", "", end),
+                _report.QueryPigGroupCostCount(_farm.Dept, "", "育肥", end), _report.QueryPigGroupCostCount(_farm.Dept, "G1", "公猪", end) });
+            List<PigGroupCostResult> groups = _report.QueryPigGroupCostByPage(_farm.Dept, "", "", end, 10, 1);
+            Assert.Equal(new[] { g1, g4 }, groups.Select(g => g.PigGroupID));
+            Assert.Equal(new[] { g4 }, _report.QueryPigGroupCostByPage(_farm.Dept, "", "", end, 1, 2).Select(g => g.PigGroupID));
+            PigGroupCostResult r = groups[0];
+            // a head's cost: 100, +200/10 +50/10 = 125 when 2 died, +160/8 = 145 when sold and moved
+            Assert.Equal(new object[] { "G1", 10, 1000m, 29, 360m, 50m }, new object[] { r.PigGroupNumber, r.InitCount, r.InitCost, r.WeanDay, r.FeedCost, r.VaccineCost + r.MedicineCost });
+            Assert.Equal(new object[] { 2, 250m, 3, 435m, 1, 145m, 0, 0 }, new object[] { r.DeathCount, r.DeathCost, r.SellCount, r.SellCost, r.OutCount, r.OutCost, r.InCount, r.BuyCount });
+            Assert.Equal(new object[] { 4, 145m }, new object[] { r.AmountCount, r.AveCost });
+            // G4 from its stocktake at no cost; the pig from G1 joins 5 at 0: 145/6 a head
+            r = groups[1];
+            Assert.Equal(new object[] { 6, 0m, 1, 145m, 1, 0m, 6, 24.17m }, new object[] { r.InitCount, r.InitCost, r.InCount, r.InCost, r.OutCount, r.OutCost, r.AmountCount, Math.Round(r.AveCost, 2) });
+
+            // the details: what the group's pens had while it was in them
+            Assert.Equal(3, _report.QueryPigGroupCostArticleCount(g1, end));
+            Assert.Equal(new decimal?[] { 80, 10 }, _report.QueryPigGroupCostArticleByPage(g1, end, 2, 1).Select(a => a.amount));
+            Assert.Equal(new decimal?[] { 100 }, _report.QueryPigGroupCostArticleByPage(g1, end, 2, 2).Select(a => a.amount));
+            Assert.Equal(2, _report.QueryPigGroupCostChangeCount(g1, end));
+            List<V_Change> changes = _report.QueryPigGroupCostChangeByPage(g1, end, 10, 1);
+            Assert.Equal(new[] { "销售", "死亡" }, changes.Select(c => c.ChangeReason));
+            Assert.Equal(new decimal?[] { 435, 250 }, changes.Select(c => c.Price));
+            Assert.Equal(1, _report.QueryPigGroupCostMoveCount(g1, end));
+            V_MoveSty move = _report.QueryPigGroupCostMoveByPage(g1, end, 10, 1).Single();
+            Assert.Equal(new object[] { _farm.SowSty, 1, 145m }, new object[] { move.PigStyID, move.Amount, move.Weight });
+            // up to an earlier date, before the move
+            Assert.Equal(new[] { 2, 1, 0 }, new[] { _report.QueryPigGroupCostArticleCount(g1, "2026-03-14"), _report.QueryPigGroupCostChangeCount(g1, "2026-03-14"), _report.QueryPigGroupCostMoveCount(g1, "2026-03-14") });
+        }
     }
 }
