@@ -149,5 +149,46 @@ namespace WelnoRix.Tests
             // up to an earlier date, before the move
             Assert.Equal(new[] { 2, 1, 0 }, new[] { _report.QueryPigGroupCostArticleCount(g1, "2026-03-14"), _report.QueryPigGroupCostChangeCount(g1, "2026-03-14"), _report.QueryPigGroupCostMoveCount(g1, "2026-03-14") });
         }
+
+        [Fact]
+        public void AverageCostCacheAndItsReset()
+        {
+            const string end = "2026-03-31 00:00:00";
+            // H1: 10 pigs at 100 in 育肥舍, fed 200 (120 a head); 2 of them moved on 3-20 to H2's 4 pigs at 50 in 母猪舍
+            int h1 = Group("H1", _farm.FatSty, At(3, 1, 8), 1, Change(6, _farm.FatSty, 10, At(3, 1, 8), 100));
+            int h2 = Group("H2", _farm.SowSty, At(3, 1, 8), 1, Change(6, _farm.SowSty, 4, At(3, 1, 8), 50));
+            Issue(1, 2, _farm.FatSty, 100, At(3, 5));
+            Move(_farm.FatSty, _farm.SowSty, 2, At(3, 20));
+            Amounts(_farm.FatSty, 8, _farm.SowSty, 6);
+            Func<decimal[]> aveCosts = () => _report.QueryPigGroupCostByPage(_farm.Dept, "", "", end, 10, 1).Select(g => Math.Round(g.AveCost, 2)).ToArray();
+            Func<int?, string, string, string, string, int> count = (type, group, sty, from, to) =>
+                _report.QueryPigCostAveTempCount(_farm.Dept, type, null, group, null, sty, null, "", from, to);
+            List<V_PigCostAve> rows() => _report.QueryPigCostAveTempyPage(_farm.Dept, null, null, "", null, "", null, "", "", "", 10, 1);
+
+            // (50×4 + 120×2) / 6; the report keeps H1 at the move and at the end, H2 at the end
+            Assert.Equal(new[] { 120m, 73.33m }, aveCosts());
+            Assert.Equal(new[] { 3, 3, 0, 1, 1, 2, 1 }, new[] { count(null, "", "", "", ""), count(1, "", "", "", ""), count(3, "", "", "", ""),
+                count(null, "H2", "", "", ""), count(null, "", "母猪", "", ""), count(null, "", "", "2026-03-25", ""), count(null, "", "", "", "2026-03-25") });
+            Assert.Equal(new[] { 2, 0 }, new[] { _report.QueryPigCostAveTempCount(_farm.Dept, null, h1, "", _farm.FatSty, "", null, "", "", ""),
+                _report.QueryPigCostAveTempCount(_farm.Dept, null, h2, "", _farm.FatSty, "", null, "", "", "") });
+            V_PigCostAve last = _report.QueryPigCostAveTempyPage(_farm.Dept, null, null, "", null, "", null, "", "", "", 2, 2).Single();
+            Assert.Equal(new object[] { "H1", "育肥舍", h1, _farm.FatSty, 120m, At(3, 20), 0 },
+                new object[] { last.PG_PigGroupNumber, last.PS_PigstyNumber, last.PigGroupID, last.PigStyID, last.CostAve, last.CostTime, last.NeedReCost });
+
+            // feed issued later on 3-10 is not seen until the pen's costs from then on, and the pens its pigs moved to after, are reset
+            Issue(1, 2, _farm.FatSty, 50, At(3, 10));
+            Assert.Equal(new[] { 120m, 73.33m }, aveCosts());
+            _report.SetReSetPigCostAveTemp(_farm.FatSty, null, "2026-03-10");
+            Assert.All(rows(), r => Assert.Equal(1, r.NeedReCost));
+            _report.ReSetPigGroupCostAveTemp(string.Join(",", rows().Select(r => r.ID)));
+            // 120 + 100/10 = 130; (50×4 + 130×2) / 6
+            Assert.Equal(new decimal?[] { 76.67m, 130m, 130m }, rows().Select(r => r.CostAve).OrderBy(c => c));
+            Assert.All(rows(), r => Assert.Equal(0, r.NeedReCost));
+            Assert.Equal(new[] { 130m, 76.67m }, aveCosts());
+            // rows not marked are left as they are
+            string ids = string.Join(",", rows().Select(r => r.ID).OrderBy(i => i));
+            _report.ReSetPigGroupCostAveTemp(ids);
+            Assert.Equal(ids, string.Join(",", rows().Select(r => r.ID).OrderBy(i => i)));
+        }
     }
 }
