@@ -190,5 +190,30 @@ namespace WelnoRix.Tests
             _report.ReSetPigGroupCostAveTemp(ids);
             Assert.Equal(ids, string.Join(",", rows().Select(r => r.ID).OrderBy(i => i)));
         }
+
+        [Fact]
+        public void NonProductiveDaysOfSowsInBands()
+        {
+            Assert.Null(_report.GetNoWorkDays(_farm.Dept));
+            // each sow: days from a weaning to her next mating, averaged; else to her leaving
+            string sql = "";
+            Action<string, string, string> sow = (ear, sex, isOut) => sql += "insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_IsOut, OutDate) values ("
+                + _farm.Dept + ", '" + ear + "', '" + sex + "', '" + isOut + "', " + (isOut == "1" ? "'2026-04-10'" : "null") + ");";
+            Action<string, string> wean = (ear, time) => sql += "insert into Wean (DeptID, SowEarNumber, WeanTime) values (" + _farm.Dept + ", '" + ear + "', '" + time + "');";
+            Action<string, string> mate = (ear, time) => sql += "insert into Mating (DeptID, SowEarNumber, MatingTime) values (" + _farm.Dept + ", '" + ear + "', '" + time + "');";
+            sow("S1", "0", "0"); wean("S1", "2026-03-01 09:00"); mate("S1", "2026-03-05 08:00"); wean("S1", "2026-05-01"); mate("S1", "2026-05-11");   // 4 and 10: 7
+            sow("S2", "0", "0"); mate("S2", "2026-02-20"); wean("S2", "2026-03-01"); mate("S2", "2026-03-04");                                     // 3
+            sow("S3", "0", "1"); wean("S3", "2026-03-01");                                                                                         // left 4-10: 40
+            sow("S4", "0", "1"); wean("S4", "2026-03-01"); mate("S4", "2026-03-20"); mate("S4", "2026-03-30");                                     // 19
+            sow("S6", "0", "0"); wean("S6", "2026-01-01"); mate("S6", "2026-03-01");                                                               // 59
+            sow("S5", "0", "0"); mate("S5", "2026-03-01");                                                                                         // never weaned
+            sow("B1", "1", "0"); wean("B1", "2026-03-01");                                                                                         // not a sow
+            DataOperation.ExecuteSql(sql);
+
+            V_AVGnotWorkDays d = _report.GetNoWorkDays(_farm.Dept);
+            Assert.Equal(new int?[] { 5, 1, 1, 1, 1, 1 }, new[] { d.Total_ALL, d.AVGdays1_ALL, d.AVGdays2_ALL, d.AVGdays3_ALL, d.AVGdays4_ALL, d.AVGdays5_ALL });
+            Assert.Equal(new int?[] { 2, 0, 0, 1, 1, 0 }, new[] { d.Total_Out, d.AVGdays1_Out, d.AVGdays2_Out, d.AVGdays3_Out, d.AVGdays4_Out, d.AVGdays5_Out });
+            Assert.Equal(new int?[] { 3, 1, 1, 0, 0, 1 }, new[] { d.Total_NotOut, d.AVGdays1_NotOut, d.AVGdays2_NotOut, d.AVGdays3_NotOut, d.AVGdays4_NotOut, d.AVGdays5_NotOut });
+        }
     }
 }
