@@ -2323,7 +2323,7 @@ namespace WelnoRix
                 #endregion
                 fmt = string.Format("SELECT c.*,t.NnjydCodd_NumberAdd,t.ChangeTypeName,s.PigStyNumber,s.PigTypeID,p.PigTypeName FROM Change c LEFT JOIN ChangeType t ON c.ChangeTypeID = t.ID LEFT JOIN PigSty s ON c.PigStyID = s.ID LEFT JOIN PigType p ON s.PigTypeID = p.ID WHERE c.DeptID = {0} AND c.ChangeTime >= '{1}' AND s.PigStyNumber LIKE '%{2}%'", deptID_, beginTime, SqlText(styNumber_));
                 DataSet dsChange = DataOperation.Select(fmt);
-                fmt = string.Format("SELECT m.*,s1.PigStyNumber AS OutStyName,t1.ID AS OutPigTypeID,t1.PigTypeName AS OutPigTypeName,s2.PigStyNumber AS IntoStyName,t2.ID AS IntoPigTypeID,t2.PigTypeName AS IntoPigTypeName FROM MoveSty m LEFT JOIN PigSty s1 ON m.PigStyID = s1.ID LEFT JOIN PigSty s2 ON m.IntoPigStyID = s2.ID LEFT JOIN PigType t1 ON s1.PigTypeID = t1.ID LEFT JOIN PigType t2 ON s2.PigTypeID = t2.ID WHERE m.NnjydCodd_IsPiggy = '0' AND m.DeptID = {0} AND m.MoveTime = '{1}' AND (s1.PigStyNumber LIKE '%{2}%' OR s2.PigStyNumber LIKE '%{2}%')", deptID_, beginTime, SqlText(styNumber_));
+                fmt = string.Format("SELECT m.*,s1.PigStyNumber AS OutStyName,t1.ID AS OutPigTypeID,t1.PigTypeName AS OutPigTypeName,s2.PigStyNumber AS IntoStyName,t2.ID AS IntoPigTypeID,t2.PigTypeName AS IntoPigTypeName FROM MoveSty m LEFT JOIN PigSty s1 ON m.PigStyID = s1.ID LEFT JOIN PigSty s2 ON m.IntoPigStyID = s2.ID LEFT JOIN PigType t1 ON s1.PigTypeID = t1.ID LEFT JOIN PigType t2 ON s2.PigTypeID = t2.ID WHERE m.NnjydCodd_IsPiggy = '0' AND m.DeptID = {0} AND m.MoveTime >= '{1}' AND (s1.PigStyNumber LIKE '%{2}%' OR s2.PigStyNumber LIKE '%{2}%')", deptID_, beginTime, SqlText(styNumber_));
                 DataSet dsMove = DataOperation.Select(fmt);
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -2382,7 +2382,7 @@ namespace WelnoRix
                     }
                     if (dsMove != null && dsMove.Tables.Count > 0 && dsMove.Tables[0].Rows.Count > 0)
                     {
-                        DataRow[] drs = dsMove.Tables[0].Select("PigStyID = " + t_styID.ToString());
+                        DataRow[] drs = dsMove.Tables[0].Select("PigStyID = " + t_styID.ToString() + " OR IntoPigStyID = " + t_styID.ToString());
                         if (drs != null && drs.Length > 0)
                         {
                             foreach (DataRow drMove in drs)

@@ -51,10 +51,12 @@ namespace WelnoRix.Tests
         public void PenCostCountsPigDaysWeightGainAndSupplies()
         {
             DateTime begin = new DateTime(2026, 3, 1), end = new DateTime(2026, 3, 31, 23, 59, 59);
-            // 育肥舍: 10 pigs at the start, 5 bought on 3-11, 2 dead on 3-21: 13 now
+            // 育肥舍: 10 pigs at the start, 5 bought on 3-11, 2 dead on 3-21, 3 moved out on 3-25, 1 moved in on 3-28: 11 now
             Change(6, _farm.FatSty, 5, At(3, 11), 100);
             Change(1, _farm.FatSty, 2, At(3, 21));
-            Amounts(_farm.FatSty, 13);
+            Move(_farm.FatSty, _farm.SowSty, 3, At(3, 25));
+            Move(_farm.BoarSty, _farm.FatSty, 1, At(3, 28));
+            Amounts(_farm.FatSty, 11);
             DataOperation.ExecuteSql("insert into PigWeighing (DeptID, PigStyID, Amount, Weight, OptTime) values (" + _farm.Dept + ", " + _farm.FatSty
                 + ", 10, 300, '2026-02-25'), (" + _farm.Dept + ", " + _farm.FatSty + ", 13, 650, '2026-03-31 12:00')");
             Issue(1, 2, _farm.FatSty, 150, At(3, 5));
@@ -72,11 +74,11 @@ namespace WelnoRix.Tests
             // a piglet pen has a second row for its piglets
             Assert.Equal(5, all.Count);
             PigStyCost fat = all.Single(c => c.StyID == _farm.FatSty);
-            // pig-days: from each change back to the one before, at the count before it: 15×10 + 10×10 + 10×10 over 30 days
-            Assert.Equal(new object[] { "育肥舍", 10, 13, 350, 11.67m }, new object[] { fat.StyNumber, fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount });
+            // pig-days: from each change back to the one before, at the count before it: 10×3 + 13×3 + 15×4 + 10×10 + 10×10 over 30 days
+            Assert.Equal(new object[] { "育肥舍", 10, 11, 329, 10.97m }, new object[] { fat.StyNumber, fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount });
             // from 30 kg a head (the weighing before the period) to 50, times the average count
-            Assert.Equal(233.40m, fat.IncreaseWeight);
-            Assert.Equal(new[] { 300m, 30m, 0m, 330m, 0.94m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost });
+            Assert.Equal(219.40m, fat.IncreaseWeight);
+            Assert.Equal(new[] { 300m, 30m, 0m, 330m, 1.00m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost });
             // piglets: 10 at the start, +12 for 21 days and -10 for 11 days
             PigStyCost piglets = all.Single(c => c.StyNumber == "仔猪舍[仔猪]");
             Assert.Equal(new object[] { 10, 12, 442, 14.73m }, new object[] { piglets.BeginAmount, piglets.EndAmount, piglets.TotalAmount, piglets.AverageAmount });
@@ -88,12 +90,12 @@ namespace WelnoRix.Tests
             Assert.Equal(new[] { _farm.FatSty }, _report.PigStyCost(_farm.Dept, begin, end, "育肥", 10, 1, "", out count).Select(c => c.StyID));
             Assert.Equal(1, count);
 
-            // the supplies of the pen in the period, newest first, each over the count at the end (13)
+            // the supplies of the pen in the period, newest first, each over the count at the end (11)
             List<PigStyCostDetail> detail = _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 10, 1, " ORDER BY OptTime DESC", out count);
             Assert.Equal(2, count);
-            Assert.Equal(new object[] { "阿莫西林", "药品", 6m, 5m, 30m, 13, 2.31m, At(3, 15) },
+            Assert.Equal(new object[] { "阿莫西林", "药品", 6m, 5m, 30m, 11, 2.73m, At(3, 15) },
                 new object[] { detail[0].AritcleName, detail[0].ArticleType, detail[0].UseCount, detail[0].ArticleUnitPrice, detail[0].ArticleSummary, detail[0].PigCount, detail[0].AloneCost, detail[0].UseTime });
-            Assert.Equal(new[] { 23.08m }, _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 1, 2, " ORDER BY OptTime DESC", out count).Select(d => d.AloneCost));
+            Assert.Equal(new[] { 27.27m }, _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 1, 2, " ORDER BY OptTime DESC", out count).Select(d => d.AloneCost));
         }
 
         [Fact]
