@@ -33,8 +33,8 @@ namespace WelnoRix.Tests
         int Change(int type, int sty, int amount, DateTime time, decimal price = 0) =>
             DataOperation.Insert("Change", new DB_Change { DeptID = _farm.Dept, ChangeTypeID = type, PigStyID = sty, Amount = amount, ChangeTime = time, Price = price, NnjydCodd_PriceType = "1" });
 
-        void Move(int from, int to, int amount, DateTime time, string piggy = "0") =>
-            DataOperation.Insert("MoveSty", new DB_MoveSty { DeptID = _farm.Dept, PigStyID = from, IntoPigStyID = to, Amount = amount, MoveTime = time, NnjydCodd_IsPiggy = piggy });
+        void Move(int from, int to, int amount, DateTime time) =>
+            DataOperation.Insert("MoveSty", new DB_MoveSty { DeptID = _farm.Dept, PigStyID = from, IntoPigStyID = to, Amount = amount, MoveTime = time, NnjydCodd_IsPiggy = "0" });
 
         int Group(string number, int sty, DateTime created, int createType, int createID, DateTime? end = null) =>
             DataOperation.Select<DB_Integer>("insert into PigGroup (DeptID, PigGroupNumber, CreateTime, EndTime, CreatePigStyID, CreateType, CreateID) values ("
@@ -63,10 +63,11 @@ namespace WelnoRix.Tests
             Issue(2, 5, _farm.FatSty, 6, At(3, 15));
             Issue(1, 2, _farm.FatSty, 10, At(4, 2));       // after the period
             Issue(1, 2, _farm.SowSty, 70, At(3, 5));       // another pen
-            // 仔猪舍: 10 piglets born before, 12 born on 3-10 12:00, 10 weaned on 3-20 12:00
+            // 仔猪舍: 10 piglets born before, 12 born on 3-10 12:00, 10 weaned on 3-20 12:00, 2 moved out on 3-25 12:00
             DataOperation.ExecuteSql("insert into Birth (DeptID, PigStyID, BirthTime, Piggys) values (" + _farm.Dept + ", " + _farm.PigletSty + ", '2026-02-20', 10), ("
                 + _farm.Dept + ", " + _farm.PigletSty + ", '2026-03-10 12:00', 12); insert into Wean (DeptID, PigStyID, WeanTime, Amount) values ("
                 + _farm.Dept + ", " + _farm.PigletSty + ", '2026-03-20 12:00', 10)");
+            DataOperation.Insert("MoveSty", new DB_MoveSty { DeptID = _farm.Dept, PigStyID = _farm.PigletSty, IntoPigStyID = _farm.SowSty, Amount = 2, MoveTime = At(3, 25, 12), NnjydCodd_IsPiggy = "1" });
 
             int count;
             List<PigStyCost> all = _report.PigStyCost(_farm.Dept, begin, end, "", 10, 1, " ORDER BY PigStyNumber ASC", out count);
@@ -79,9 +80,9 @@ namespace WelnoRix.Tests
             // from 30 kg a head (the weighing before the period) to 50, times the average count
             Assert.Equal(219.40m, fat.IncreaseWeight);
             Assert.Equal(new[] { 300m, 30m, 0m, 330m, 1.00m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost });
-            // piglets: 10 at the start, +12 for 21 days and -10 for 11 days
+            // piglets: 10 at the start, +12 for 21 days, -10 for 11 days and -2 for 6 days
             PigStyCost piglets = all.Single(c => c.StyNumber == "仔猪舍[仔猪]");
-            Assert.Equal(new object[] { 10, 12, 442, 14.73m }, new object[] { piglets.BeginAmount, piglets.EndAmount, piglets.TotalAmount, piglets.AverageAmount });
+            Assert.Equal(new object[] { 10, 10, 430, 14.33m }, new object[] { piglets.BeginAmount, piglets.EndAmount, piglets.TotalAmount, piglets.AverageAmount });
 
             // pages and the number filter
             List<int> pages = _report.PigStyCost(_farm.Dept, begin, end, "", 2, 1, " ORDER BY PigStyNumber ASC", out count).Select(c => c.StyID)
