@@ -1,0 +1,10 @@
+namespace WelnoRix.Performance.Entity
+{
+    /// <summary>
+    /// 部门 (table Dept), as a performance record names it.
+    /// </summary>
+    public class Department
+    {
+        public int ID { get; set; }
+    }
+}
