@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DataBaseOperation;
+using DataBaseOperation.Entities;
 using WelnoRix.Performance.Entity;
 
 namespace WelnoRix.Performance
@@ -68,6 +69,57 @@ namespace WelnoRix.Performance
             return DataOperation.Select(sql, Params_.ToArray()).Tables[0];
         }
 
+        /// <summary>
+        /// The department's highest ID by the MAX query given, 0 if it has none
+        /// </summary>
+        public static int MaxID(string sqlMaxID, int DeptID_)
+        {
+            int _iMaxID = 0;
+            int.TryParse(Rows(string.Format(sqlMaxID, DeptID_)).Rows[0][0].ToString(), out _iMaxID);
+            return _iMaxID;
+        }
+
+        /// <summary>
+        /// The count query given with the table's filters
+        /// </summary>
+        public static int Count(string sqlCount, string table, Hashtable HashQuery_)
+        {
+            List<SqlParameter> _params = new List<SqlParameter>();
+            return int.Parse(DataOperation.Select(sqlCount + Where(table, HashQuery_, _params), _params.ToArray()).Tables[0].Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// The data query given with the table's filters, in order and paged as Page does
+        /// </summary>
+        public static IEnumerable<DataRow> List(string sqlData, string table, Hashtable HashQuery_, IList<string> ListOrder_, int PageSize_, int PageNo_)
+        {
+            List<SqlParameter> _params = new List<SqlParameter>();
+            return Page(sqlData + Where(table, HashQuery_, _params), _params, ListOrder_, PageSize_, PageNo_).Rows.Cast<DataRow>();
+        }
+
+        /// <summary>
+        /// The update statement with each item's parameters (Params_(item, true): with its ID), in one transaction
+        /// </summary>
+        public static bool UpdateAll<T>(IList<T> Items_, string sqlUpdate, Func<T, bool, SqlParameter[]> Params_)
+        {
+            DataOperation.ExecuteSqlTran(Items_.Select(i => new StructClass(sqlUpdate, Params_(i, true))).ToList());
+            return true;
+        }
+
+        /// <summary>
+        /// The insert statement with each item's parameters in one transaction; the first item's department's highest ID
+        /// after it, 0 for no items
+        /// </summary>
+        public static int InsertAll<T>(IList<T> Items_, string sqlInsert, Func<T, bool, SqlParameter[]> Params_, string sqlMaxID, Func<T, int> DeptID_)
+        {
+            if (Items_ == null || Items_.Count == 0)
+            {
+                return 0;
+            }
+            DataOperation.ExecuteSqlTran(Items_.Select(i => new StructClass(sqlInsert, Params_(i, false))).ToList());
+            return MaxID(sqlMaxID, DeptID_(Items_[0]));
+        }
+
         public static DataTable Rows(string sql)
         {
             return DataOperation.Select(sql).Tables[0];
@@ -124,9 +176,7 @@ namespace WelnoRix.Performance
         #region 员工
         public IList<PerformanceStaff> GetStaffList(Hashtable HashQuery_, IList<string> ListOrder_, int PageSize_, int PageNo_)
         {
-            List<SqlParameter> _params = new List<SqlParameter>();
-            DataTable _table = Page(PerformanceSql.QueryStaffData + Where("PerformanceStaff", HashQuery_, _params), _params, ListOrder_, PageSize_, PageNo_);
-            return _table.Rows.Cast<DataRow>().Select(r => IDToStaff(0, r, 0)).ToList();
+            return List(PerformanceSql.QueryStaffData, "PerformanceStaff", HashQuery_, ListOrder_, PageSize_, PageNo_).Select(r => IDToStaff(0, r, 0)).ToList();
         }
 
         public IList<PerformanceStaff> GetStaffByStaff(int DeptID_, int StaffID_)

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using DataBaseOperation;
-using DataBaseOperation.Entities;
 using WelnoRix.Performance.Entity;
 using WelnoRix.Performance.Interface;
 
@@ -20,23 +19,17 @@ namespace WelnoRix.Performance
 
         public int GetMaxID(int DeptID_)
         {
-            int _iMaxID = 0;
-            int.TryParse(PerformanceModel.Rows(string.Format(PerformanceSql.QueryScaleMaxID, DeptID_)).Rows[0][0].ToString(), out _iMaxID);
-            return _iMaxID;
+            return PerformanceModel.MaxID(PerformanceSql.QueryScaleMaxID, DeptID_);
         }
 
         public int GetRecordCount(Hashtable HashQuery_)
         {
-            List<SqlParameter> _params = new List<SqlParameter>();
-            string _sSql = PerformanceSql.QueryScaleCount + PerformanceModel.Where("PerformanceScale", HashQuery_, _params);
-            return int.Parse(DataOperation.Select(_sSql, _params.ToArray()).Tables[0].Rows[0][0].ToString());
+            return PerformanceModel.Count(PerformanceSql.QueryScaleCount, "PerformanceScale", HashQuery_);
         }
 
         public IList<PerformanceScale> GetList(Hashtable HashQuery_, IList<string> ListOrder_, int PageSize_, int PageNo_)
         {
-            List<SqlParameter> _params = new List<SqlParameter>();
-            DataTable _table = PerformanceModel.Page(PerformanceSql.QueryScaleData + PerformanceModel.Where("PerformanceScale", HashQuery_, _params), _params, ListOrder_, PageSize_, PageNo_);
-            return _table.Rows.Cast<DataRow>().Select(_Model.ToScale).ToList();
+            return PerformanceModel.List(PerformanceSql.QueryScaleData, "PerformanceScale", HashQuery_, ListOrder_, PageSize_, PageNo_).Select(_Model.ToScale).ToList();
         }
 
         public IList<PerformanceScale> GetScaleByStandard(int DeptID_, PerformanceStandard Standard_)
@@ -61,8 +54,7 @@ namespace WelnoRix.Performance
 
         public bool UpdateList(IList<PerformanceScale> ListScale_)
         {
-            DataOperation.ExecuteSqlTran(ListScale_.Select(s => new StructClass(PerformanceSql.UpdateScale, Params(s, true))).ToList());
-            return true;
+            return PerformanceModel.UpdateAll(ListScale_, PerformanceSql.UpdateScale, Params);
         }
 
         public int Insert(PerformanceScale Scale_)
@@ -70,17 +62,9 @@ namespace WelnoRix.Performance
             return InsertList(new List<PerformanceScale> { Scale_ });
         }
 
-        /// <summary>
-        /// One transaction; returns the department's highest ID after it (0 for no items)
-        /// </summary>
         public int InsertList(IList<PerformanceScale> ListScale_)
         {
-            if (ListScale_ == null || ListScale_.Count == 0)
-            {
-                return 0;
-            }
-            DataOperation.ExecuteSqlTran(ListScale_.Select(s => new StructClass(PerformanceSql.InsertScale, Params(s, false))).ToList());
-            return GetMaxID(ListScale_[0].Dept.ID);
+            return PerformanceModel.InsertAll(ListScale_, PerformanceSql.InsertScale, Params, PerformanceSql.QueryScaleMaxID, s => s.Dept.ID);
         }
 
         static SqlParameter[] Params(PerformanceScale Scale_, bool WithID_)

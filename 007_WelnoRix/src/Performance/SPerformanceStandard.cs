@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using DataBaseOperation;
-using DataBaseOperation.Entities;
 using WelnoRix.Performance.Entity;
 using WelnoRix.Performance.Interface;
 
@@ -20,23 +19,17 @@ namespace WelnoRix.Performance
 
         public int GetMaxID(int DeptID_)
         {
-            int _iMaxID = 0;
-            int.TryParse(PerformanceModel.Rows(string.Format(PerformanceSql.QueryStandardMaxID, DeptID_)).Rows[0][0].ToString(), out _iMaxID);
-            return _iMaxID;
+            return PerformanceModel.MaxID(PerformanceSql.QueryStandardMaxID, DeptID_);
         }
 
         public int GetRecordCount(Hashtable HashQuery_)
         {
-            List<SqlParameter> _params = new List<SqlParameter>();
-            string _sSql = PerformanceSql.QueryStandardCount + PerformanceModel.Where("PerformanceStandard", HashQuery_, _params);
-            return int.Parse(DataOperation.Select(_sSql, _params.ToArray()).Tables[0].Rows[0][0].ToString());
+            return PerformanceModel.Count(PerformanceSql.QueryStandardCount, "PerformanceStandard", HashQuery_);
         }
 
         public IList<PerformanceStandard> GetList(Hashtable HashQuery_, IList<string> ListOrder_, int PageSize_, int PageNo_)
         {
-            List<SqlParameter> _params = new List<SqlParameter>();
-            DataTable _table = PerformanceModel.Page(PerformanceSql.QueryStandardData + PerformanceModel.Where("PerformanceStandard", HashQuery_, _params), _params, ListOrder_, PageSize_, PageNo_);
-            return _table.Rows.Cast<DataRow>().Select(_Model.ToStandard).ToList();
+            return PerformanceModel.List(PerformanceSql.QueryStandardData, "PerformanceStandard", HashQuery_, ListOrder_, PageSize_, PageNo_).Select(_Model.ToStandard).ToList();
         }
 
         public IList<PerformanceStandard> GetStandardByScheme(int DeptID_, PerformanceScheme Scheme_)
@@ -61,8 +54,7 @@ namespace WelnoRix.Performance
 
         public bool UpdateList(IList<PerformanceStandard> ListStandard_)
         {
-            DataOperation.ExecuteSqlTran(ListStandard_.Select(s => new StructClass(PerformanceSql.UpdateStandard, Params(s, true))).ToList());
-            return true;
+            return PerformanceModel.UpdateAll(ListStandard_, PerformanceSql.UpdateStandard, Params);
         }
 
         public int Insert(PerformanceStandard Standard_)
@@ -70,17 +62,9 @@ namespace WelnoRix.Performance
             return InsertList(new List<PerformanceStandard> { Standard_ });
         }
 
-        /// <summary>
-        /// One transaction; returns the department's highest ID after it (0 for no items)
-        /// </summary>
         public int InsertList(IList<PerformanceStandard> ListStandard_)
         {
-            if (ListStandard_ == null || ListStandard_.Count == 0)
-            {
-                return 0;
-            }
-            DataOperation.ExecuteSqlTran(ListStandard_.Select(s => new StructClass(PerformanceSql.InsertStandard, Params(s, false))).ToList());
-            return GetMaxID(ListStandard_[0].Dept.ID);
+            return PerformanceModel.InsertAll(ListStandard_, PerformanceSql.InsertStandard, Params, PerformanceSql.QueryStandardMaxID, s => s.Dept.ID);
         }
 
         static SqlParameter[] Params(PerformanceStandard Standard_, bool WithID_)
