@@ -124,15 +124,15 @@ namespace WelnoRix
             int year = date / 10000; int month = date % 10000 / 100; int day = date % 100;
 
             string wherestrA = "(";
-            wherestrA = wherestrA + "(EffectTime/10000<=" + year + ")";
-            wherestrA = wherestrA + " and (EffectTime% 10000 / 100<=" + month + ")";
-            wherestrA = wherestrA + " and (EffectTime% 100<=" + day + ")";
+            wherestrA = wherestrA + "(EffectTime/10000<" + year + " and EffectTime/10000>0)";
+            wherestrA = wherestrA + " or (EffectTime/10000 in(0," + year + ") and EffectTime% 10000 / 100<" + month + " and EffectTime% 10000 / 100>0)";
+            wherestrA = wherestrA + " or (EffectTime/10000 in(0," + year + ") and EffectTime% 10000 / 100 in(0," + month + ") and EffectTime% 100<=" + day + ")";
             wherestrA += ")";
 
             string wherestrB = "(";
-            wherestrB = wherestrB + "(ExpireTime/10000>=" + year + "  or EffectTime/10000=0)";
-            wherestrB = wherestrB + " and (ExpireTime% 10000 / 100>=" + month + " or EffectTime% 10000 / 100=0)";
-            wherestrB = wherestrB + " and (ExpireTime% 100>=" + day + " or EffectTime% 100=0)";
+            wherestrB = wherestrB + "(ExpireTime/10000>" + year + ")";
+            wherestrB = wherestrB + " or (ExpireTime/10000 in (0," + year + ") and ExpireTime% 10000 / 100>" + month + ")";
+            wherestrB = wherestrB + " or (ExpireTime/10000 in (0," + year + ") and ExpireTime% 10000 / 100 in (0," + month + ") and (ExpireTime% 100>=" + day + " or ExpireTime% 100=0))";
             wherestrB += ")";
 
             string wherestr = "1=1";

@@ -4,6 +4,7 @@ using WelnoRix.Models.Entities;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 
 namespace WelnoRix
@@ -130,7 +131,8 @@ namespace WelnoRix
         /// <returns></returns>
         public string InsertList(List<DB_PigWorthByType> list,string remark)
         {
-            DateTime _createtime = DateTime.Now;
+            // to the second, as the text the queries below compare it with
+            DateTime _createtime = new DateTime(DateTime.Now.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond);
             string _sql = "select top 1*from PigWorth where createtime<'" + _createtime + "'and deptid=" + list[0].DeptID + " order by createtime desc";
             List<DB_PigWorth> _ParentList = new List<DB_PigWorth>();
             _ParentList = DataOperation.Select<DB_PigWorth>(_sql);
@@ -186,8 +188,9 @@ namespace WelnoRix
         public string DeleteDetails(int DeptID, string createTime)
         {
             string _sql = "delete from PigWorthByType where deptid=" + DeptID;
-            _sql = _sql + "and ";
-            return null;
+            _sql = _sql + " and CreateTime>=@Day and CreateTime<@Next";
+            DateTime _day = DateTime.Parse(createTime).Date;
+            return "成功删除" + DataOperation.ExecuteSql(_sql, new SqlParameter("@Day", _day), new SqlParameter("@Next", _day.AddDays(1))) + "条数据";
         }
 
         /// <summary>

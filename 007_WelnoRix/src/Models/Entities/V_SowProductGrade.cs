@@ -20,5 +20,9 @@ namespace WelnoRix.Models.Entities
 
         [DataColumn("EarNumber", SqlDbType.VarChar, 50)]
         public string EarNumber { get; set; }
+        [DataColumn("BirthTimes", SqlDbType.Int, 4)]
+        public int? BirthTimes { get; set; }
+        [DataColumn("Rating", SqlDbType.VarChar, 50)]
+        public string Rating { get; set; }
     }
 }
