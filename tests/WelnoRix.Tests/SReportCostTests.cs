@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.ServiceModel;
 using DataBaseOperation;
 using WelnoRix.Models.Entities;
 using WelnoRix.Performance.Entity;
@@ -33,7 +34,7 @@ namespace WelnoRix.Tests
         int Change(int type, int sty, int amount, DateTime time, decimal price = 0) =>
             DataOperation.Insert("Change", new DB_Change { DeptID = _farm.Dept, ChangeTypeID = type, PigStyID = sty, Amount = amount, ChangeTime = time, Price = price, NnjydCodd_PriceType = "1" });
 
-        void Move(int from, int to, int amount, DateTime time) =>
+        int Move(int from, int to, int amount, DateTime time) =>
             DataOperation.Insert("MoveSty", new DB_MoveSty { DeptID = _farm.Dept, PigStyID = from, IntoPigStyID = to, Amount = amount, MoveTime = time, NnjydCodd_IsPiggy = "0" });
 
         int Group(string number, int sty, DateTime created, int createType, int createID, DateTime? end = null) =>
@@ -151,6 +152,25 @@ namespace WelnoRix.Tests
             Assert.Equal(new object[] { _farm.SowSty, 1, 145m }, new object[] { move.PigStyID, move.Amount, move.Weight });
             // up to an earlier date, before the move
             Assert.Equal(new[] { 2, 1, 0 }, new[] { _report.QueryPigGroupCostArticleCount(g1, "2026-03-14"), _report.QueryPigGroupCostChangeCount(g1, "2026-03-14"), _report.QueryPigGroupCostMoveCount(g1, "2026-03-14") });
+        }
+
+        [Fact]
+        public void GroupMadeByAMoveStartsAtItsSourcesCost()
+        {
+            const string end = "2026-03-31 00:00:00";
+            // A: 4 pigs at 50 in 育肥舍, fed 80 (70 a head); 2 of them moved to 仔猪舍 on 3-10 make B (the older record: no CreateType,
+            // the move in CreateMoveStyID)
+            Group("A", _farm.FatSty, At(3, 1, 8), 1, Change(6, _farm.FatSty, 4, At(3, 1, 8), 50));
+            Issue(1, 2, _farm.FatSty, 40, At(3, 5));
+            int move = Move(_farm.FatSty, _farm.PigletSty, 2, At(3, 10));
+            DataOperation.ExecuteSql("insert into PigGroup (DeptID, PigGroupNumber, CreateTime, CreatePigStyID, CreateMoveStyID) values ("
+                + _farm.Dept + ", 'B', '2026-03-10 10:00', " + _farm.PigletSty + ", " + move + ")");
+            Amounts(_farm.FatSty, 2, _farm.PigletSty, 2);
+            PigGroupCostResult b = _report.QueryPigGroupCostByPage(_farm.Dept, "B", "", end, 10, 1).Single();
+            Assert.Equal(new object[] { 2, 140m, 2, 70m }, new object[] { b.InitCount, b.InitCost, b.AmountCount, b.AveCost });
+
+            Assert.Equal("截止时间不能为空", Assert.Throws<FaultException<ExceptionDetail>>(() => _report.QueryPigGroupCostCount(_farm.Dept, "", "", "")).Message);
+            Assert.Equal("没找到该猪群", Assert.Throws<FaultException<ExceptionDetail>>(() => _report.QueryPigGroupCostMoveCount(0, end)).Message);
         }
 
         [Fact]
