@@ -16,9 +16,7 @@ alter table PiggyChange
     add column if not exists NnjydCodd_PriceType varchar(50), add column if not exists NnjydID_Company_CompanyName int,
     add column if not exists Remark varchar(50), add column if not exists IsDM int;
 
--- the sales report's name for the pigs of a sty type
-alter table PigType add column if not exists PigTypeName varchar(50);
-
+-- 生长 pens; the sales report's name for the pigs of a sty type (PigTypeName, added in 50-report-cost.sql)
 insert into PigType (ID, TypeName, NnjydCodd_PigClass) values (12, '生长', 0);
 
 update PigType set PigTypeName = case ID when 1 then '配种母猪' when 2 then '配种母猪' when 3 then '种公猪'
