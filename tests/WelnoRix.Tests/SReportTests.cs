@@ -117,17 +117,25 @@ namespace WelnoRix.Tests
             // 10 piglets sold by weight, 60 kg at 25
             Sql("insert into PiggyChange (DeptID, ChangeTime, PigStyID, ChangeTypeID, Amount, Weight, Price, NnjydCodd_PriceType) values ("
                 + _farm.Dept + ", '2026-03-15', " + _farm.SowSty + ", 3, 10, 60, 25, '2')");
+            // a group of 5 bought at 500 a head, fed 200.00 in its pen, sells 2 at 800 a head: 540 a head (50-report-cost.sql's group in a pen)
+            Sql("update PigSty set Amount=3 where ID=" + _farm.FatSty);
+            Sql("insert into PigGroup (DeptID, PigGroupNumber, CreateTime, CreatePigStyID, NowPigStyID) values (" + _farm.Dept + ", 'GF', '2026-03-01', " + _farm.FatSty + ", " + _farm.FatSty + ")");
+            Sql("insert into Change (DeptID, ChangeTime, PigStyID, ChangeTypeID, Amount, Weight, Price, NnjydCodd_PriceType) values ("
+                + _farm.Dept + ", '2026-03-01', " + _farm.FatSty + ", 6, 5, 400, 500, '1'), (" + _farm.Dept + ", '2026-03-20', " + _farm.FatSty + ", 3, 2, 220, 800, '1')");
+            Use(1, "PigSty", _farm.FatSty, 100, 2, "2026-03-10");
 
             List<DB_PigTypeCost> types = _report.GetPigTypeCostByMonth(_farm.Dept, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
             Assert.Equal(10, types.Count);
             DB_PigTypeCost sow = types.Single(t => t.pigtypename == "妊娠母猪"), piglet = types.Single(t => t.pigtypename == "哺乳仔猪");
             Assert.Equal(new object[] { 1, 150m, 2000m, 2000m, 17m }, new object[] { sow.saleAmount, sow.Weight, sow.price, sow.money, sow.cost });
             Assert.Equal(new object[] { 10, 60m, 25m, 1500m, 0m }, new object[] { piglet.saleAmount, piglet.Weight, piglet.price, piglet.money, piglet.cost });
-            Assert.Equal(11, types.Sum(t => t.saleAmount));
+            DB_PigTypeCost fat = types.Single(t => t.pigtypename == "育肥猪");
+            Assert.Equal(new object[] { 2, 220m, 800m, 1600m, 1080m }, new object[] { fat.saleAmount, fat.Weight, fat.price, fat.money, fat.cost });
+            Assert.Equal(13, types.Sum(t => t.saleAmount));
 
             // the month and the same month a year before
             List<DB_PigCostDate> dates = _report.GetPigCostByDate(_farm.Dept, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
-            Assert.Equal(new object[] { "2026-03", 11, 3500m, 17m, 3483m, "2025-03", 0, 0m },
+            Assert.Equal(new object[] { "2026-03", 13, 5100m, 1097m, 4003m, "2025-03", 0, 0m },
                 new object[] { dates[0].date, dates[0].saleAmount, dates[0].money, dates[0].cost, dates[0].GrossMargin, dates[1].date, dates[1].saleAmount, dates[1].money });
         }
 
