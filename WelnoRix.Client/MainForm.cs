@@ -34,6 +34,9 @@ namespace WelnoRix.Client
             AddScreen("疾病防治", "体检记录", f => new DiseaseObjectOp.ucDisRecord(f));
             AddScreen("猪只数据", "猪只称重", f => new WelnoRix.PigData.FormPigWeightMain(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
+            AddScreen("报表", "猪舍成本", f => new Report.ucTotalPigStyCost(f));
+            AddScreen("报表", "猪群成本", f => new Report.ucReportPigGroupCost(f));
+            AddScreen("报表", "平均非生产天数", f => new SowAVGNowork.ucNowork(f));
         }
 
         ToolStripMenuItem Module(string name)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Report.SReport;
+using SowAVGNowork.SReport;
 using System.Data;
 using SharedLibrary;
 

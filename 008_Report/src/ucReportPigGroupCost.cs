@@ -10,8 +10,8 @@ namespace Report
 {
     public partial class ucReportPigGroupCost : DevExpress.XtraEditors.XtraUserControl
     {
-        private Report.SReport.SReportClient
-            _sReportClient = new Report.SReport.SReportClient();
+        private SowAVGNowork.SReport.SReportClient
+            _sReportClient = new SowAVGNowork.SReport.SReportClient();
 
         /// <summary>
         /// 20 is the initial page size handed to the pager.
@@ -69,19 +69,9 @@ namespace Report
             {
                 DataRow dr = _ucPaging.gridView.GetDataRow(selectedRows[0]);
                 var id = Int32.Parse(dr["ID"].ToString());
-                // Group IDs in the 1000s and 2000s open the B type dialog, IDs in the 3000s open
-                // the P dialog, and any other ID does nothing. Integer division keeps only the
-                // thousands digit, so 2345 / 1000 = 2.
-                if (id / 1000 == 1 || id / 1000 == 2)
-                {
-                    fmReportPigTypeB _fmReportPigTypeB = new fmReportPigTypeB(id);
-                    _fmReportPigTypeB.ShowDialog();
-                }
-                else if (id / 1000 == 3)
-                {
-                    fmReportPigTypeP _fmReportPigTypeP = new fmReportPigTypeP(id);
-                    _fmReportPigTypeP.ShowDialog();
-                }
+                // A row is a pig group: its cost detail up to the cut-off of the last query, as 查看明细
+                fmReportPigGroupCostDetail _f = new fmReportPigGroupCostDetail(id, endTime);
+                _f.ShowDialog();
             }
         }
 
@@ -108,7 +98,7 @@ namespace Report
                 _ucPaging.total = _sReportClient.QueryPigGroupCostCount(UserAuth.deptID.Value, pigGroupNumber, pigStyNumber, endTime);
 
                 // 数据
-               Report.SReport.PigGroupCostResult[] PigGroupCostResults =
+               SowAVGNowork.SReport.PigGroupCostResult[] PigGroupCostResults =
                     _sReportClient.QueryPigGroupCostByPage(UserAuth.deptID.Value, pigGroupNumber, pigStyNumber, endTime,
                         _ucPaging.pageSize, _ucPaging.index);
 

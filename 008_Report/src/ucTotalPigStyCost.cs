@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SharedLibrary;
 using Report.SReport;
+using SowAVGNowork.SReport;
 using DevExpress.XtraGrid;
 
 namespace Report 
@@ -15,7 +16,7 @@ namespace Report
         /// One service client is shared by every query on this screen and is handed to each detail
         /// window, so its lifetime must outlast any open detail form.
         /// </summary>
-        private SReport.SReportClient _ClientReport = new SReportClient();
+        private SReportClient _ClientReport = new SReportClient();
         private List<PigStyCost> _pageListStyCost = null;
 
         private Async _AsyncTotal = null;

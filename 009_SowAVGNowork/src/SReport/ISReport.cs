@@ -1,6 +1,7 @@
 namespace SowAVGNowork.SReport
 {
     using System.ServiceModel;
+    using Report.SReport;
 
     [ServiceContract(ConfigurationName = "SReport.ISReport")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

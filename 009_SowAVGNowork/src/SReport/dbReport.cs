@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Runtime.Serialization;
+using Report.SReport;
 
 namespace SowAVGNowork.SReport
 {
