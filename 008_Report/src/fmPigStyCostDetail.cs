@@ -83,12 +83,12 @@ namespace Report
                 // error message, so the null test after this line never sees null. The server is
                 // asked to sort newest first.
                 _PageListStyCostDetail = _ClientReport.PigStyCostDetail(out _ucPaging.total, UserAuth.deptID.Value, _styID, _styNumber, _BeginTime, _EndTime, _ucPaging.pageSize, _ucPaging.index, " ORDER BY OptTime DESC").ToList();
+                // a fresh table per page, as the other report screens build theirs
+                _ucPaging.dt = FormatPigStyCostTable();
                 if (_PageListStyCostDetail != null && _PageListStyCostDetail != null && _PageListStyCostDetail.Count > 0)
                 {
                     foreach (PigStyCostDetail styCostDetail in _PageListStyCostDetail)
                     {
-                        // Rows are only ever added to _ucPaging.dt. Whether earlier pages are
-                        // cleared is left to the paging control.
                         DataRow drTable = _ucPaging.dt.NewRow();
                         _ucPaging.dt.Rows.Add(drTable);
                         drTable["使用时间"] = styCostDetail.UseTime;

@@ -83,13 +83,11 @@ namespace Report
                 // The service writes the row count into _ucPaging.total through the out parameter,
                 // and the paging control's current pageSize and index pick which page comes back.
                 _pageListStyCost = _ClientReport.PigStyCost(out _ucPaging.total, deptID, _beginTime, _endTime, _styNumber, _ucPaging.pageSize, _ucPaging.index, " ORDER BY PigStyNumber ASC").ToList();
-                // When the page is empty the previous DataTable is kept, so the grid goes on
-                // showing the last result after ReloadData.
+                // A fresh table is built for each page so rows from an earlier page or query
+                // never pile up, and an empty page shows no rows.
+                _ucPaging.dt = FormatTable();
                 if (_pageListStyCost != null && _pageListStyCost != null && _pageListStyCost.Count() > 0)
                 {
-                    // A fresh table is built for each page so rows from an earlier page or query
-                    // never pile up.
-                    _ucPaging.dt = FormatTable();
                     foreach (PigStyCost p in _pageListStyCost)
                     {
                         System.Data.DataRow dr = _ucPaging.dt.NewRow();
