@@ -43,12 +43,13 @@ namespace SowAVGNowork
             {
                 // The data is fetched once, when the control loads. Later queries only re-slice
                 // this same object by the selected type, so new server data needs a reload of the
-                // control. If the call throws, the message is shown and the object created at
-                // field initialisation stays in place.
+                // control. If the call throws, the message is shown and the grid stays empty, as
+                // for a farm without data (the empty object's null counts cannot be sliced).
                 _V_AVGnotWorkDaysList = _sReportClient.GetNoWorkDays(SharedLibrary.UserAuth.deptID.Value);
             }
             catch (Exception ex)
             {
+                _V_AVGnotWorkDaysList = null;
                 XtraMessageBox.Show(ex.Message);
             }
 
