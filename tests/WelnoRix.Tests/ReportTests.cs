@@ -115,5 +115,26 @@ namespace WelnoRix.Tests
             Query(paging, "ButtonTotal");
             Assert.Equal(0, paging.dt.Rows.Count);
         }
+        [Fact]
+        public void PigGroupCostDetailAndHerdStructure()
+        {
+            DataOperation.ExecuteSql("insert into PigGroup (DeptID, PigGroupNumber, CreateTime, CreatePigStyID, NowPigStyID) values (" + _dept + ", 'G1', '" + DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd") + "', " + _farm.FatSty + ", " + _farm.FatSty + ");"
+                + "insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, PigstyID, Birthday, NnjydCodd_OnlineStatus, NnjydCodd_IsOut) values (" + _dept + ", 'S1', '2', " + _farm.SowSty + ", '" + DateTime.Today.AddDays(-100).ToString("yyyy-MM-dd") + "', '1', '0')");
+
+            // the herd-structure lists: a gilt of 100 days (后备母猪 1101), the fattening pen's 5 head with its group (育肥猪 3103)
+            Steps(Script(On<fmReportPigTypeB>(f => Paging(f).dt.Rows.Count == 1 && Loaded(Paging(f)), f =>
+            {
+                Assert.Equal(new[] { "S1", "母猪舍", "100" }, Row(Paging(f).dt, 0, "耳号", "猪舍", "天数"));
+                f.Close();
+            })));
+            using (Form f = new fmReportPigTypeB(1101)) f.ShowDialog();
+            Steps(Script(On<fmReportPigTypeP>(f => Paging(f).dt.Rows.Count == 1 && Loaded(Paging(f)), f =>
+            {
+                Assert.Equal(new[] { "G1", "5" }, Row(Paging(f).dt, 0, "猪群号", "头数"));
+                f.Close();
+            })));
+            using (Form f = new fmReportPigTypeP(3103)) f.ShowDialog();
+            Assert.Null(_error);
+        }
     }
 }
