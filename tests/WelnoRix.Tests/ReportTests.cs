@@ -115,11 +115,53 @@ namespace WelnoRix.Tests
             Query(paging, "ButtonTotal");
             Assert.Equal(0, paging.dt.Rows.Count);
         }
+        static string Day(int daysAgo)
+        {
+            return DateTime.Today.AddDays(-daysAgo).ToString("yyyy-MM-dd");
+        }
+
         [Fact]
         public void PigGroupCostDetailAndHerdStructure()
         {
-            DataOperation.ExecuteSql("insert into PigGroup (DeptID, PigGroupNumber, CreateTime, CreatePigStyID, NowPigStyID) values (" + _dept + ", 'G1', '" + DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd") + "', " + _farm.FatSty + ", " + _farm.FatSty + ");"
-                + "insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, PigstyID, Birthday, NnjydCodd_OnlineStatus, NnjydCodd_IsOut) values (" + _dept + ", 'S1', '2', " + _farm.SowSty + ", '" + DateTime.Today.AddDays(-100).ToString("yyyy-MM-dd") + "', '1', '0')");
+            // G1 is bought into 育肥舍 20 days ago (10 head at 100), eats 100 × 3 of feed 15 days ago, gives 4 head to 仔猪舍
+            // 10 days ago, takes 10 × 5 of medicine 8 days ago and loses one 5 days ago: 5 head now
+            DataOperation.ExecuteSql("insert into Change (DeptID, ChangeTime, PigStyID, ChangeTypeID, Amount, Price, NnjydCodd_PriceType) values"
+                + " (" + _dept + ", '" + Day(20) + "', " + _farm.FatSty + ", 6, 10, 100, '1'), (" + _dept + ", '" + Day(5) + "', " + _farm.FatSty + ", 1, 1, null, null);"
+                + "insert into PigGroup (DeptID, PigGroupNumber, CreateTime, CreatePigStyID, NowPigStyID) values (" + _dept + ", 'G1', '" + Day(20) + "', " + _farm.FatSty + ", " + _farm.FatSty + ");"
+                + "insert into MoveSty (DeptID, MoveTime, PigStyID, IntoPigStyID, Amount, NnjydCodd_IsPiggy) values (" + _dept + ", '" + Day(10) + "', " + _farm.FatSty + ", " + _farm.PigletSty + ", 4, '0');"
+                + "insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, PigstyID, Birthday, NnjydCodd_OnlineStatus, NnjydCodd_IsOut) values (" + _dept + ", 'S1', '2', " + _farm.SowSty + ", '" + Day(100) + "', '1', '0')");
+            Issue("育肥料", 1, 100, 3, _farm.FatSty, DateTime.Today.AddDays(-15));
+            Issue("阿莫西林", 2, 10, 5, _farm.FatSty, DateTime.Today.AddDays(-8));
+            Open("报表", "猪群成本");
+            ucPaging paging = Paging(_host);
+            Get<DateEdit>(_host, "dateEdit_eDate").DateTime = DateTime.Today;
+            Query(paging, "simpleButton1");
+
+            // a head's cost: 100, then 130 after the feed (300 over 10 head), then (130 × 6 + 50) / 6 = 138.33 after the medicine;
+            // the 4 moved out at 130, the dead one at 138.33, the 5 left at 138.33
+            Assert.Equal(new[] { "G1", "10", "1000.00", "20", "300.00", "50.00", "0", "0.00", "4", "520.00", "1", "138.33", "138.33", "5", "691.65" },
+                Row(paging.dt, 0, "群号", "期初存栏", "期初成本", "饲养日龄", "饲料消耗", "疫苗药品", "购入数量", "购入成本", "转出数量", "转出成本", "死淘数量", "死淘成本", "单头成本", "期末存栏", "期末成本"));
+            Assert.Equal(1, paging.dt.Rows.Count);
+
+            // double-click: the group's supplies, changes and moves up to the cut-off
+            Steps(Script(On<fmReportPigGroupCostDetail>(f => All(f).OfType<ucPaging>().All(p => p.dt.Rows.Count > 0 && Loaded(p)), f =>
+            {
+                ucPaging[] tabs = All(f).OfType<ucPaging>().ToArray();
+                Assert.Equal(new[] { "阿莫西林", "育肥料" }, Column(tabs[0].dt, "物品名称"));
+                Assert.Equal(new[] { "10.00", "5.00" }, Row(tabs[0].dt, 0, "使用数量", "单价"));
+                Assert.Equal(new[] { "育肥舍", "死亡", "1", "138.33" }, Row(tabs[1].dt, 0, "猪舍", "异动类型", "数量", "成本"));
+                Assert.Equal(new[] { "4", "520.00" }, Row(tabs[2].dt, 0, "数量", "成本"));
+                Assert.Equal(new[] { 2, 1, 1 }, tabs.Select(p => p.dt.Rows.Count));
+                f.Close();
+            })));
+            DoubleClick(paging, 0);
+            Assert.Null(_error);
+
+            string[][] sheet = Export(() => Click("simpleButton3"));
+            Assert.Equal(26, sheet[0].Length);
+            Assert.Equal(new[] { "群号", "期初存栏", "期初成本" }, sheet[0].Take(3));
+            Assert.Equal(new[] { "G1", "10", "1000.00" }, sheet[1].Take(3));
+            Assert.Equal("691.65", sheet[1][25]);
 
             // the herd-structure lists: a gilt of 100 days (后备母猪 1101), the fattening pen's 5 head with its group (育肥猪 3103)
             Steps(Script(On<fmReportPigTypeB>(f => Paging(f).dt.Rows.Count == 1 && Loaded(Paging(f)), f =>
@@ -135,6 +177,41 @@ namespace WelnoRix.Tests
             })));
             using (Form f = new fmReportPigTypeP(3103)) f.ShowDialog();
             Assert.Null(_error);
+        }
+
+        [Fact]
+        public void SowNonProductiveDaysAllOnAndOffTheFarm()
+        {
+            // days from weaning to the next mating, else to leaving, else to today: 5, 12, 30 on the farm, 60 for the one gone
+            DataOperation.ExecuteSql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_IsOut, OutDate) values (" + _dept + ", 'S1', '0', '0', null),"
+                + " (" + _dept + ", 'S2', '0', '0', null), (" + _dept + ", 'S3', '0', '0', null), (" + _dept + ", 'S4', '0', '1', '" + Day(40) + "');"
+                + "insert into Wean (DeptID, SowEarNumber, WeanTime) values (" + _dept + ", 'S1', '" + Day(10) + "'), (" + _dept + ", 'S2', '" + Day(12) + "'),"
+                + " (" + _dept + ", 'S3', '" + Day(30) + "'), (" + _dept + ", 'S4', '" + Day(100) + "');"
+                + "insert into Mating (DeptID, SowEarNumber, MatingTime) values (" + _dept + ", 'S1', '" + Day(5) + "')");
+            Open("报表", "平均非生产天数");
+            GridControl grid = Get<GridControl>(_host, "gridControl1");
+            Func<DataTable> table = () => grid.DataSource as DataTable;
+            Wait(() => table() != null);
+            Assert.Equal(new[] { "平均非生产天数", "母猪数（头）", "实际占比%", "参考占比%" }, table().Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "<7天", "7-14天", "15-21天", "22-50天", ">50天" }, Column(table(), "平均非生产天数"));
+            Assert.Equal(new[] { "80.00", "5.00", "5.00", "6.00", "4.00" }, Column(table(), "参考占比%"));
+            Assert.Equal(new[] { "1", "1", "0", "1", "1" }, Column(table(), "母猪数（头）"));
+            Assert.Equal(new[] { "25.00", "25.00", "0.00", "25.00", "25.00" }, Column(table(), "实际占比%"));
+
+            ComboBoxEdit type = Get<ComboBoxEdit>(_host, "combo_Type");
+            Action<int> query = i =>
+            {
+                DataTable before = table();
+                type.SelectedIndex = i;
+                Click("simpleButton_query");
+                Wait(() => table() != before);
+            };
+            query(1);
+            Assert.Equal(new[] { "1", "1", "0", "1", "0" }, Column(table(), "母猪数（头）"));
+            Assert.Equal(new[] { "33.33", "33.33", "0.00", "33.33", "0.00" }, Column(table(), "实际占比%"));
+            query(2);
+            Assert.Equal(new[] { "0", "0", "0", "0", "1" }, Column(table(), "母猪数（头）"));
+            Assert.Equal(new[] { "0.00", "0.00", "0.00", "0.00", "100.00" }, Column(table(), "实际占比%"));
         }
     }
 }
