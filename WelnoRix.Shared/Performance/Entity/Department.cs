@@ -6,5 +6,6 @@ namespace WelnoRix.Performance.Entity
     public class Department
     {
         public int ID { get; set; }
+        public string DeptName { get; set; }
     }
 }
