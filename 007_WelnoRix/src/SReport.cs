@@ -1807,7 +1807,7 @@ namespace WelnoRix
             }
         }
 
-        private decimal getPigGroupAveCost(int pigStyID, string endTime)
+        internal decimal getPigGroupAveCost(int pigStyID, string endTime)
         {
             decimal AveCost = new decimal(0);
             string sql1 = "SELECT * FROM [GetPigCroup] ('"+ SqlText(endTime) + "'," + pigStyID + ")";

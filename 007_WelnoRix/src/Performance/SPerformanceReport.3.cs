@@ -134,7 +134,7 @@ namespace WelnoRix.Performance
                                 changestart.ChangeTime = Convert.ToDateTime(dr["MoveTime"]);
 
                                 int intotyid = 0;
-                                int.TryParse(dr["OutPigStyID"].ToString(), out intotyid);
+                                int.TryParse(dr["PigStyID"].ToString(), out intotyid);
                                 // A transfer counts as out when the out pen is this pen, otherwise
                                 // as in when the into pen is. TryParse leaves 0 when the column is
                                 // empty.

@@ -5,10 +5,6 @@ using WelnoRix.Performance.Entity;
 using System.ServiceModel;
 using System.Data;
 using DataBaseOperation;
-using PerformanceComon;
-using PerformanceComon.types;
-using PerformanceComon.errorProcess;
-using WelnoRix.Performance.Extends;
 
 namespace WelnoRix.Performance
 {

@@ -21,6 +21,8 @@ namespace WelnoRix.Performance.Entity
         public decimal ChangeUnitCost { get; set; }
         public int StyID { get; set; }
         public string StyNumber { get; set; }
+        /// <summary>The other pen of a transfer.</summary>
+        public string ChangeStyNumber { get; set; }
         public PigSty.PigStyType StyType { get; set; }
     }
 }
