@@ -152,15 +152,14 @@ namespace WelnoRix.Performance
                             if (t_GroupCountChangeList != null && t_GroupCountChangeList.Count > 0)
                             {
                                 //获取变动时的成本单价
-                                t_selectRows = (from item in t_GroupCountChangeList where item.CurTime <= BeginTime_ select item).ToList();
+                                t_selectRows = (from item in t_GroupCountChangeList where item.CurTime <= EndTime_ select item).ToList();
                                 if (t_selectRows != null && t_selectRows.Count > 0)
                                 {
                                     foreach (var item in t_selectRows)
                                     {
-                                        // Unit costs are assigned here only for changes up to
-                                        // BeginTime_. Later changes keep whatever values the list
-                                        // was built with, and those values are what the loss, in,
-                                        // out and sale sums below use.
+                                        // Unit costs are assigned here for the changes up to
+                                        // EndTime_, and those values are what the loss, in, out
+                                        // and sale sums below use.
                                         item.UnitCost = GetGroupUnitCost(DeptID_, item.GroupName, item.ChangeTime);
                                         // For change type -98 the counterpart is priced at the
                                         // other group's unit cost. Every other type reuses the
@@ -188,10 +187,9 @@ namespace WelnoRix.Performance
                                     t_GroupCountChange = t_selectRows.LastOrDefault();
                                     if (t_GroupCountChange != null)
                                     {
-                                        // The stock at the period start is the last early change
-                                        // with its delta applied: "1" adds, "-1" subtracts, and
-                                        // any other value leaves the before count. AmountCount is
-                                        // not assigned here when no change precedes the start.
+                                        // The closing stock is the last change with its delta
+                                        // applied: "1" adds, "-1" subtracts, and any other value
+                                        // leaves the before count.
                                         t_PigGroupCost.AmountCount = t_GroupCountChange.BeforeChangeCount;
                                         if (t_GroupCountChange.AddOrSub == "-1")
                                         {
@@ -473,9 +471,9 @@ namespace WelnoRix.Performance
                             t_PigGroupConsumableCostDetail.StockID = Int32.Parse(dr["ID"].ToString());
                             t_PigGroupConsumableCostDetail.UseSty = dr["PigStyNumber"].ToString();
                             // The head count is the before-change count of the first change on
-                            // this same sty at or before the use time. The change list must not be
+                            // this same sty at or after the use time. The change list must not be
                             // null, since the LINQ query would throw.
-                            var ct = (from o in t_GroupCountChangeList where o.StyID == styMove.StyID && o.StyType == styMove.StyType && o.StyNumber == styMove.StyNumber && o.ChangeTime <= t_UseTime select o).FirstOrDefault();
+                            var ct = (from o in t_GroupCountChangeList where o.StyID == styMove.StyID && o.StyType == styMove.StyType && o.StyNumber == styMove.StyNumber && o.ChangeTime >= t_UseTime select o).FirstOrDefault();
                             if (ct == null)
                             {
                                 // Fallback for when no change matches: the last change in the

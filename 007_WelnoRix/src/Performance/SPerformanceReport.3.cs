@@ -117,7 +117,7 @@ namespace WelnoRix.Performance
 
                     if (ds_moveSty != null && ds_moveSty.Tables.Count > 0 && ds_moveSty.Tables[0].Rows.Count > 0)
                     {
-                        DataRow[] drMoveStys = ds_moveSty.Tables[0].Select("PigStyID = " + t_styID.ToString());
+                        DataRow[] drMoveStys = ds_moveSty.Tables[0].Select("PigStyID = " + t_styID.ToString() + " OR IntoPigStyID = " + t_styID.ToString());
                         if (drMoveStys != null && drMoveStys.Length > 0)
                         {
                             foreach (DataRow dr in drMoveStys)

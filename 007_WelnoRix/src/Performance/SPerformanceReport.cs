@@ -156,12 +156,8 @@ namespace WelnoRix.Performance
                             }
                         }
                         //正常淘汰猪只数及成本
-                        var t_groupID = t_PigGroupCost.PigGroupID;
-                        // t_groupID is copied so the lambda compares against this batch's ID.
                         t_GroupCountChangeSorts = t_GroupCountChanges.Where(e => {
-                            // Losses match on DeptID equal to this batch's ID. The other
-                            // categories below are filtered by ChangeTypeID only.
-                            if (e.ChangeTypeID == -1 && e.DeptID == t_groupID)
+                            if (e.ChangeTypeID == -1)
                             {
                                 return true;
                             }
@@ -215,9 +211,7 @@ namespace WelnoRix.Performance
                             {
                                 t_GroupCountChange = t_Change;
                                 t_PigGroupCost.SaleCount += t_GroupCountChange.ChangeCount;
-                                // SaleCount adds ChangeCount, while SaleCost adds one rounded
-                                // UnitCost per sale record.
-                                t_PigGroupCost.SaleCost += Math.Round(1 * t_GroupCountChange.UnitCost, 2);
+                                t_PigGroupCost.SaleCost += Math.Round(t_GroupCountChange.ChangeCount * t_GroupCountChange.UnitCost, 2);
                             }
                         }
                     }
