@@ -145,6 +145,28 @@ namespace WelnoRix.Tests
         }
 
         [Fact]
+        public void BreederCostSharesThePensSupplies()
+        {
+            // S1 and S2 in 母猪舍 since 2025-01-01; 20 kg of feed at 2.50 used in the pen on 3-05: 25.00 each
+            Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values"
+                + " ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + "), ({D}, 'S2', '0', '1', '0', '2025-01-01', " + _farm.SowSty + ");"
+                + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
+                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
+                + " select {D}, 0, ID, 'B1', 20, 0, 2.5, -2, 'PigSty', " + _farm.SowSty + ", '2026-03-05 08:00', 0 from ArticleAttr where deptID = {D}");
+            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _farm.Dept).Single().value);
+
+            WelnoRix.Common.PageDataList<BreederCost> page = _report.TotalBreederCostByPage(_farm.Dept, Begin, End, "", "", 1, 2, " ORDER BY EarNumber");
+            BreederCost s2 = page.ListData.Single();
+            // kept from 2025-01-01 to 2026-03-31 23:59:59: 454 whole days
+            Assert.Equal(new object[] { 2, 2, "S2", 454, "母猪舍", 25m, 0m, "在场" }, new object[] { page.RecordCount, page.PageCount, s2.EarNumber, s2.IncomeDay, s2.PigStyNumber, s2.FeedCost, s2.VaccineCost, s2.Status });
+            Assert.Equal(new[] { "S1" }, _report.TotalBreederCostExtend(_farm.Dept, Begin, End, "1", "母猪").Select(b => b.EarNumber));
+            Assert.Empty(_report.TotalBreederCostExtend(_farm.Dept, Begin, End, "", "公猪"));
+            BreederCostDetail detail = _report.GetBreederCostDetailByPage(_farm.Dept, "S1", Begin, End, 10, 1, "").ListData.Single();
+            Assert.Equal(new object[] { 20m, 2.5m, 50m, 2, 25m }, new object[] { detail.UseCount, detail.ArticleUnitPrice, detail.ArticleSummary, detail.PigCount, detail.AloneCost });
+            Assert.Empty(_report.GetBreederCostDetail(_farm.Dept, "S1", Begin.AddYears(-1), End.AddYears(-1)));
+        }
+
+        [Fact]
         public void PenCostPagesAndDetails()
         {
             int sty = NurseryGroup();

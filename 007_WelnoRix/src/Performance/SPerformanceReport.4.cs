@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using DataBaseOperation;
-using WelnoRix.Models.Entities;
 using WelnoRix.Performance.Entity;
 
 namespace WelnoRix.Performance
