@@ -40,7 +40,8 @@ namespace WelnoRix.Tests
         {
             Open("猪只数据", "猪只称重");
             _paging = All(_host).OfType<ucPaging>().Single();
-            Wait(() => Loaded(_paging) && _paging.dt.Columns.Count > 0);
+            // the pens too: 新增 hands their list to the dialog
+            Wait(() => Loaded(_paging) && _paging.dt.Columns.Count > 0 && Get<CheckedComboBoxEdit>(_host, "comboPigSty").Properties.Items.Count == 4);
         }
 
         /// <summary>Clicks the button (answering its dialogs) and waits for the list (its table is refilled in place) to be done.</summary>
