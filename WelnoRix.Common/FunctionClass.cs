@@ -1,4 +1,10 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using SharedLibrary;
 
 namespace WelnoRix.Common
 {
@@ -7,6 +13,9 @@ namespace WelnoRix.Common
     /// </summary>
     public static class FunctionClass
     {
+        // Period names as the screens show them, and their codes as stored (W/M/Q/H/Y).
+        private static readonly string[,] _Periods = { { "周", "W" }, { "月", "M" }, { "季", "Q" }, { "半年", "H" }, { "年", "Y" } };
+
         /// <summary>
         /// Shows errMsg, if any; true when there is none, so the caller goes on.
         /// </summary>
@@ -16,6 +25,94 @@ namespace WelnoRix.Common
                 return true;
             XtraMessageBox.Show(errMsg);
             return false;
+        }
+
+        /// <summary>
+        /// A value as the grids show it: at most two decimals, no trailing zeros.
+        /// </summary>
+        public static string FormatDecimal(decimal value)
+        {
+            return value.ToString("0.##");
+        }
+
+        /// <summary>
+        /// The code of a period name (周 → W …); string.Empty for any other name.
+        /// </summary>
+        public static string GetPeriodValue(string periodName)
+        {
+            for (int i = 0; i < _Periods.GetLength(0); i++)
+                if (_Periods[i, 0] == periodName)
+                    return _Periods[i, 1];
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The name of a period code (W → 周 …); string.Empty for any other code.
+        /// </summary>
+        public static string GetPeriodName(string periodValue)
+        {
+            for (int i = 0; i < _Periods.GetLength(0); i++)
+                if (_Periods[i, 1] == periodValue)
+                    return _Periods[i, 0];
+            return string.Empty;
+        }
+
+        /// <returns>The .xls file chosen to open, or string.Empty when cancelled.</returns>
+        public static string ShowImportDialog()
+        {
+            using (OpenFileDialog d = new OpenFileDialog { Title = "导入", Filter = "Excel文件(*.xls)|*.xls" })
+                return d.ShowDialog() == DialogResult.OK ? d.FileName : string.Empty;
+        }
+
+        /// <returns>The .xls file chosen to save to, named title by default, or string.Empty when cancelled.</returns>
+        public static string ShowExportDialog(string title)
+        {
+            return FileOperations.ShowSaveFileDialog(title, "Excel文件(*.xls)|*.xls", "xls");
+        }
+
+        /// <summary>
+        /// Every sheet of the workbook as a table, the first row giving the column names.
+        /// </summary>
+        public static DataSet ImportFromExcel(string path)
+        {
+            DataSet ds = new DataSet();
+            using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'"))
+            {
+                conn.Open();
+                foreach (DataRow sheet in conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null).Rows)
+                {
+                    DataTable t = new DataTable(sheet["TABLE_NAME"].ToString());
+                    new OleDbDataAdapter("select * from [" + t.TableName + "]", conn).Fill(t);
+                    ds.Tables.Add(t);
+                }
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// Writes the grid's page to an .xls file, with the given hidden columns shown for the export.
+        /// </summary>
+        public static void ExportToExcel(string path, ucPaging paging, IList<GridColumn> hiddenColumns)
+        {
+            foreach (GridColumn c in hiddenColumns)
+                c.Visible = true;
+            try
+            {
+                paging.gridView.ExportToXls(path);
+            }
+            finally
+            {
+                foreach (GridColumn c in hiddenColumns)
+                    c.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Opens the file with its associated program; nothing happens when there is none.
+        /// </summary>
+        public static void OpenFile(string path)
+        {
+            FileOperations.OpenFile(path);
         }
     }
 }
