@@ -32,6 +32,9 @@ namespace WelnoRix.Client
             AddScreen("疾病防治", "保健记录", f => new DiseaseObjectOp.ucDisRecord(f));
             AddScreen("疾病防治", "检疫记录", f => new DiseaseObjectOp.ucDisRecord(f));
             AddScreen("疾病防治", "体检记录", f => new DiseaseObjectOp.ucDisRecord(f));
+            AddScreen("绩效考核", "指标标准值", f => new WelnoRix.Performance.FormPerformanceStandard(f));
+            AddScreen("绩效考核", "考核值设置", f => new WelnoRix.Performance.FormPerformanceScale(f));
+            AddScreen("绩效考核", "员工考核设置", f => new WelnoRix.Performance.FormPerformanceStaff(f));
             AddScreen("猪只数据", "猪只称重", f => new WelnoRix.PigData.FormPigWeightMain(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
         }
