@@ -106,7 +106,7 @@ namespace WelnoRix.Performance
                     this.ComboSchemeName.SelectedItem = this._ListStaffUpdate[0].Standard.Scheme.SchemeName;
                 }
                 this.ComboPeriod.SelectedItem = FunctionClass.GetPeriodName(this._ListStaffUpdate[0].Period);
-                this.SpinStandardValue.Value = Common.GetStandardValue(this.ComboPeriod.Text.Trim(), this._ListStaffUpdate[0].Standard);
+                this.SpinStandardValue.Value = Common.GetStandardValue(FunctionClass.GetPeriodValue(this.ComboPeriod.Text.Trim()), this._ListStaffUpdate[0].Standard);
                 if (this._ListSelectedWorker != null && this._ListSelectedWorker.Count > 0)
                 {
                     foreach (Worker worker_ in this._ListSelectedWorker) 
