@@ -394,10 +394,11 @@ namespace WelnoRix.Performance
                             // be null.
                             this._parent._AsyncQuery.run();
                         }
-                        // Only the add list needs clearing. In add mode the update list starts
+                        // The add list and the selection are cleared. In add mode the update list starts
                         // empty and new rows never enter it, so nothing was queued in
                         // _DelStaffIDs.
                         this._ListStaffAdd.Clear();
+                        this._ListSelectedWorker = null;
                         this._WorkerIDs = string.Empty;
                         this._WorkerNames = string.Empty;
                         this.TextStaffName.Text = string.Empty;

@@ -265,8 +265,14 @@ namespace WelnoRix.Tests
                     Assert.Equal("张三,李四", Get<TextEdit>(f, "TextStaffName").Text);
                     Get<Button>(f, "ButtonSave").PerformClick();
                 }),
-                Box(DialogResult.No)));
+                Box(DialogResult.Yes),
+                // continuing starts with no worker picked
+                On<FormPerformanceStaffEdit>(f => Get<TextEdit>(f, "TextStaffName").Text == "", f => Get<Button>(f, "ButtonSave").PerformClick()),
+                Box(DialogResult.OK),
+                On<FormPerformanceStaffEdit>(f => true, f => Get<Button>(f, "ButtonCancel").PerformClick())));
             Query("ButtonNew", () => _paging.dt.Rows.Count == 2);
+            Assert.Equal(new[] { "保存成功,是否继续添加?", "请至少选择一位员工!" }, _messages);
+            Assert.Equal(2, _staff.GetRecordCount(new Hashtable { { "@DeptID", _dept } }));
             Assert.Equal(new[] { "张三", "李四" }, Column(_paging.dt, "员工姓名"));
             Assert.Equal(new[] { "配种头数", "月", "40.00", "头", "指标范围:0 - 30, 考核值:60;\r\n指标范围:30 - 50, 考核值:100;\r\n" }, Cells(_paging.dt, 0, "指标名称", "周期", "标准值", "单位", "考核描述"));
 
