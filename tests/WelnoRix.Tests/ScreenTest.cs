@@ -43,6 +43,7 @@ namespace WelnoRix.Tests
             _timer.Dispose();
             _host?.Dispose();
             _main.Dispose();
+            Assert.True(_error == null, _error?.ToString());
         }
 
         /// <summary>Clicks module → item in the main window's menu and keeps the screen's host form.</summary>
@@ -81,7 +82,15 @@ namespace WelnoRix.Tests
             Func<Form, bool> step = _steps.Count > 0 ? _steps[0] : Reply(DialogResult.Cancel);
             if (_steps.Count > 0) _steps.RemoveAt(0);
             _answered.Add(f);
-            if (!step(f))
+            bool done;
+            try { done = step(f); }
+            catch (Exception ex)
+            {
+                // a step that fails (e.g. times out) closes the dialogs, so the test fails instead of waiting in them
+                Fail(ex);
+                return;
+            }
+            if (!done)
             {
                 _answered.Remove(f);
                 _steps.Insert(0, step);
