@@ -404,7 +404,7 @@ namespace WelnoRix
                 try
                 {
                     bool breakTable = false;
-                    foreach (string breakTmp in breakTableList) if (breakTmp.Equals(dr["name"].ToString().Trim()))
+                    foreach (string breakTmp in breakTableList) if (breakTmp.Equals(dr["name"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             breakTable = true;
                             break;

@@ -34,6 +34,11 @@ namespace System.Data.SqlClient
                 s = Regex.Replace(s, @"(?<=(\bset|,)\s*)" + m.Groups[1].Value + @"\.(?=\w+\s*=)", "", I);
             s = Regex.Replace(s, @"\bisnull\s*\(", "coalesce(", I);
             s = Regex.Replace(s, @"\blike\b", "ilike", I);
+            // T-SQL compares text without case and converts a code column's text to a number it is compared with
+            s = Regex.Replace(s, @"(?<=(?:\b(?:where|and|or|on|when)|\()\s*[\w.]+\s*)(=|<>)(\s*)(\x01(\d+)\x02)", m =>
+                !Regex.IsMatch(literals[int.Parse(m.Groups[4].Value)], "^'[a-z]+'$", I) ? m.Value
+                    : (m.Groups[1].Value == "=" ? " ilike" : " not ilike") + m.Groups[2].Value + m.Groups[3].Value, I);
+            s = Regex.Replace(s, @"(\w+cod[du]_\w+\s*(?:=|<>)\s*)(-?\d+)\b(?!\.)", "$1'$2'", I);
             s = Regex.Replace(s, @"\bdatediff\s*\(\s*(\w+)\s*,", "datediff('$1',", I);
             // "1as x", "top 1Price": T-SQL allows a name right after a number, PostgreSQL 15 does not
             s = Regex.Replace(s, @"(?<![\w.])(\d+(?:\.\d+)?)(?!e\d)(?=[a-z_])", "$1 ", I);
