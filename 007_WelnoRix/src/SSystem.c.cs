@@ -564,7 +564,11 @@ changeTime OptTime
  ,PigStyID StyID
  ,0 OptType
  ,(select PigstyNumber from PigSty where id=P.PigStyID) StyNumber
-  from PigAmount P where DEPTID=@DEPTID AND earnumber='@EARNUMBER' ) T order by OptTime desc";
+  from PigAmount P where DEPTID=@DEPTID AND earnumber='@EARNUMBER'
+ union all
+ select MoveTime OptTime, IntoPigStyID StyID, 0 OptType
+ ,(select PigstyNumber from PigSty where id=M.IntoPigStyID) StyNumber
+  from MoveSty M where DEPTID=@DEPTID AND earnumber='@EARNUMBER' ) T order by OptTime desc";
             sql = sql.Replace("@DEPTID", "" + dbBreeder.DeptID).Replace("@EARNUMBER", EscapeSql(dbBreeder.EarNumber));
             List<BreederType> tmpLtype = DataOperation.Select<BreederType>(sql);
             if (tmpLtype == null || tmpLtype.Count < 1)

@@ -145,6 +145,12 @@ namespace WelnoRix.Tests
             Assert.StartsWith("  离场  待配种", _system.AutoFixBreeder(sow));
             b = Breeder(sow);
             Assert.Equal(new object[] { "1", "0", Day.AddDays(160) }, new object[] { b.NnjydCodd_IsOut, b.NnjydCodd_SowStatus, b.LastWeanTime });
+            // a gilt taken in by a move from the piglet pen is in the pen it went into
+            int gilt = Sow("A03");
+            Sql("update Breeder set PigstyID=null, NnjydCodd_IsOut='1' where ID=" + gilt + ";"
+                + "insert into MoveSty (DeptID, MoveTime, PigStyID, IntoPigStyID, EarNumber, Amount) values (@D, " + At(Day) + ", " + _farm.PigletSty + ", " + _farm.SowSty + ", 'A03', 1)");
+            Assert.StartsWith("  母猪舍", _system.AutoFixBreeder(gilt));
+            Assert.Equal(new object[] { _farm.SowSty, "0" }, new object[] { Breeder(gilt).PigstyID, Breeder(gilt).NnjydCodd_IsOut });
             // a boar with no record at all has left; no such pig
             int boar = DataOperation.Insert("Breeder", new DB_Breeder { DeptID = _farm.Dept, EarNumber = "A02", NnjydCodd_Sex = "1", PigstyID = _farm.BoarSty, NnjydCodd_IsOut = "0" });
             Assert.Equal("  离场", _system.AutoFixBreeder(boar));
