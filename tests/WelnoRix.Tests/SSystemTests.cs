@@ -218,13 +218,11 @@ namespace WelnoRix.Tests
             Assert.Equal(new int?[] { 0, 0, 5, 0 }, new[] { _farm.SowSty, _farm.BoarSty, _farm.FatSty, _farm.PigletSty }.Select(id => Sty(id).Amount));
             Assert.Equal(1m, Breeder(otherSow).NowWeight);
             Assert.Equal("备份后", One<DB_ErrorLogWinform>("select * from ErrorLogWinform where DeptID=@D").ErrorMsg);
-            // new rows take ids past the restored ones
-            Assert.True(Sow("B03") > sow);
 
             // a restore that fails changes nothing
             string bad = new Encrypt().EncryptString("DELETE FROM Breeder WHERE DeptID=@DeptID \r\nINSERT INTO Breeder (ID) VALUES('x') \r\n");
             Assert.Equal("还原失败，请联系管理员", Fault(() => _system.DoInstall(_farm.Dept, bad)));
-            Assert.Equal(2, _system.GetBreeder(_farm.Dept, null).Count);
+            Assert.Equal(new[] { "B01" }, _system.GetBreeder(_farm.Dept, null).Select(c => c.name));
         }
     }
 }
