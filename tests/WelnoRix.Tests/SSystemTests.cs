@@ -18,10 +18,10 @@ namespace WelnoRix.Tests
 
         string Corp => "T" + _farm.Dept;
         static string At(DateTime t) => "'" + t.ToString("yyyy-MM-dd HH:mm:ss") + "'";
-        int Sow(string ear, int dept = 0, string status = "0") => DataOperation.Insert("Breeder", new DB_Breeder
+        int Sow(string ear, int dept = 0) => DataOperation.Insert("Breeder", new DB_Breeder
         {
             DeptID = dept == 0 ? _farm.Dept : dept, EarNumber = ear, NnjydCodd_Sex = "0", PigstyID = _farm.SowSty,
-            NnjydCodd_SowStatus = status, NnjydCodd_IsOut = "0", Birthday = Day.AddYears(-1), NowWeight = 120.5m
+            NnjydCodd_SowStatus = "0", NnjydCodd_IsOut = "0", Birthday = Day.AddYears(-1), NowWeight = 120.5m
         });
         void Sql(string sql) => DataOperation.ExecuteSql(sql.Replace("@D", "" + _farm.Dept));
         T One<T>(string sql) where T : new() => DataOperation.Select<T>(sql.Replace("@D", "" + _farm.Dept)).Single();
@@ -126,7 +126,7 @@ namespace WelnoRix.Tests
         public void AutoFixOneBreederAndPen()
         {
             // opening stock in the sow pen; mated, back in heat, mated again, checked, farrowed
-            int sow = Sow("A01", status: "0");
+            int sow = Sow("A01");
             Sql("update Breeder set PigstyID=null, NnjydCodd_IsOut='1', LastWeanTime=" + At(Day) + " where ID=" + sow + ";"
                 + "insert into PigAmount (DeptID, PigStyID, InventoryDate, EarNumber) values (@D, " + _farm.SowSty + ", " + At(Day) + ", 'A01');"
                 + "insert into Mating (DeptID, MatingTime, SowEarNumber) values (@D, " + At(Day.AddDays(1)) + ", 'A01'), (@D, " + At(Day.AddDays(25)) + ", 'A01');"
@@ -172,7 +172,7 @@ namespace WelnoRix.Tests
                 + "insert into MatingCheck (DeptID, EarNumber, CheckTime, NnjydCodd_MatingCheckResult) values (@D, 'F01', " + At(Day.AddDays(20)) + ", 'BackLove'), (@D, 'F01', " + At(Day.AddDays(45)) + ", 'Normal');"
                 + "insert into Birth (DeptID, BirthTime, SowEarNumber, MatingID) values (@D, " + At(Day.AddDays(135)) + ", 'F01', null), (@D, " + At(Day.AddDays(10)) + ", 'F02', 99);"
                 + "insert into Wean (DeptID, WeanTime, SowEarNumber) values (@D, " + At(Day.AddDays(156)) + ", 'F01')");
-            var m = DataOperation.Select<CmbClass>("select ID, to_char(MatingTime, 'DD') as name from Mating where DeptID=" + _farm.Dept + " order by MatingTime").Select(c => c.ID).ToArray();
+            var m = DataOperation.Select<DB_Integer>("select ID as value from Mating where DeptID=" + _farm.Dept + " order by MatingTime").Select(v => v.value).ToArray();
             int birth = One<CmbClass>("select ID, SowEarNumber as name from Birth where DeptID=@D and SowEarNumber='F01'").ID;
 
             Assert.Equal(2, _system.AutoFixBreederMatingCheck(_farm.Dept));
