@@ -39,18 +39,6 @@ create function GetPigCroup(optTime timestamp, pigStyID int) returns setof PigGr
             and m.MoveTime < $1 order by m.MoveTime desc, m.ID desc limit 1), g.CreatePigStyID) = $2
 $$;
 
--- the pigs (not piglets) in a pen at a time
-create function pigstyAmount(pigStyID int, optTime timestamp) returns table (Amount int) language sql stable as $$
-    select (s.Amount
-        - coalesce((select sum(c.Amount * t.NnjydCodd_NumberAdd) from Change c join ChangeType t on t.ID = c.ChangeTypeID
-            where c.PigStyID = s.ID and c.ChangeTime > $2), 0)
-        - coalesce((select sum(m.Amount) from MoveSty m
-            where m.IntoPigStyID = s.ID and m.MoveTime > $2 and coalesce(m.NnjydCodd_IsPiggy, '0') = '0'), 0)
-        + coalesce((select sum(m.Amount) from MoveSty m
-            where m.PigStyID = s.ID and m.MoveTime > $2 and coalesce(m.NnjydCodd_IsPiggy, '0') = '0'), 0))::int
-    from PigSty s where s.ID = $1
-$$;
-
 -- the piglets of a pen: born in it, weaned from it, moved out of or into it (NnjydCodd_IsPiggy 1)
 create view V_PigstyPiggys as
     select PigStyID, BirthTime as OptTime, Piggys as Amount from Birth
@@ -60,6 +48,19 @@ create view V_PigstyPiggys as
 
 create function GetPigstyPiggys(optTime timestamp, pigStyID int) returns table (Amount int) language sql stable as $$
     select coalesce(sum(Amount), 0)::int from V_PigstyPiggys where PigStyID = $2 and OptTime <= $1
+$$;
+
+-- all the heads in a pen at a time: its pigs and its piglets (AutoFixSty takes the piglets off again)
+create function pigstyAmount(pigStyID int, optTime timestamp) returns table (Amount int) language sql stable as $$
+    select (s.Amount
+        - coalesce((select sum(c.Amount * t.NnjydCodd_NumberAdd) from Change c join ChangeType t on t.ID = c.ChangeTypeID
+            where c.PigStyID = s.ID and c.ChangeTime > $2), 0)
+        - coalesce((select sum(m.Amount) from MoveSty m
+            where m.IntoPigStyID = s.ID and m.MoveTime > $2 and coalesce(m.NnjydCodd_IsPiggy, '0') = '0'), 0)
+        + coalesce((select sum(m.Amount) from MoveSty m
+            where m.PigStyID = s.ID and m.MoveTime > $2 and coalesce(m.NnjydCodd_IsPiggy, '0') = '0'), 0)
+        + (select Amount from GetPigstyPiggys($2, s.ID)))::int
+    from PigSty s where s.ID = $1
 $$;
 
 -- the piglets a pen gained over a period, and the piglet-days they add up to its end

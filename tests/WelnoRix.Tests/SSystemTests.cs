@@ -161,6 +161,10 @@ namespace WelnoRix.Tests
             _system.fixStyPigs(_farm.Dept, "育肥舍", 3);
             Assert.Equal("猪只5头，仔猪0头", _system.AutoFixSty(_farm.FatSty));
             Assert.Equal(new int?[] { 5, 0 }, new[] { Sty(_farm.FatSty).Amount, Sty(_farm.FatSty).Piggys });
+            // a sow with her litter: the piglets are not counted among the pigs
+            Sql("update PigSty set Amount=1 where ID=" + _farm.PigletSty + ";"
+                + "insert into Birth (DeptID, PigStyID, BirthTime, SowEarNumber, Piggys) values (@D, " + _farm.PigletSty + ", " + At(Day) + ", 'A09', 10)");
+            Assert.Equal("猪只1头，仔猪10头", _system.AutoFixSty(_farm.PigletSty));
             Assert.Equal("未找到猪舍信息", _system.AutoFixSty(-1));
         }
 
