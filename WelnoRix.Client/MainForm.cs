@@ -35,6 +35,11 @@ namespace WelnoRix.Client
             AddScreen("绩效考核", "指标标准值", f => new WelnoRix.Performance.FormPerformanceStandard(f));
             AddScreen("绩效考核", "考核值设置", f => new WelnoRix.Performance.FormPerformanceScale(f));
             AddScreen("绩效考核", "员工考核设置", f => new WelnoRix.Performance.FormPerformanceStaff(f));
+            AddScreen("绩效考核", "达成率报表", f => new WelnoRix.Performance.Report.FormRateResult(f));
+            AddScreen("绩效考核", "员工得分报表", f => new WelnoRix.Performance.Report.FormStaffResult(f));
+            AddScreen("绩效考核", "猪群成本分析", f => new WelnoRix.Performance.Report.FormTotalPigGroupCost(f));
+            AddScreen("绩效考核", "种猪饲养成本", f => new WelnoRix.Performance.Report.FormTotalBreederCost(f));
+            AddScreen("绩效考核", "猪舍饲养成本", f => new WelnoRix.Performance.Report.FormTotalPigStyCost(f));
             AddScreen("猪只数据", "猪只称重", f => new WelnoRix.PigData.FormPigWeightMain(f));
             AddDialog("种猪信息", "种猪新增", () => new PigInfo.fmAddPig());
             AddScreen("报表", "猪舍成本", f => new Report.ucTotalPigStyCost(f));

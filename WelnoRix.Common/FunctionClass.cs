@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
@@ -113,6 +114,55 @@ namespace WelnoRix.Common
         public static void OpenFile(string path)
         {
             FileOperations.OpenFile(path);
+        }
+        /// <summary>
+        /// The last whole week before the one holding day, weeks starting on firstDay.
+        /// </summary>
+        public static void GetLastWeekBeginEnd(DateTime day, DayOfWeek firstDay, ref DateTime begin, ref DateTime end)
+        {
+            DateTime weekBegin = day.Date.AddDays(-(((int)day.DayOfWeek - (int)firstDay + 7) % 7));
+            begin = weekBegin.AddDays(-7);
+            end = weekBegin.AddDays(-1);
+        }
+
+        /// <summary>
+        /// The first and last day of the month before day's.
+        /// </summary>
+        public static void GetLastMonthBeginEnd(DateTime day, ref DateTime begin, ref DateTime end)
+        {
+            GetLastBeginEnd(day, 1, ref begin, ref end);
+        }
+
+        /// <summary>
+        /// The first and last day of the quarter before day's.
+        /// </summary>
+        public static void GetLastQuarterBeginEnd(DateTime day, ref DateTime begin, ref DateTime end)
+        {
+            GetLastBeginEnd(day, 3, ref begin, ref end);
+        }
+
+        /// <summary>
+        /// The first and last day of the half-year before day's.
+        /// </summary>
+        public static void GetLastHalfYearBeginEnd(DateTime day, ref DateTime begin, ref DateTime end)
+        {
+            GetLastBeginEnd(day, 6, ref begin, ref end);
+        }
+
+        /// <summary>
+        /// The first and last day of the year before day's.
+        /// </summary>
+        public static void GetLastYearBeginEnd(DateTime day, ref DateTime begin, ref DateTime end)
+        {
+            GetLastBeginEnd(day, 12, ref begin, ref end);
+        }
+
+        // The period of months months (1, 3, 6, 12, counted from January) before the one holding day.
+        private static void GetLastBeginEnd(DateTime day, int months, ref DateTime begin, ref DateTime end)
+        {
+            DateTime current = new DateTime(day.Year, (day.Month - 1) / months * months + 1, 1);
+            begin = current.AddMonths(-months);
+            end = current.AddDays(-1);
         }
     }
 }

@@ -7,9 +7,8 @@ using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using SharedLibrary;
-using RemotePigService;
 using WelnoRix.Performance.Entity;
-using PigService.Common;
+using WelnoRix.Common;
 
 
 namespace WelnoRix.Performance.Report
@@ -641,7 +640,7 @@ namespace WelnoRix.Performance.Report
             0,
             0,
             0});
-            this.nudChangePageSize.Click += new System.EventHandler(this.nudChangePageSize_ValueChanged);
+            this.nudChangePageSize.ValueChanged += new System.EventHandler(this.nudChangePageSize_ValueChanged);
             // 
             // label3
             // 
@@ -668,7 +667,7 @@ namespace WelnoRix.Performance.Report
             0,
             0,
             0});
-            this.nudChangePageIndex.Click += new System.EventHandler(this.nudChangePageIndex_ValueChanged);
+            this.nudChangePageIndex.ValueChanged += new System.EventHandler(this.nudChangePageIndex_ValueChanged);
             // 
             // btnChangeBottom
             // 
@@ -925,7 +924,7 @@ namespace WelnoRix.Performance.Report
             0,
             0,
             0});
-            this.nudMovePageSize.Click += new System.EventHandler(this.nudMovePageSize_ValueChanged);
+            this.nudMovePageSize.ValueChanged += new System.EventHandler(this.nudMovePageSize_ValueChanged);
             // 
             // label4
             // 
@@ -952,7 +951,7 @@ namespace WelnoRix.Performance.Report
             0,
             0,
             0});
-            this.nudMovePageIndex.Click += new System.EventHandler(this.nudMovePageIndex_ValueChanged);
+            this.nudMovePageIndex.ValueChanged += new System.EventHandler(this.nudMovePageIndex_ValueChanged);
             // 
             // btnMoveBottom
             // 

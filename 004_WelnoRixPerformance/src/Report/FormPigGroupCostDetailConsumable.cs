@@ -8,9 +8,8 @@ using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using SharedLibrary;
-using RemotePigService;
 using WelnoRix.Performance.Entity;
-using PigService.Common;
+using WelnoRix.Common;
 
 
 namespace WelnoRix.Performance.Report
@@ -496,10 +495,6 @@ namespace WelnoRix.Performance.Report
             _AsyncChange.run();
         }
 
-        /// <summary>
-        /// In the designer this handler is attached to the spinner's Click, not ValueChanged. It
-        /// runs on a click on the control, and Value assignments from code do not call it.
-        /// </summary>
         private void nudChangePageIndex_ValueChanged(object sender, EventArgs e)
         {
             _changeCurrIndex = Convert.ToInt32(nudChangePageIndex.Value);
@@ -515,10 +510,6 @@ namespace WelnoRix.Performance.Report
             _AsyncChange.run();
         }
 
-        /// <summary>
-        /// In the designer this handler is attached to Click, not ValueChanged, so only a click on
-        /// the spinner runs it.
-        /// </summary>
         private void nudChangePageSize_ValueChanged(object sender, EventArgs e)
         {
             if (nudChangePageSize.Value < 1)
@@ -569,10 +560,6 @@ namespace WelnoRix.Performance.Report
             _AsyncMove.run();
         }
 
-        /// <summary>
-        /// In the designer this handler is attached to Click, as with the change-table spinner, so
-        /// setting nudMovePageIndex.Value from the paging buttons does not call it.
-        /// </summary>
         private void nudMovePageIndex_ValueChanged(object sender, EventArgs e)
         {
             _moveCurrIndex = Convert.ToInt32(nudMovePageIndex.Value);
@@ -588,9 +575,6 @@ namespace WelnoRix.Performance.Report
             _AsyncMove.run();
         }
 
-        /// <summary>
-        /// In the designer this handler is attached to Click, not ValueChanged.
-        /// </summary>
         private void nudMovePageSize_ValueChanged(object sender, EventArgs e)
         {
             if (nudMovePageSize.Value < 1)

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SharedLibrary;
 using WelnoRix.Performance.Entity;
-using PigService.Common;
+using WelnoRix.Common;
 
 namespace WelnoRix.Performance.Report
 {

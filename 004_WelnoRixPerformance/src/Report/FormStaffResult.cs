@@ -12,7 +12,6 @@ namespace WelnoRix.Performance.Report
     using DevExpress.XtraGrid.Views.Grid;
     using WelnoRix.Common;
     using WelnoRix.Performance.Entity;
-    using WelnoRix.Performance.ServiceReference;
     using SharedLibrary;
     using System.Data;
 

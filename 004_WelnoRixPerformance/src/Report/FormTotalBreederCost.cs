@@ -7,7 +7,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Utils;
 using WelnoRix.Performance.Entity;
-using PigService.Common;
+using WelnoRix.Common;
 using SharedLibrary;
 using DevExpress.XtraGrid.Export;
 using DevExpress.XtraGrid.Columns;

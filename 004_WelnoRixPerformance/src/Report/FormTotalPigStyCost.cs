@@ -5,7 +5,7 @@ namespace WelnoRix.Performance.Report {
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
-    using PigService.Common;
+    using WelnoRix.Common;
     using WelnoRix.Performance;
     using WelnoRix.Performance.Entity;
     using SharedLibrary;
@@ -105,7 +105,6 @@ namespace WelnoRix.Performance.Report {
         }
 
         private void AsyncAfterTotal() {
-            this._AsyncTotal.afterRunning -= new Async.AfterRunning(this.AsyncAfterTotal);
             // Rows and page labels are refreshed only when ShowErrMsg returns true for the stored
             // message.
             if (FunctionClass.ShowErrMsg(this._AsyncErrMsg)) {
@@ -114,15 +113,16 @@ namespace WelnoRix.Performance.Report {
                 if (((this._pageListStyCost != null) && (this._pageListStyCost.ObjectList != null)) && (this._pageListStyCost.ObjectList.Count > 0)) {
                     this.labelPageTotal.Text = "页/共" + this._pageListStyCost.PageCount.ToString() + "页";
                     this.labelRecordTotal.Text = "共" + this._pageListStyCost.RecordCount.ToString() + "条记录";
-                    XtraMessageBox.Show("here");
                     foreach (PigStyCost cost in this._pageListStyCost.ObjectList) {
+                        this._SetReport.Tables[0].Rows.Add(cost.StyID, cost.StyNumber, cost.BeginAmount, cost.BeginPigAmount, cost.EndAmount, cost.EndPigAmount, cost.TotalAmount,
+                            Math.Round(cost.AverageAmount, 2), Math.Round(cost.IncreaseWeight, 2), Math.Round(cost.FeedCost, 2), Math.Round(cost.PharmicCost, 2), Math.Round(cost.VaccineCost, 2),
+                            Math.Round(cost.ConsumableCost, 2), Math.Round(cost.MaterialCost, 2), Math.Round(cost.OtherCost, 2), Math.Round(cost.TotalCost, 2), Math.Round(cost.PigDayCost, 2), Math.Round(cost.KgCost, 2));
                     }
                 }
             }
         }
 
         private void AsyncTotal() {
-            this._AsyncTotal.running -= new Async.Running(this.AsyncTotal);
             try {
                 // deptID is nullable. If it has no value, .Value throws here, and the message
                 // lands in _AsyncErrMsg through the catch below.
