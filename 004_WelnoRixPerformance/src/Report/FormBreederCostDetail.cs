@@ -158,7 +158,7 @@ namespace WelnoRix.Performance.Report
             spinPageSize.EditValueChanged += spinPageSize_EditValueChanged;
             panelPageSet.Controls.AddRange(new Control[] { spinPageIndex, labelPageTotal, spinPageSize, labelPageSize, labelRecordTotal });
 
-            GridControlBreeder = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
+            GridControlBreeder = new DevExpress.XtraGrid.GridControl { Name = "GridControlBreeder", Dock = DockStyle.Fill };
             GridViewBreeder = new DevExpress.XtraGrid.Views.Grid.GridView();
             GridControlBreeder.MainView = GridViewBreeder;
             GridViewBreeder.GridControl = GridControlBreeder;
