@@ -162,7 +162,7 @@ namespace WelnoRix.Tests
             Assert.Equal(new[] { "S1" }, _report.TotalBreederCostExtend(_farm.Dept, Begin, End, "1", "母猪").Select(b => b.EarNumber));
             Assert.Empty(_report.TotalBreederCostExtend(_farm.Dept, Begin, End, "", "公猪"));
             BreederCostDetail detail = _report.GetBreederCostDetailByPage(_farm.Dept, "S1", Begin, End, 10, 1, "").ListData.Single();
-            Assert.Equal(new object[] { 20m, 2.5m, 50m, 2, 25m }, new object[] { detail.UseCount, detail.ArticleUnitPrice, detail.ArticleSummary, detail.PigCount, detail.AloneCost });
+            Assert.Equal(new object[] { "母猪料", "B1", "千克", 20m, 2.5m, 50m, 2, 25m }, new object[] { detail.AritcleName, detail.StockCode, detail.ArticleUnit, detail.UseCount, detail.ArticleUnitPrice, detail.ArticleSummary, detail.PigCount, detail.AloneCost });
             Assert.Empty(_report.GetBreederCostDetail(_farm.Dept, "S1", Begin.AddYears(-1), End.AddYears(-1)));
         }
 

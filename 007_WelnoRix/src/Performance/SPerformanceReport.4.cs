@@ -376,10 +376,16 @@ namespace WelnoRix.Performance
                 return new List<BreederCostDetail>();
             }
             return new SReport().GetBreederCostDetails(DeptID_, (int)t_Breeder.Rows[0][0], BeginTime_.ToString("yyyy-MM-dd"), EndTime_.ToString("yyyy-MM-dd"))
-                .Select(d => new BreederCostDetail
+                .Select(d =>
                 {
-                    StockID = d.ID, UseTime = d.optTime ?? DateTime.MinValue, UseSty = d.useOb, PigCount = d.PigAmount, ArticleType = d.articletypename,
-                    UseCount = d.Amount ?? 0, ArticleUnitPrice = d.Unitprice ?? 0, ArticleSummary = d.Totalcost ?? 0, AloneCost = d.cost ?? 0
+                    // the article, batch and unit of the use the cost came from
+                    WelnoRix.Models.Entities.V_ArticleStock t_Use = DataOperation.Get<WelnoRix.Models.Entities.V_ArticleStock>("V_ArticleStock", d.ID) ?? new WelnoRix.Models.Entities.V_ArticleStock();
+                    return new BreederCostDetail
+                    {
+                        StockID = d.ID, UseTime = d.optTime ?? DateTime.MinValue, UseSty = d.useOb, PigCount = d.PigAmount, ArticleType = d.articletypename,
+                        AritcleName = t_Use.articleName, StockCode = t_Use.batchName, ArticleUnit = t_Use.articleUnitName,
+                        UseCount = d.Amount ?? 0, ArticleUnitPrice = d.Unitprice ?? 0, ArticleSummary = d.Totalcost ?? 0, AloneCost = d.cost ?? 0
+                    };
                 }).OrderBy(d => d.UseTime).ToList();
         }
 
