@@ -11,9 +11,9 @@ namespace Report
     /// </summary>
     public partial class fmReportPigTypeB : DevExpress.XtraEditors.XtraForm
     {
-        private int _type;
-        private SReportClient _ClientReport = new SReportClient();
-        private ucPaging _ucPaging = new ucPaging(20);
+        protected int _type;
+        protected SReportClient _ClientReport = new SReportClient();
+        protected ucPaging _ucPaging = new ucPaging(20);
         Async _Async;
 
         public fmReportPigTypeB(int type)
@@ -38,21 +38,29 @@ namespace Report
         {
             try
             {
-                _ucPaging.total = _ClientReport.GetReportTypeDetailCountB(UserAuth.deptID.ToString(), _type, null, null, "", "");
-                V_PigTypeReport_B[] list = _ClientReport.GetReportTypeDetailBPage(UserAuth.deptID.ToString(), _type, null, null, "", "", _ucPaging.pageSize, _ucPaging.index);
-                DataTable dt = new DataTable();
-                dt.Columns.Add("耳号");
-                dt.Columns.Add("猪舍");
-                dt.Columns.Add("天数");
-                foreach (V_PigTypeReport_B b in list)
-                    dt.Rows.Add(b.EarNumber, b.Pigsty, b.DayDiff);
-                _ucPaging.dt = dt;
+                _ucPaging.dt = Page();
                 PublicMethod.asyncErrMsg = string.Empty;
             }
             catch (Exception ex)
             {
                 PublicMethod.asyncErrMsg = ex.Message;
             }
+        }
+
+        /// <summary>
+        /// Sets the pager's total and returns the rows of its page
+        /// </summary>
+        protected virtual DataTable Page()
+        {
+            _ucPaging.total = _ClientReport.GetReportTypeDetailCountB(UserAuth.deptID.ToString(), _type, null, null, "", "");
+            V_PigTypeReport_B[] list = _ClientReport.GetReportTypeDetailBPage(UserAuth.deptID.ToString(), _type, null, null, "", "", _ucPaging.pageSize, _ucPaging.index);
+            DataTable dt = new DataTable();
+            dt.Columns.Add("耳号");
+            dt.Columns.Add("猪舍");
+            dt.Columns.Add("天数");
+            foreach (V_PigTypeReport_B b in list)
+                dt.Rows.Add(b.EarNumber, b.Pigsty, b.DayDiff);
+            return dt;
         }
 
         private void Queried()

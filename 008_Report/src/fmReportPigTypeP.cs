@@ -1,73 +1,30 @@
-using System;
 using System.Data;
-using System.Windows.Forms;
 using SharedLibrary;
 using SowAVGNowork.SReport;
 
 namespace Report
 {
     /// <summary>
-    /// 存栏结构猪群明细: the rows of view V_PigTypeReport_<type>
+    /// 存栏结构猪群明细: the rows of view V_PigTypeReport_<type>, listed as fmReportPigTypeB lists the breeders
     /// </summary>
-    public partial class fmReportPigTypeP : DevExpress.XtraEditors.XtraForm
+    public class fmReportPigTypeP : fmReportPigTypeB
     {
-        private int _type;
-        private SReportClient _ClientReport = new SReportClient();
-        private ucPaging _ucPaging = new ucPaging(20);
-        Async _Async;
-
-        public fmReportPigTypeP(int type)
+        public fmReportPigTypeP(int type) : base(type)
         {
-            InitializeComponent();
-            _type = type;
-            _Async = new Async(this);
-            _Async.running += new Async.Running(Querying);
-            _Async.afterRunning += new Async.AfterRunning(Queried);
-            _ucPaging.Dock = DockStyle.Fill;
-            _ucPaging.turningEvent += new ucPaging.TurningPage(turningPage);
-            _ucPaging.pageSizeClick += new ucPaging.PageSizeClick(pageSizeClick);
-            Controls.Add(_ucPaging);
+            Name = "fmReportPigTypeP";
+            Text = "猪群明细";
         }
 
-        private void fmReportPigTypeP_Load(object sender, EventArgs e)
+        protected override DataTable Page()
         {
-            _Async.run();
-        }
-
-        private void Querying()
-        {
-            try
-            {
-                _ucPaging.total = _ClientReport.GetReportTypeDetailCountP(UserAuth.deptID.ToString(), _type, "");
-                V_PigTypeReport_P[] list = _ClientReport.GetReportTypeDetailPPage(UserAuth.deptID.ToString(), _type, "", _ucPaging.pageSize, _ucPaging.index);
-                DataTable dt = new DataTable();
-                dt.Columns.Add("猪群号");
-                dt.Columns.Add("头数");
-                foreach (V_PigTypeReport_P p in list)
-                    dt.Rows.Add(p.PigGroupNumber, p.amount);
-                _ucPaging.dt = dt;
-                PublicMethod.asyncErrMsg = string.Empty;
-            }
-            catch (Exception ex)
-            {
-                PublicMethod.asyncErrMsg = ex.Message;
-            }
-        }
-
-        private void Queried()
-        {
-            if (PublicMethod.showErrMsg())
-                _ucPaging.ReloadData();
-        }
-
-        private void turningPage(int index)
-        {
-            _Async.run();
-        }
-
-        private void pageSizeClick(int pageSize)
-        {
-            _Async.run();
+            _ucPaging.total = _ClientReport.GetReportTypeDetailCountP(UserAuth.deptID.ToString(), _type, "");
+            V_PigTypeReport_P[] list = _ClientReport.GetReportTypeDetailPPage(UserAuth.deptID.ToString(), _type, "", _ucPaging.pageSize, _ucPaging.index);
+            DataTable dt = new DataTable();
+            dt.Columns.Add("猪群号");
+            dt.Columns.Add("头数");
+            foreach (V_PigTypeReport_P p in list)
+                dt.Rows.Add(p.PigGroupNumber, p.amount);
+            return dt;
         }
     }
 }
