@@ -81,6 +81,18 @@ namespace WelnoRix.Tests
             return t;
         }
 
+        /// <summary>Deletes the list's first two rows (删除成功), then imports the file exported before and waits for its rows.</summary>
+        void DeleteBothAndImport(DataTable file, int imported)
+        {
+            Select(_paging, 0, 1);
+            Steps(Reply(DialogResult.OK));
+            Query("ButtonDel", () => _paging.dt.Rows.Count == 0);
+            Assert.Equal("删除成功", _messages.Last());
+            Steps(FileName((string)file.ExtendedProperties["path"]), Box(DialogResult.OK));
+            Query("ButtonLoadIn", () => _paging.dt.Rows.Count == imported);
+            File.Delete((string)file.ExtendedProperties["path"]);
+        }
+
         static string[] Cells(DataTable dt, int row, params string[] columns)
         {
             return columns.Select(c => dt.Rows[row][c].ToString()).ToArray();
@@ -159,15 +171,8 @@ namespace WelnoRix.Tests
             _staff.Delete(staff.ToString());
             Assert.Equal(new[] { "有关联的指标考核值记录，请先删除.", "有关联的员工考核指标记录，请先删除." }, _messages.Skip(_messages.Count - 2));
             Assert.Equal(2, _standards.GetRecordCount(new Hashtable { { "@DeptID", _dept } }));
-            Select(_paging, 0, 1);
-            Steps(Reply(DialogResult.OK));
-            Query("ButtonDel", () => _paging.dt.Rows.Count == 0);
-            Assert.Equal("删除成功", _messages.Last());
-
-            // the export imported again
-            Steps(FileName((string)file.ExtendedProperties["path"]), Box(DialogResult.OK));
-            Query("ButtonLoadIn", () => _paging.dt.Rows.Count == 1);
-            File.Delete((string)file.ExtendedProperties["path"]);
+            // both deleted, the export imported again
+            DeleteBothAndImport(file, 1);
             Assert.Equal(new[] { "配种头数", "10", "44", "120", "240", "480", "r" }, Cells(_paging.dt, 0, "指标名称", "周标准值", "月标准值", "季标准值", "半年标准值", "年标准值", "备注"));
         }
 
@@ -220,13 +225,7 @@ namespace WelnoRix.Tests
             // 导出, 删除 both, 导入 the export
             DataTable file = Export();
             Assert.Equal(new[] { "年", _paging.dt.Rows[1]["标准值编号"].ToString(), "100", "150.5", "100", "高" }, Cells(file, 1, "周期", "标准值编号", "最小值", "最大值", "考核值", "备注"));
-            Select(_paging, 0, 1);
-            Steps(Reply(DialogResult.OK));
-            Query("ButtonDel", () => _paging.dt.Rows.Count == 0);
-            Assert.Equal("删除成功", _messages.Last());
-            Steps(FileName((string)file.ExtendedProperties["path"]), Box(DialogResult.OK));
-            Query("ButtonLoadIn", () => _paging.dt.Rows.Count == 2);
-            File.Delete((string)file.ExtendedProperties["path"]);
+            DeleteBothAndImport(file, 2);
             Assert.Equal("导入数据成功,共导入2条数据", _messages.Last());
             Assert.Equal(new[] { "季", "年" }, Column(_paging.dt, "周期"));
             Assert.Equal(new[] { "120", "480" }, Column(_paging.dt, "标准值"));
@@ -311,13 +310,7 @@ namespace WelnoRix.Tests
             // 导出, 删除 both, 导入 the export
             DataTable file = Export();
             Assert.Equal(new[] { _paging.dt.Rows[1]["标准值编号"].ToString(), _paging.dt.Rows[1]["员工编号"].ToString(), "王五", "季" }, Cells(file, 1, "标准值编号", "员工编号", "员工姓名", "周期"));
-            Select(_paging, 0, 1);
-            Steps(Reply(DialogResult.OK));
-            Query("ButtonDel", () => _paging.dt.Rows.Count == 0);
-            Assert.Equal("删除成功", _messages.Last());
-            Steps(FileName((string)file.ExtendedProperties["path"]), Box(DialogResult.OK));
-            Query("ButtonLoadIn", () => _paging.dt.Rows.Count == 2);
-            File.Delete((string)file.ExtendedProperties["path"]);
+            DeleteBothAndImport(file, 2);
             Assert.Equal("导入数据成功,共导入2条数据", _messages.Last());
             Assert.Equal(new[] { "张三", "王五" }, Column(_paging.dt, "员工姓名"));
             Assert.Equal(new[] { "季", "季" }, Column(_paging.dt, "周期"));
