@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -764,7 +764,9 @@ namespace WelnoRix.Tests
                 },
                 f => Get<ComboBoxEdit>(f, "comboBoxEdit_article").Items.Count == 0,
                 f => { Pick(Get<ComboBoxEdit>(f, "comboBoxEdit_articleType"), "药品"); return true; },
-                f => Get<ComboBoxEdit>(f, "comboBoxEdit_article").Text == "阿莫西林" && Get<Label>(f, "labelModel").Text == "1kg",
+                // the labels still show the article from before 饲料: ready once its details loaded again
+                f => Get<ComboBoxEdit>(f, "comboBoxEdit_article").Text == "阿莫西林" && Get<Label>(f, "labelModel").Text == "1kg"
+                    && typeof(Article.fmTakingIn).GetField("_V_settingArticle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) != null,
                 f =>
                 {
                     Get<TextBox>(f, "textEdit1").Text = "4";
