@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -22,6 +23,9 @@ namespace DevExpress.XtraGrid
             MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing
         };
+        /// <summary>What the grid binds to: a screen's worker that refills its bound table on its own thread reaches the
+        /// grid on the grid's thread, as one reset (Mono's DataGridView, unlike DevExpress, fails when driven from two threads).</summary>
+        readonly UiSource source;
         readonly Label title = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft, Visible = false };
         BaseView mainView;
         object dataSource;
@@ -29,6 +33,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
+            source = new UiSource(this);
             Controls.Add(Grid);
             Controls.Add(title);
             Grid.CellDoubleClick += (s, e) =>
@@ -82,6 +87,7 @@ namespace DevExpress.XtraGrid
             title.Text = v.GroupPanelText;
             title.Visible = v.OptionsView.ShowGroupPanel && v.GroupPanelText.Length > 0;
             Grid.DataSource = null;
+            source.DataSource = null;
             Grid.Columns.Clear();
             Grid.MultiSelect = v.OptionsSelection.MultiSelect;
             Grid.AutoSizeColumnsMode = v.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -92,7 +98,23 @@ namespace DevExpress.XtraGrid
                     Width = Math.Max(c.Width, 5), FillWeight = Math.Max(c.Width, 1)
                 });
             Grid.ColumnHeadersHeight = v.HeaderRows * (Font.Height + 8);
-            Grid.DataSource = Data;
+            source.DataSource = Data;
+            Grid.DataSource = Data == null ? null : source;
+        }
+
+        sealed class UiSource : BindingSource
+        {
+            readonly Control owner;
+            int pending;
+
+            public UiSource(Control owner) { this.owner = owner; }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                if (owner == null || !owner.InvokeRequired) base.OnListChanged(e);
+                else if (Interlocked.Exchange(ref pending, 1) == 0)
+                    owner.BeginInvoke(new Action(() => { pending = 0; ResetBindings(false); }));
+            }
         }
 
         /// <summary>Banded view: band captions (nested bands one row each) above the column captions.</summary>
