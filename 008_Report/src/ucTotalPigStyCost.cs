@@ -143,6 +143,8 @@ namespace Report
             // The filter box is cleared once its value is saved, so paging and page size changes
             // keep querying the saved housing number, not the box.
             this.textStyNumber.Text = string.Empty;
+            // a new query starts on its first page
+            _ucPaging.index = 1;
             _AsyncTotal.run();
         }
         private void ButtonDetail_Click(object sender, EventArgs e)

@@ -114,6 +114,15 @@ namespace WelnoRix.Tests
             Get<TextBox>(_host, "textStyNumber").Text = "无此舍";
             Query(paging, "ButtonTotal");
             Assert.Equal(0, paging.dt.Rows.Count);
+
+            // a new query after turning to page 2 shows its own first page
+            DataOperation.ExecuteSql("insert into PigSty (DeptID, PigstyNumber, PigTypeID, Piggys, Amount) select " + _dept + ", '空舍' || n, 10, 0, 0 from generate_series(1, 10) n");
+            Query(paging, "ButtonTotal");
+            Requery(paging, () => All(paging).OfType<ComboBox>().Single().SelectedItem = "10");
+            Requery(paging, () => All(paging).OfType<Button>().Single(b => b.Text == "下一页").PerformClick());
+            Get<TextBox>(_host, "textStyNumber").Text = "育肥";
+            Query(paging, "ButtonTotal");
+            Assert.Equal(new[] { "育肥舍" }, paging.dt.Rows.Cast<DataRow>().Select(r => r["舍号"].ToString()));
         }
         static string Day(int daysAgo)
         {
