@@ -363,6 +363,34 @@ namespace WelnoRix.Tests
         }
 
         [Fact]
+        public void IssueToAPenPickedAmongNamesInsideOneAnother()
+        {
+            StockIn(Attr("乳猪料", "40kg", 1), "B1", 10, 2);
+            DataOperation.ExecuteSql("insert into PigSty (DeptID, PigstyNumber, PigTypeID, Piggys, Amount) values (" + _dept + ", 'X育肥舍', 11, 0, 0)");
+            OpenStock();
+            Steps(Drive(
+                AddBatch(0, "10.00", 3),
+                f => { Get<RadioGroup>(f, "radioGroupUseType").SelectedIndex = 1; Get<ComboBoxEdit>(f, "comboPig").Text = "育肥舍"; return true; },
+                f =>
+                {
+                    var pig = Get<ComboBoxEdit>(f, "comboPig");
+                    if (Searching(f) || Items(pig).Length != 2) return false;
+                    Pick(pig, "育肥舍");
+                    return true;
+                },
+                // the pick searches again and refills the list before 添加
+                f => !Searching(f),
+                f => { Post(f, "buttonPigAdd"); return true; },
+                Rows("gridControlPig", 1),
+                f => { Post(f, "buttonSave"); return true; },
+                f => _messages.Count == 1));
+            RequeryStock(() => Click("simpleButton1"));
+
+            Assert.Equal(new[] { "保存成功" }, _messages);
+            Assert.Equal(new[] { "育肥舍" }, Stored().Where(s => s.parentID > 0).Select(s => s.useName));
+        }
+
+        [Fact]
         public void IssueToAPigThenNotToCost()
         {
             int feed = Attr("乳猪料", "40kg", 1);

@@ -48,6 +48,8 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ComboBox
     {
         object last, pending;
+        /// <summary>The picked item: clearing the items keeps it as the edit value, and it is selected again once an equal item is back.</summary>
+        object held;
         bool quiet, busy;
 
         public ComboBoxEdit()
@@ -87,8 +89,36 @@ namespace DevExpress.XtraEditors
 
         public new object SelectedItem
         {
-            get { return base.SelectedItem; }
+            get { return SelectedIndex < 0 ? null : base.SelectedItem; }
             set { EditValue = value; }
+        }
+
+        /// <summary>The index of the edit value in the items, else -1.</summary>
+        public override int SelectedIndex
+        {
+            get
+            {
+                int i = base.SelectedIndex < 0 && held != null ? Items.IndexOf(held) : -1;
+                if (i >= 0)
+                {
+                    quiet = true;
+                    base.SelectedIndex = i;
+                    quiet = false;
+                }
+                return base.SelectedIndex;
+            }
+            set
+            {
+                if (value < 0) held = null;
+                base.SelectedIndex = value;
+            }
+        }
+
+        /// <summary>Keeps the picked item; text typed over it lets it go.</summary>
+        void Hold()
+        {
+            if (base.SelectedIndex >= 0) held = base.SelectedItem;
+            else if (held != null && base.Text != GetItemText(held)) held = null;
         }
 
         /// <summary>Text other than the selected item's clears the selection (Mono's ComboBox keeps it), so EditValue follows the text.</summary>
@@ -110,6 +140,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnTextChanged(EventArgs e)
         {
+            Hold();
             if (quiet) return;
             base.OnTextChanged(e);
             RaiseEditValueChanged();
@@ -117,6 +148,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            Hold();
             if (quiet) return;
             base.OnSelectedIndexChanged(e);
             RaiseEditValueChanged();

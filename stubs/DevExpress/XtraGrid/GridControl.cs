@@ -26,6 +26,12 @@ namespace DevExpress.XtraGrid
         /// <summary>What the grid binds to: a screen's worker that refills its bound table on its own thread reaches the
         /// grid on the grid's thread, as one reset (Mono's DataGridView, unlike DevExpress, fails when driven from two threads).</summary>
         readonly UiSource source;
+        /// <summary>The bound table. Before a worker thread changes it, the grid lets go of it on its own thread (Mono's
+        /// DataGridView painting rows that another thread is changing fails), and takes it up again once no change is under way.</summary>
+        DataTable table;
+        readonly object gate = new object();
+        bool changing, letGo;
+        int posted;
         readonly Label title = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft, Visible = false };
         BaseView mainView;
         object dataSource;
@@ -66,7 +72,61 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Data = value is DataTable ? ((DataTable)value).DefaultView : null; Bind(); }
+            set
+            {
+                dataSource = value;
+                Data = value is DataTable ? ((DataTable)value).DefaultView : null;
+                Watch(Data == null ? null : Data.Table);
+                Bind();
+            }
+        }
+
+        void Watch(DataTable t)
+        {
+            if (table != null)
+            {
+                table.TableClearing -= Changing; table.RowChanging -= Changing; table.RowDeleting -= Changing;
+                table.TableCleared -= Changed; table.RowChanged -= Changed; table.RowDeleted -= Changed;
+            }
+            table = t;
+            if (t == null) return;
+            t.TableClearing += Changing; t.RowChanging += Changing; t.RowDeleting += Changing;
+            t.TableCleared += Changed; t.RowChanged += Changed; t.RowDeleted += Changed;
+        }
+
+        void Changing(object sender, EventArgs e)
+        {
+            if (!InvokeRequired) return;
+            lock (gate) changing = true;
+            if (Grid.DataSource != null)
+                try { Invoke(new Action(() => { letGo = true; Grid.DataSource = null; })); }
+                catch (InvalidOperationException) { }
+        }
+
+        void Changed(object sender, EventArgs e)
+        {
+            if (!InvokeRequired) return;
+            lock (gate) changing = false;
+            Post();
+        }
+
+        /// <summary>From a worker thread: the grid takes up the table again, or resets, on its own thread (once for many changes).</summary>
+        void Post()
+        {
+            if (Interlocked.Exchange(ref posted, 1) == 0)
+                try { BeginInvoke(new Action(() => { posted = 0; TakeUp(); })); }
+                catch (InvalidOperationException) { }
+        }
+
+        void TakeUp()
+        {
+            lock (gate)
+            {
+                if (changing) return;
+                if (letGo) Grid.DataSource = source;
+                else source.ResetBindings(false);
+                letGo = false;
+            }
         }
 
         public void BeginInit() { init++; }
@@ -99,21 +159,20 @@ namespace DevExpress.XtraGrid
                 });
             Grid.ColumnHeadersHeight = v.HeaderRows * (Font.Height + 8);
             source.DataSource = Data;
-            Grid.DataSource = Data == null ? null : source;
+            letGo = Data != null;
+            if (letGo) TakeUp();
         }
 
         sealed class UiSource : BindingSource
         {
-            readonly Control owner;
-            int pending;
+            readonly GridControl owner;
 
-            public UiSource(Control owner) { this.owner = owner; }
+            public UiSource(GridControl owner) { this.owner = owner; }
 
             protected override void OnListChanged(ListChangedEventArgs e)
             {
                 if (owner == null || !owner.InvokeRequired) base.OnListChanged(e);
-                else if (Interlocked.Exchange(ref pending, 1) == 0)
-                    owner.BeginInvoke(new Action(() => { pending = 0; ResetBindings(false); }));
+                else owner.Post();
             }
         }
 
