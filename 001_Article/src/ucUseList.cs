@@ -147,6 +147,8 @@ namespace Article
             fmInstock _fmInstock = new fmInstock();
             if (_fmInstock.ShowDialog()==DialogResult.OK)
             {
+                dateEndTime.EditValue = DateTime.Now;
+                Query();
             }
         }
         /// <summary>
@@ -372,7 +374,7 @@ namespace Article
                             // 1.255 = 3.765 shows as 3.77 (banker's rounding would give 3.76), and
                             // the total adds the rounded figures, so it matches the visible column
                             // and not the sum of unrounded products.
-                            dr["金额"] = Math.Round(_ArticleStockInfo.unitPrice.Value * _ArticleStockInfo.amount.Value, 2);
+                            dr["金额"] = Math.Round(_ArticleStockInfo.unitPrice.Value * _ArticleStockInfo.amount.Value, 2, MidpointRounding.AwayFromZero);
                             iam2 += decimal.Parse(dr["金额"].ToString());
                         }
                         else

@@ -93,7 +93,8 @@ namespace AticleUse
             fmInstock fm = new fmInstock();
             if (fm.ShowDialog() == DialogResult.OK)
             { 
-            
+                dateEndTime.EditValue = DateTime.Now;
+                Query();
             }
         }
 

@@ -302,6 +302,24 @@ namespace WelnoRix.Tests
             };
         }
 
+        /// <summary>fmInstock on its first type's article 乳猪料: amount, price and batch saved as 购入 (after this tick).</summary>
+        static Func<Form, bool>[] StockInFeed(string batch, string amount, string price)
+        {
+            return new Func<Form, bool>[]
+            {
+                f => Get<ComboBoxEdit>(f, "comboBoxEdit_articleSupp").Items.Count > 0 && Get<ComboBoxEdit>(f, "comboBoxEdit_article").Text == "乳猪料" && Get<Label>(f, "labelModel").Text == "40kg",
+                f =>
+                {
+                    Get<TextBox>(f, "textEdit1").Text = amount;
+                    Get<TextBox>(f, "textEdit2").Text = price;
+                    Get<TextBox>(f, "textEdit3").Text = batch;
+                    Pick(Get<ComboBoxEdit>(f, "comboBoxEdit_createType"), "购入");
+                    Post(f, "simpleButton1");
+                    return true;
+                }
+            };
+        }
+
         static Func<Form, bool> Rows(string grid, int count) => f => Table(f, grid).Rows.Count == count && All(Get<GridControl>(f, grid)).OfType<DataGridView>().Single().Rows.Count == count;
 
         [Fact]
@@ -695,6 +713,12 @@ namespace WelnoRix.Tests
             Assert.Equal(new[] { "保存成功", "批次[B1]已出库的数量大于新数量", "保存成功", "将要删除该记录", "该批次已有出库记录，不能作废", "将要删除该记录" }, _messages);
             Assert.Equal(12m, Remain(b1));
             Assert.Equal(new[] { "B1", "合计" }, Column(paging.dt, "批次"));
+
+            // 入库: the batch saved is listed once the dialog closes, its 金额 rounded half up (2.5 × 1.25 = 3.125)
+            Attr("乳猪料", "40kg", 1);
+            Steps(Drive(StockInFeed("R1", "2.5", "1.25").Concat(new Func<Form, bool>[] { f => _messages.Count == 7 }).ToArray()));
+            Requery(paging, () => Click("buttonStockIn"));
+            Assert.Equal(new[] { new[] { "R1", "2.50", "3.13" }, new[] { "B1", "12.00", "24.00" }, new[] { "合计", "14.50", "27.13" } }, Rows(paging.dt, "批次", "数量", "金额"));
         }
 
         #endregion
@@ -958,10 +982,13 @@ namespace WelnoRix.Tests
             Assert.Equal(10m, Remain(b1));
             Assert.Equal(new[] { "购买" }, Column(paging.dt, "类型"));
 
-            // 入库 and 出库 open 001's dialogs
+            // 入库 and 出库 open 001's dialogs; a batch saved in 入库 is listed once the dialog closes
             var opened = new List<string>();
-            Steps(Drive(f => { opened.Add(f.GetType().FullName); return Get<ComboBoxEdit>(f, "comboBoxEdit_articleType").Items.Count > 0; }));
-            Click("buttonStockIn");
+            Attr("乳猪料", "40kg", 1);
+            Steps(Drive(new Func<Form, bool>[] { f => { opened.Add(f.GetType().FullName); return true; } }.Concat(StockInFeed("R1", "2.5", "1.25"))
+                .Concat(new Func<Form, bool>[] { f => _messages.Count == 4 }).ToArray()));
+            Requery(paging, () => Click("buttonStockIn"));
+            Assert.Equal(new[] { "R1", "B1" }, Column(paging.dt, "批次"));
             Steps(Drive(f => { opened.Add(f.GetType().FullName); return Get<ComboBoxEdit>(f, "comboArticleType").Items.Count > 0; }));
             Click("buttonStockOut");
             Assert.Equal(new[] { "Article.fmInstock", "Article.fmOutstock" }, opened.Distinct());
