@@ -2100,7 +2100,8 @@ namespace WelnoRix
                             if (info.ChangeTime <= lastDate)
                             {
                                 days = (lastDate - info.ChangeTime).Days;
-                                totalAmount = totalAmount + info.BeforeChangeCount * days;
+                                int afterChangeCount = info.AddOrSub == "1" ? info.BeforeChangeCount + info.ChangeCount : info.AddOrSub == "-1" ? info.BeforeChangeCount - info.ChangeCount : info.BeforeChangeCount;
+                                totalAmount = totalAmount + afterChangeCount * days;
                             }
                             lastDate = info.ChangeTime;
                         }
@@ -2249,7 +2250,7 @@ namespace WelnoRix
         {
             List<PigStyCostDetail> list = new List<PigStyCostDetail>();
             dataRecordCount = DataOperation.GetRecordCount("ArticleStock", string.Format(" State > -1 AND DeptID = {0} AND UseType = 'PigSty' AND UseID = {1} AND OptTime BETWEEN '{2}' AND '{3}'", deptID_, styID_, beginTime_, endTime_));
-            IList<PigStyAmountChange> changeList = GetPigStyAmountChange(deptID_, beginTime_, endTime_, styNumber_);
+            IList<PigStyAmountChange> changeList = GetPigStyAmountChange(deptID_, beginTime_, endTime_, styNumber_).Where(o => o.StyID == styID_).ToList();
             string fmt = "SELECT TOP {0} *,(Amount * UnitPrice) AS Cost FROM V_ArticleStock WHERE State > -1 AND DeptID = {1} AND UseType = 'PigSty' AND UseID = {2} AND OptTime BETWEEN '{3}' AND '{4}' AND ID NOT IN (SELECT TOP {6} ID FROM V_ArticleStock WHERE State > -1 AND DeptID = {1} AND UseType = 'PigSty' AND UseID = {2} AND OptTime BETWEEN '{3}' AND '{4}' {5}) {5}";
             string sql = string.Format(fmt, pageSize_, deptID_, styID_, beginTime_, endTime_, OrderText(sortStr_), (pageIndex_ - 1) * pageSize_);
             DataSet ds = DataOperation.Select(sql);

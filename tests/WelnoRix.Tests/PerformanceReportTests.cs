@@ -199,6 +199,23 @@ namespace WelnoRix.Tests
         }
 
         [Fact]
+        public void BreederInOnTheEndDateListedAtItsTotal()
+        {
+            // S1 in 母猪舍 since 2025-01-01, S3 since 3-31; 20 kg of feed at 1.00 used in the pen on 3-31 08:00: 10.00 each
+            Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values"
+                + " ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + "), ({D}, 'S3', '0', '1', '0', '2026-03-31', " + _farm.SowSty + ");"
+                + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
+                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
+                + " select {D}, 0, ID, 'B1', 20, 0, 1, -2, 'PigSty', " + _farm.SowSty + ", '2026-03-31 08:00', 0 from ArticleAttr where deptID = {D}");
+            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _dept).Single().value);
+
+            // S1: 10 × 365 / 454 = 8.04 a year; S3, in for 0 days, kept fewer than 365: its total
+            DataTable dt = Total("种猪饲养成本", 2);
+            Assert.Equal(new[] { new[] { "S1", "454", "10.00", "8.04" }, new[] { "S3", "0", "10.00", "10.00" } },
+                dt.Rows.Cast<DataRow>().Select(r => Cells(r, "EarNumber", "IncomeDay", "TotalCost", "YearCost")));
+        }
+
+        [Fact]
         public void PenCostTotalledAgainAndItsDetail()
         {
             NurseryGroup();

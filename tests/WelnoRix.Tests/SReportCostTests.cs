@@ -76,11 +76,11 @@ namespace WelnoRix.Tests
             // a piglet pen has a second row for its piglets
             Assert.Equal(5, all.Count);
             PigStyCost fat = all.Single(c => c.StyID == _farm.FatSty);
-            // pig-days: from each change back to the one before, at the count before it: 10×3 + 13×3 + 15×4 + 10×10 + 10×10 over 30 days
-            Assert.Equal(new object[] { "育肥舍", 10, 11, 329, 10.97m }, new object[] { fat.StyNumber, fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount });
+            // pig-days: from each change to the next, at the count after it: 10×10 + 15×10 + 13×4 + 10×3 + 11×3 over 30 days
+            Assert.Equal(new object[] { "育肥舍", 10, 11, 365, 12.17m }, new object[] { fat.StyNumber, fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount });
             // from 30 kg a head (the weighing before the period) to 50, times the average count
-            Assert.Equal(219.40m, fat.IncreaseWeight);
-            Assert.Equal(new[] { 300m, 30m, 0m, 330m, 1.00m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost });
+            Assert.Equal(243.40m, fat.IncreaseWeight);
+            Assert.Equal(new[] { 300m, 30m, 0m, 330m, 0.90m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost });
             // piglets: 10 at the start, +12 for 21 days, -10 for 11 days and -2 for 6 days
             PigStyCost piglets = all.Single(c => c.StyNumber == "仔猪舍[仔猪]");
             Assert.Equal(new object[] { 10, 10, 430, 14.33m }, new object[] { piglets.BeginAmount, piglets.EndAmount, piglets.TotalAmount, piglets.AverageAmount });
@@ -98,6 +98,26 @@ namespace WelnoRix.Tests
             Assert.Equal(new object[] { "阿莫西林", "药品", 6m, 5m, 30m, 11, 2.73m, At(3, 15) },
                 new object[] { detail[0].AritcleName, detail[0].ArticleType, detail[0].UseCount, detail[0].ArticleUnitPrice, detail[0].ArticleSummary, detail[0].PigCount, detail[0].AloneCost, detail[0].UseTime });
             Assert.Equal(new[] { 27.27m }, _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 1, 2, " ORDER BY OptTime DESC", out count).Select(d => d.AloneCost));
+        }
+
+        [Fact]
+        public void PenStockedInAPastPeriodAndItsDetailAmongPensWhoseNamesHoldItsName()
+        {
+            DateTime begin = new DateTime(2026, 11, 1), end = new DateTime(2026, 12, 1, 23, 59, 59);
+            // 育肥舍 empty on 11-01: 20 bought on 11-21, 5 more on 12-05 after the period; X育肥舍 holds 7 all along
+            Change(6, _farm.FatSty, 20, At(11, 21));
+            Change(6, _farm.FatSty, 5, At(12, 5));
+            Amounts(_farm.FatSty, 25);
+            DataOperation.ExecuteSql("insert into PigSty (DeptID, PigstyNumber, PigTypeID, Piggys, Amount) values (" + _farm.Dept + ", 'X育肥舍', 11, 0, 7)");
+            Issue(1, 2, _farm.FatSty, 100, At(11, 25));
+
+            int count;
+            PigStyCost fat = _report.PigStyCost(_farm.Dept, begin, end, "育肥舍", 10, 1, " ORDER BY PigStyNumber ASC", out count).Single(c => c.StyID == _farm.FatSty);
+            // 20 head for the 10 days from 11-21 over 30 days; 200.00 over 200 head-days
+            Assert.Equal(new object[] { 0, 20, 200, 6.67m, 1.00m }, new object[] { fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount, fat.PigDayCost });
+            // the use over this pen's 20 head at the end, not X育肥舍's 7
+            PigStyCostDetail use = _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 10, 1, "", out count).Single();
+            Assert.Equal(new object[] { 20, 10.00m }, new object[] { use.PigCount, use.AloneCost });
         }
 
         [Fact]

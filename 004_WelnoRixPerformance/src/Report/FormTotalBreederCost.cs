@@ -147,10 +147,10 @@ namespace WelnoRix.Performance.Report
                         drTmp["TotalCost"] = Math.Round((tmpPigItem.FeedCost + tmpPigItem.VaccineCost + tmpPigItem.ConsumableCost + tmpPigItem.MaterialCost + tmpPigItem.OtherCost),2).ToString();
                         // Annualises the rounded total over the days the pig was kept: a total of
                         // 100.00 over 73 days gives 100*365/73 = 500.00. The total is read back
-                        // from the row string, so it is the two-place figure. An IncomeDay of 0
-                        // makes this divide by zero, and a non-numeric IncomeDay throws in
+                        // from the row string, so it is the two-place figure. A pig in for 0 days
+                        // is kept fewer than 365 days: its total. A non-numeric IncomeDay throws in
                         // Convert.ToInt32.
-                        decimal yearCost = Math.Round((Convert.ToDecimal(drTmp["TotalCost"])*365/Convert.ToInt32(drTmp["IncomeDay"])),2);
+                        decimal yearCost = Convert.ToInt32(drTmp["IncomeDay"]) == 0 ? Convert.ToDecimal(drTmp["TotalCost"]) : Math.Round((Convert.ToDecimal(drTmp["TotalCost"])*365/Convert.ToInt32(drTmp["IncomeDay"])),2);
                         // The annual figure is capped at the period total. A pig kept longer than
                         // 365 days keeps its projected figure (730 days and 100.00 give 50.00). A
                         // pig kept fewer days shows its actual total instead of the projection.
