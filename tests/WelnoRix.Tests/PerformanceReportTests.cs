@@ -168,16 +168,23 @@ namespace WelnoRix.Tests
             }
         }
 
+        /// <summary>S1 in 母猪舍 since 2025-01-01 and a second sow in it since income; 20 kg of feed at price used in the pen at used,
+        /// its cost shared by the sows in the pen then.</summary>
+        void SowsFedInTheirPen(string second, string income, decimal price, string used)
+        {
+            Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values"
+                + " ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + "), ({D}, '" + second + "', '0', '1', '0', '" + income + "', " + _farm.SowSty + ");"
+                + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
+                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
+                + " select {D}, 0, ID, 'B1', 20, 0, " + price + ", -2, 'PigSty', " + _farm.SowSty + ", '" + used + "', 0 from ArticleAttr where deptID = {D}");
+            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _dept).Single().value);
+        }
+
         [Fact]
         public void BreederCostWithItsDetail()
         {
             // S1 and S2 in 母猪舍 since 2025-01-01; 20 kg of feed at 2.50 used in the pen on 3-05: 25.00 each
-            Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values"
-                + " ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + "), ({D}, 'S2', '0', '1', '0', '2025-01-01', " + _farm.SowSty + ");"
-                + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
-                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
-                + " select {D}, 0, ID, 'B1', 20, 0, 2.5, -2, 'PigSty', " + _farm.SowSty + ", '2026-03-05 08:00', 0 from ArticleAttr where deptID = {D}");
-            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _dept).Single().value);
+            SowsFedInTheirPen("S2", "2025-01-01", 2.5m, "2026-03-05 08:00");
 
             // 454 days kept to 3-31: a year's cost 25 × 365 / 454 = 20.10
             DataTable dt = Total("种猪饲养成本", 2);
@@ -201,13 +208,8 @@ namespace WelnoRix.Tests
         [Fact]
         public void BreederInOnTheEndDateListedAtItsTotal()
         {
-            // S1 in 母猪舍 since 2025-01-01, S3 since 3-31; 20 kg of feed at 1.00 used in the pen on 3-31 08:00: 10.00 each
-            Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values"
-                + " ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + "), ({D}, 'S3', '0', '1', '0', '2026-03-31', " + _farm.SowSty + ");"
-                + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
-                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
-                + " select {D}, 0, ID, 'B1', 20, 0, 1, -2, 'PigSty', " + _farm.SowSty + ", '2026-03-31 08:00', 0 from ArticleAttr where deptID = {D}");
-            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _dept).Single().value);
+            // S3 in 母猪舍 since 3-31; 20 kg of feed at 1.00 used in the pen on 3-31 08:00: 10.00 each
+            SowsFedInTheirPen("S3", "2026-03-31", 1, "2026-03-31 08:00");
 
             // S1: 10 × 365 / 454 = 8.04 a year; S3, in for 0 days, kept fewer than 365: its total
             DataTable dt = Total("种猪饲养成本", 2);
