@@ -150,7 +150,8 @@ namespace WelnoRix.Performance.Report
                         // from the row string, so it is the two-place figure. A pig in for 0 days
                         // is kept fewer than 365 days: its total. A non-numeric IncomeDay throws in
                         // Convert.ToInt32.
-                        decimal yearCost = Convert.ToInt32(drTmp["IncomeDay"]) == 0 ? Convert.ToDecimal(drTmp["TotalCost"]) : Math.Round((Convert.ToDecimal(drTmp["TotalCost"])*365/Convert.ToInt32(drTmp["IncomeDay"])),2);
+                        int incomeDay = Convert.ToInt32(drTmp["IncomeDay"]);
+                        decimal yearCost = incomeDay == 0 ? Convert.ToDecimal(drTmp["TotalCost"]) : Math.Round((Convert.ToDecimal(drTmp["TotalCost"])*365/incomeDay),2);
                         // The annual figure is capped at the period total. A pig kept longer than
                         // 365 days keeps its projected figure (730 days and 100.00 give 50.00). A
                         // pig kept fewer days shows its actual total instead of the projection.
