@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -168,16 +169,17 @@ namespace WelnoRix.Tests
             }
         }
 
-        /// <summary>S1 in 母猪舍 since 2025-01-01 and a second sow in it since income; 20 kg of feed at price used in the pen at used,
-        /// its cost shared by the sows in the pen then.</summary>
+        /// <summary>S1 in 母猪舍 since 2025-01-01 and a second sow in it since income; 20 kg of feed at price issued to the pen at used
+        /// as 出库 issues it, its cost shared by the sows in the pen then.</summary>
         void SowsFedInTheirPen(string second, string income, decimal price, string used)
         {
             Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values"
                 + " ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + "), ({D}, '" + second + "', '0', '1', '0', '" + income + "', " + _farm.SowSty + ");"
                 + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
-                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
-                + " select {D}, 0, ID, 'B1', 20, 0, " + price + ", -2, 'PigSty', " + _farm.SowSty + ", '" + used + "', 0 from ArticleAttr where deptID = {D}");
-            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _dept).Single().value);
+                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useID, optTime, state)"
+                + " select {D}, 0, ID, 'B1', 20, 20, " + price + ", 1, 0, '2025-01-01', 0 from ArticleAttr where deptID = {D}");
+            Farm.Channel<ISArticle>("SArticle").StockOutList(new List<ArticleStockOut_Article> { new ArticleStockOut_Article { ID = DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _dept).Single().value, Amount = 20 } },
+                new List<ArticleStockOut_Use> { new ArticleStockOut_Use { UseType = "PigSty", UseID = _farm.SowSty } }, DateTime.Parse(used), "", _dept, 1, "t");
         }
 
         [Fact]
@@ -189,6 +191,10 @@ namespace WelnoRix.Tests
             // 454 days kept to 3-31: a year's cost 25 × 365 / 454 = 20.10
             DataTable dt = Total("种猪饲养成本", 2);
             Assert.Equal(new[] { "S1", "454", "母猪舍", "25.00", "25.00", "20.10", "在场" }, Cells(dt.Rows[0], "EarNumber", "IncomeDay", "PigSty", "FeedCost", "TotalCost", "YearCost", "Status"));
+            // 统计 again: the use is counted once
+            Click("ButtonTotal");
+            Wait(() => dt.Rows.Count == 2);
+            Assert.Equal(new[] { "25.00", "25.00" }, dt.Rows.Cast<DataRow>().Select(r => r["FeedCost"].ToString()));
 
             DoubleClick(_host, 1);
             FormBreederCostDetail detail = Detail<FormBreederCostDetail>();

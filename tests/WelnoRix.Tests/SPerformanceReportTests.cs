@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using DataBaseOperation;
 using WelnoRix.Models.Entities;
 using WelnoRix.Performance.Entity;
@@ -153,7 +154,6 @@ namespace WelnoRix.Tests
                 + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
                 + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
                 + " select {D}, 0, ID, 'B1', 20, 0, 2.5, -2, 'PigSty', " + _farm.SowSty + ", '2026-03-05 08:00', 0 from ArticleAttr where deptID = {D}");
-            Farm.Channel<ISReport>("SReport").Insert_breederCost(DataOperation.Select<DB_Integer>("select ID as value from ArticleStock where deptID = " + _farm.Dept).Single().value);
 
             WelnoRix.Common.PageDataList<BreederCost> page = _report.TotalBreederCostByPage(_farm.Dept, Begin, End, "", "", 1, 2, " ORDER BY EarNumber");
             BreederCost s2 = page.ListData.Single();
@@ -164,6 +164,21 @@ namespace WelnoRix.Tests
             BreederCostDetail detail = _report.GetBreederCostDetailByPage(_farm.Dept, "S1", Begin, End, 10, 1, "").ListData.Single();
             Assert.Equal(new object[] { "母猪料", "B1", "千克", 20m, 2.5m, 50m, 2, 25m }, new object[] { detail.AritcleName, detail.StockCode, detail.ArticleUnit, detail.UseCount, detail.ArticleUnitPrice, detail.ArticleSummary, detail.PigCount, detail.AloneCost });
             Assert.Empty(_report.GetBreederCostDetail(_farm.Dept, "S1", Begin.AddYears(-1), End.AddYears(-1)));
+        }
+
+        /// <summary>Two 种猪饲养成本 at once, each counting the uses not yet counted: on the service itself, as Mono's host serves one call at a time.</summary>
+        [Fact]
+        public void TwoBreederCostReportsAtOnceCountEachUseOnce()
+        {
+            // S1 alone in 母猪舍; 30 uses of 1 kg of feed at 2.00 in the pen in March
+            Sql("insert into Breeder (DeptID, EarNumber, NnjydCodd_Sex, NnjydCodd_OnlineStatus, NnjydCodd_IsOut, IncomeDate, PigstyID) values ({D}, 'S1', '0', '1', '0', '2025-01-01', " + _farm.SowSty + ");"
+                + "insert into ArticleAttr (deptID, name, typeID, unitID) values ({D}, '母猪料', 1, 1);"
+                + "insert into ArticleStock (deptID, parentID, articleID, batchName, amount, remain, unitPrice, createType, useType, useID, optTime, state)"
+                + " select {D}, 0, a.ID, 'B1', 1, 0, 2, -2, 'PigSty', " + _farm.SowSty + ", '2026-03-05', 0 from ArticleAttr a, generate_series(1, 30) where a.deptID = {D}");
+
+            Task<IList<BreederCost>>[] reports = Enumerable.Range(0, 2).Select(i => Task.Run(() => new WelnoRix.Performance.SPerformanceReport().TotalBreederCost(_farm.Dept, Begin, End))).ToArray();
+            Assert.Equal(new[] { 60m, 60m }, reports.Select(r => r.Result.Single().FeedCost));
+            Assert.Equal(30, DataOperation.Select<DB_Integer>("select count(*) as value from ArticleChangeCost where DeptID = " + _farm.Dept).Single().value);
         }
 
         [Fact]

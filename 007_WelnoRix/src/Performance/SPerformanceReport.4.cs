@@ -338,12 +338,31 @@ namespace WelnoRix.Performance
         #endregion
 
         #region 种猪成本
+        private static readonly object _CountLock = new object();
+
+        /// <summary>
+        /// Counts the supply uses not yet counted into ArticleChangeCost, as ISReport states: GetChangeID_NotCountCost, then
+        /// Insert_breederCost for each; one report at a time, so no use is counted twice
+        /// </summary>
+        private static void CountBreederCost()
+        {
+            lock (_CountLock)
+            {
+                SReport t_Report = new SReport();
+                foreach (WelnoRix.Models.Entities.DB_Int t_ID in t_Report.GetChangeID_NotCountCost())
+                {
+                    t_Report.Insert_breederCost(t_ID.Amount);
+                }
+            }
+        }
+
         /// <summary>
         /// SReport's breeder cost (V_breeder_forCost with the per-head cost of supplies, ArticleChangeCost) of
         /// the breeders whose ear number and pen number hold the given texts
         /// </summary>
         public IList<BreederCost> TotalBreederCostExtend(int DeptID_, DateTime DateBegin_, DateTime DateEnd_, string earNumber_, string styNumber_)
         {
+            CountBreederCost();
             return new SReport().GetBreederCostByPage(DeptID_, earNumber_, DateBegin_.ToString("yyyy-MM-dd"), DateEnd_.ToString("yyyy-MM-dd"), int.MaxValue, 1)
                 .Where(b => string.IsNullOrEmpty(styNumber_) || (b.PigstyNumber ?? string.Empty).Contains(styNumber_))
                 .Select(b => new BreederCost
@@ -375,6 +394,7 @@ namespace WelnoRix.Performance
             {
                 return new List<BreederCostDetail>();
             }
+            CountBreederCost();
             return new SReport().GetBreederCostDetails(DeptID_, (int)t_Breeder.Rows[0][0], BeginTime_.ToString("yyyy-MM-dd"), EndTime_.ToString("yyyy-MM-dd"))
                 .Select(d =>
                 {
