@@ -113,7 +113,7 @@ namespace Article
                         dr[4] = _obj.amount;
                         dr[5] = _obj.unitPrice;
                         dr[6] = _obj.articleUnitName;
-                        dr[7] = _obj.productDate.Value.ToLocalTime();
+                        dr[7] = _obj.productDate.HasValue ? (object)_obj.productDate.Value.ToLocalTime() : DBNull.Value;
                         dr[8] = _obj.remark;
                         _ucPaging.dt.Rows.Add(dr);
                     }
