@@ -290,21 +290,38 @@ namespace Article
             // item aborts the previous thread, so only the last pause in typing reaches the
             // service.
             Thread.Sleep(0x3e8);
-            // Runs on a worker thread, not through Async, and reads comboBoxEdit_article.Text and
-            // rewrites its items from that thread.
-            this.CmbClass_Article = this._SArticleClient.AttrGetCmbByName((int)UserAuth.deptID, this.articleTypeID.ToString(), this.comboBoxEdit_article.Text.Trim()).ToList<SArticle.CmbClass>();
-            this.comboBoxEdit_article.Properties.Items.Clear();
-            if (this.CmbClass_Article != null)
+            // Runs on a worker thread, not through Async; comboBoxEdit_article is read and its
+            // items rewritten on the UI thread.
+            string text = null;
+            this.Invoke(new MethodInvoker(delegate { text = this.comboBoxEdit_article.Text.Trim(); }));
+            try
             {
-                foreach (SArticle.CmbClass item in this.CmbClass_Article)
+                this.CmbClass_Article = this._SArticleClient.AttrGetCmbByName((int)UserAuth.deptID, this.articleTypeID.ToString(), text).ToList<SArticle.CmbClass>();
+            }
+            catch (ThreadAbortException)
+            {
+                throw;
+            }
+            catch (Exception exception)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { XtraMessageBox.Show(exception.Message); }));
+                return;
+            }
+            this.Invoke(new MethodInvoker(delegate
+            {
+                this.comboBoxEdit_article.Properties.Items.Clear();
+                if (this.CmbClass_Article != null)
                 {
-                    this.comboBoxEdit_article.Properties.Items.Add(new CmbInfo(item.ID, item.name));
+                    foreach (SArticle.CmbClass item in this.CmbClass_Article)
+                    {
+                        this.comboBoxEdit_article.Properties.Items.Add(new CmbInfo(item.ID, item.name));
+                    }
                 }
-            }
-            if (this.comboBoxEdit_article.Properties.Items.Count == 1)
-            {
-                this.comboBoxEdit_article.SelectedIndex = 0;
-            }
+                if (this.comboBoxEdit_article.Properties.Items.Count == 1)
+                {
+                    this.comboBoxEdit_article.SelectedIndex = 0;
+                }
+            }));
         }
 
         private void InitializeComponent()
