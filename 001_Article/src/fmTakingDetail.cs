@@ -165,8 +165,11 @@ namespace Article
 
         private void gridControl1_DoubleClick(object sender, EventArgs e)
         {
-            // Double-clicking the grid runs the same steps as the edit button.
-            this.simpleButton1_Click(null, null);
+            // Double-clicking the grid runs the same steps as the edit button, only while it is enabled.
+            if (this.simpleButton1.Enabled)
+            {
+                this.simpleButton1_Click(null, null);
+            }
         }
 
 
