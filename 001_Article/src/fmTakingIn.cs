@@ -51,7 +51,7 @@ namespace Article
         /// Save is allowed only while this is non-null, so it must always hold the loaded details
         /// of the selected article.
         /// </summary>
-        private SArticle.V_ArticleAttr _V_settingArticle = new SArticle.V_ArticleAttr();
+        private SArticle.V_ArticleAttr _V_settingArticle = null;
 
         public fmTakingIn(int TakingID, int articleID_, string Text)
         {
@@ -187,6 +187,7 @@ namespace Article
         private void comboBoxEdit_article_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.articleID = ((CmbInfo)this.comboBoxEdit_article.SelectedItem)._key;
+            this._V_settingArticle = null;
             this._AsyncArticleInfo.run();
         }
 
