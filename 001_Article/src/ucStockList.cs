@@ -299,7 +299,16 @@ namespace Article
             }
             else
             {
-                DataSet data = GetDataFromExcelWithAppointSheetName(strPath);
+                DataSet data;
+                try
+                {
+                    data = GetDataFromExcelWithAppointSheetName(strPath);
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    return;
+                }
 
                 List<SArticle.V_ArticleStock> articleStockList = new List<SArticle.V_ArticleStock>();
 
@@ -524,9 +533,15 @@ namespace Article
 
         private void tmr_Elapsed()
         {
+            try
+            {
                 // A one-second wait before querying, so fast typing triggers a single lookup.
                 System.Threading.Thread.Sleep(1000);
-                CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, inArticleTypeID, comboArticleName.Text.Trim()).ToList();
+                string articleName = (string)comboArticleName.Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
+                List<SArticle.CmbClass> articles = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, inArticleTypeID, articleName).ToList();
+                comboArticleName.BeginInvoke(new MethodInvoker(() =>
+                {
+                CmbClass_Article = articles;
                 comboArticleName.Properties.Items.Clear();
 
                 foreach (SArticle.CmbClass c in CmbClass_Article)
@@ -540,6 +555,18 @@ namespace Article
                 {
                     comboArticleName.SelectedIndex = 0;
                 }
+                }));
+            }
+            catch (System.Threading.ThreadAbortException)
+            {
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new MethodInvoker(() => XtraMessageBox.Show(ex.Message)));
+                }
+            }
 
         }
     }
