@@ -583,17 +583,28 @@ namespace Article
         /// </summary>
         private void tmr_Elapsed()
         {
-            Thread.Sleep(1000);
-            CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, string.Empty, comboName.Text.Trim()).ToList<SArticle.CmbClass>();
-            comboName.Properties.Items.Clear();
-            comboName.Properties.Items.Add(new CmbInfo(0, string.Empty));
-            foreach (SArticle.CmbClass cmbinfo in CmbClass_Article)
+            try
             {
-                comboName.Properties.Items.Add(new CmbInfo(cmbinfo.ID, cmbinfo.name));
+                Thread.Sleep(1000);
+                string name = (string)this.Invoke(new Func<string>(() => comboName.Text.Trim()));
+                CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, string.Empty, name).ToList<SArticle.CmbClass>();
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    comboName.Properties.Items.Clear();
+                    comboName.Properties.Items.Add(new CmbInfo(0, string.Empty));
+                    foreach (SArticle.CmbClass cmbinfo in CmbClass_Article)
+                    {
+                        comboName.Properties.Items.Add(new CmbInfo(cmbinfo.ID, cmbinfo.name));
+                    }
+                    if (comboName.Properties.Items.Count == 1)
+                    {
+                        comboName.SelectedIndex = 0;
+                    }
+                }));
             }
-            if (comboName.Properties.Items.Count == 1)
+            catch (Exception)
             {
-                comboName.SelectedIndex = 0;
+
             }
         }
 
