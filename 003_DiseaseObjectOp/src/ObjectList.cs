@@ -298,7 +298,16 @@ namespace DiseaseObjectOp
             }
             else
             {
-                DataSet _Set = GetDataFromExcelWithAppointSheetName(AppPath);
+                DataSet _Set;
+                try
+                {
+                    _Set = GetDataFromExcelWithAppointSheetName(AppPath);
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    return;
+                }
 
                 // Each import starts from an empty batch, so rows from an earlier file are never
                 // sent again.
@@ -382,25 +391,32 @@ namespace DiseaseObjectOp
             string StrConn = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + Path + ";" + "Extended Properties=Excel 8.0;";
 
             OleDbConnection mycon = new OleDbConnection(StrConn);
-            mycon.Open();
-
-            DataTable dtSheetName = mycon.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "Table" });
-            string[] strTableNames = new string[dtSheetName.Rows.Count];
-            for (int k = 0; k < dtSheetName.Rows.Count; k++)
-            {
-                strTableNames[k] = dtSheetName.Rows[k]["TABLE_NAME"].ToString();
-            }
-
-            //执行实际的查询获得数据的工作
             OleDbDataAdapter odda = null;
             DataSet ds = new DataSet();
-            // The data is always read from the sheet named 设置表, so the template must keep that
-            // sheet name.
-            string commandStr = "select * from [设置表$]";
-            odda = new System.Data.OleDb.OleDbDataAdapter(commandStr, mycon);
-            odda.Fill(ds);
-            odda.Dispose();
-            mycon.Close();
+            try
+            {
+                mycon.Open();
+
+                DataTable dtSheetName = mycon.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "Table" });
+                string[] strTableNames = new string[dtSheetName.Rows.Count];
+                for (int k = 0; k < dtSheetName.Rows.Count; k++)
+                {
+                    strTableNames[k] = dtSheetName.Rows[k]["TABLE_NAME"].ToString();
+                }
+
+                //执行实际的查询获得数据的工作
+                // The data is always read from the sheet named 设置表, so the template must keep that
+                // sheet name.
+                string commandStr = "select * from [设置表$]";
+                odda = new System.Data.OleDb.OleDbDataAdapter(commandStr, mycon);
+                odda.Fill(ds);
+            }
+            finally
+            {
+                if (odda != null) odda.Dispose();
+                mycon.Close();
+                mycon.Dispose();
+            }
 
             return ds;
         }
