@@ -307,6 +307,10 @@ namespace WelnoRix.Performance
                 {
                     _AsyncErrMsg = string.Empty;
                 }
+                else
+                {
+                    _AsyncErrMsg = "删除失败";
+                }
             }
             catch (Exception ex)
             {
@@ -340,6 +344,10 @@ namespace WelnoRix.Performance
                 if (_ClientScale.InsertList(_ListImportScale) > 0)
                 {
                     _AsyncErrMsg = string.Empty;
+                }
+                else
+                {
+                    _AsyncErrMsg = "导入数据失败";
                 }
             }
             catch (Exception ex)
