@@ -191,6 +191,7 @@ namespace WelnoRix.Performance {
                     }
                 } else { //修改      
                     _ClientScale.Update(_Scale);
+                    _ErrorMessage = string.Empty;
                 }
             } catch (Exception ex) {
                 // The exception is not rethrown. Its message reaches AsyncAfterSave only through
