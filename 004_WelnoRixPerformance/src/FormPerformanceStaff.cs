@@ -419,6 +419,7 @@ namespace WelnoRix.Performance
         /// <param name="e"></param>
         private void ButtonQuery_Click(object sender, EventArgs e)
         {
+            this._Index = 1;
             this._AsyncQuery.run();
         }
 
