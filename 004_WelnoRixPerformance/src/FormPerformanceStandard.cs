@@ -301,11 +301,14 @@ namespace WelnoRix.Performance
 				// is cut off; "3,7," becomes "3,7". The caller runs this only when at least one ID
 				// was appended.
 				bool RetValue = this._ClientStandard.Delete(this._BuilderIDs.ToString().Substring(0, this._BuilderIDs.ToString().Length - 1));
-				// When the service returns false, the error message keeps whatever value it had
-				// before.
+				// When the service returns false, a delete error message is set.
 				if (RetValue)
 				{
 					this._AsyncErrMsg = string.Empty;
+				}
+				else
+				{
+					this._AsyncErrMsg = "删除数据失败!";
 				}
 			}
 			catch (Exception E)
