@@ -122,7 +122,10 @@ namespace WelnoRix.Performance
                 SpinQuarterValue.Value = _Standard.QuarterValue;
                 SpinHalfYearValue.Value = _Standard.HalfYearValue;
                 SpinYearValue.Value = _Standard.YearValue;
-                LabelUnitWeek.Text = _Standard.Scheme.SchemeUnit;
+                if (_Standard.Scheme != null)
+                {
+                    LabelUnitWeek.Text = _Standard.Scheme.SchemeUnit;
+                }
                 SpinOrderNumber.Value = _Standard.OrderNumber;
                 this.TextRemark.Text = _Standard.Remark;
             }
@@ -178,9 +181,9 @@ namespace WelnoRix.Performance
             try
             {
                 IList<PerformanceStandard> old = _ClientStandard.GetStandardByScheme(UserAuth.deptID.Value, list[0]);
-                // Only a new record is refused when the department already has a standard for this
-                // metric. An edit skips this check.
-                if (_Standard == null && old != null && old.Count > 0)
+                // A record is refused when the department already has another standard for this
+                // metric. An edit may keep its own metric.
+                if (old != null && old.Any(o => _Standard == null || o.ID != _Standard.ID))
                 {
                     XtraMessageBox.Show("同一个指标不能设置两个标准值!");
                     return;
