@@ -56,6 +56,8 @@ namespace WelnoRix.Performance.Report
         /// 异步消息
         /// </summary>
         string _AsyncErrMsg = string.Empty;
+        string _AsyncChangeErrMsg = string.Empty;
+        string _AsyncMoveErrMsg = string.Empty;
 
         public FormPigGroupCostDetail(string GroupNumber_, DateTime BeginTime_, DateTime EndTime_, SPerformanceReportClient ClientReport_)
         {
@@ -251,20 +253,20 @@ namespace WelnoRix.Performance.Report
             try
             {
                 // This follows the same pattern as AsyncConsumable: the shared page size is sent
-                // and any error is kept in _AsyncErrMsg.
+                // and any error is kept in _AsyncChangeErrMsg.
                 _ListChange = _ClientReport.GetPigGroupChangeCostDetialByPage(UserAuth.deptID.Value, _GroupNumber, _BeginTime, _EndTime, UserDataClass._PageSize, _changeCurrIndex, string.Empty);
 
-                _AsyncErrMsg = string.Empty;
+                _AsyncChangeErrMsg = string.Empty;
             }
             catch (Exception ex)
             {
-                _AsyncErrMsg = ex.Message;
+                _AsyncChangeErrMsg = ex.Message;
             }
         }
 
         private void AsyncAfterChange()
         {
-            if (FunctionClass.ShowErrMsg(_AsyncErrMsg))
+            if (FunctionClass.ShowErrMsg(_AsyncChangeErrMsg))
             {
                 if (_ListChange != null && _ListChange.ListData != null)
                 {
@@ -298,20 +300,20 @@ namespace WelnoRix.Performance.Report
             try
             {
                 // This follows the same pattern as AsyncConsumable: the shared page size is sent
-                // and any error is kept in _AsyncErrMsg.
+                // and any error is kept in _AsyncMoveErrMsg.
                 _ListMove = _ClientReport.GetPigGroupMoveCostDetialByPage(UserAuth.deptID.Value, _GroupNumber, _BeginTime, _EndTime, UserDataClass._PageSize, _moveCurrIndex, string.Empty);
 
-                _AsyncErrMsg = string.Empty;
+                _AsyncMoveErrMsg = string.Empty;
             }
             catch (Exception ex)
             {
-                _AsyncErrMsg = ex.Message;
+                _AsyncMoveErrMsg = ex.Message;
             }
         }
 
         private void AsyncAfterMove()
         {
-            if (FunctionClass.ShowErrMsg(_AsyncErrMsg))
+            if (FunctionClass.ShowErrMsg(_AsyncMoveErrMsg))
             {
                 if (_ListMove != null && _ListMove.ListData != null)
                 {
