@@ -281,7 +281,7 @@ namespace WelnoRix.Performance.Report
             }
             else if (_PageListStyCostDetail != null && _pageIndex > _PageListStyCostDetail.PageCount)
             {
-                _pageIndex = _PageListStyCostDetail.PageCount;
+                _pageIndex = Math.Max(_PageListStyCostDetail.PageCount, 1);
             }
             // When the clamped value differs from what the user typed, this assignment raises this
             // handler again with the in-range value, and that second pass starts the query too.
