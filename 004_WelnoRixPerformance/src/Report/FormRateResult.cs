@@ -37,8 +37,8 @@ namespace WelnoRix.Performance.Report
         public FormRateResult(Form FormParent_)
         {
             InitializeComponent();
-            // Turns off DevExpress's cross-thread data check, because the table bound to the grid
-            // is refilled inside the Async running handler.
+            // Turns off DevExpress's cross-thread data check, because the result table is built
+            // inside the Async running handler.
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
             _FormParent = FormParent_;
             // AsyncQuery fills rows by index 0 to 9, so this column order must match the
@@ -258,12 +258,12 @@ namespace WelnoRix.Performance.Report
                 // stay in the grid.
                 if (_ListStaffResult != null)
                 {
-                    _TableStaffResult.Clear();
+                    DataTable _TableNew = _TableStaffResult.Clone();
                     _Total = _ListStaffResult.Count;
                     DataRow _RowToAdd;
                     foreach (StaffResult _Row in _ListStaffResult)
                     {
-                        _RowToAdd = _TableStaffResult.NewRow();
+                        _RowToAdd = _TableNew.NewRow();
                         _RowToAdd[0] = _Row.ID;
                         _RowToAdd[1] = _Row.Dept.DeptName;
                         _RowToAdd[2] = _Row.Staff.RealName;
@@ -278,9 +278,10 @@ namespace WelnoRix.Performance.Report
                         // Achievement is the actual value as a percentage of the period's standard
                         // value, rounded to two decimals. For example, an actual value of 45
                         // against a standard of 60 gives 75.00%.
-                        _RowToAdd[9] = FunctionClass.FormatDecimal(Math.Round(_Row.FactValue * 100 / Common.GetStandardValue(FunctionClass.GetPeriodValue(ComboPeriod.Text.Trim()), _Row.Standard),2)) + "%";
-                        _TableStaffResult.Rows.Add(_RowToAdd);
+                        _RowToAdd[9] = Common.GetStandardValue(FunctionClass.GetPeriodValue(ComboPeriod.Text.Trim()), _Row.Standard) == 0 ? string.Empty : FunctionClass.FormatDecimal(Math.Round(_Row.FactValue * 100 / Common.GetStandardValue(FunctionClass.GetPeriodValue(ComboPeriod.Text.Trim()), _Row.Standard),2)) + "%";
+                        _TableNew.Rows.Add(_RowToAdd);
                     }
+                    _TableStaffResult = _TableNew;
                 }
                 // A successful query clears any earlier message, so the after-running handler does
                 // not show a stale error.
