@@ -89,6 +89,7 @@ namespace WelnoRix.Performance.Report
             {
                 this._ListWorker = this._ClientStaff.GetWorkerByDept(UserAuth.deptID.Value);
                 this._ListScheme = this._ClientStandard.GetSchemeByDistinctStandard(UserAuth.deptID.Value);
+                this._AsyncErrMsg = string.Empty;
             }
             catch (Exception exception)
             {
@@ -105,12 +106,13 @@ namespace WelnoRix.Performance.Report
                 // rows.
                 if (this._ListStaffResult != null)
                 {
-                    // Clear before refilling, or a repeated query would append to the old rows.
-                    this._TableStaffResult.Clear();
+                    // Rows go into an empty copy so the bound table is not changed off the UI thread
+                    // and a repeated query does not append to the old rows.
+                    DataTable table = this._TableStaffResult.Clone();
                     this._Total = this._ListStaffResult.Count;
                     foreach (StaffResult result in this._ListStaffResult)
                     {
-                        DataRow row = this._TableStaffResult.NewRow();
+                        DataRow row = table.NewRow();
                         row[0] = result.ID;
                         row[1] = result.Dept.DeptName;
                         row[2] = result.Staff.RealName;
@@ -124,8 +126,9 @@ namespace WelnoRix.Performance.Report
                         row[7] = result.Standard.Scheme.SchemeUnit;
                         row[8] = FunctionClass.FormatDecimal(result.FactValue);
                         row[9] = FunctionClass.FormatDecimal(result.ResultValue);
-                        this._TableStaffResult.Rows.Add(row);
+                        table.Rows.Add(row);
                     }
+                    this._TableStaffResult = table;
                 }
                 // Reset on success so AsyncAfterQuery does not show an earlier run's error again.
                 this._AsyncErrMsg = string.Empty;
