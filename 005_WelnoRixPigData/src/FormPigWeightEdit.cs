@@ -191,8 +191,8 @@ namespace WelnoRix.PigData
         {
             try
             {
-                // If the service returns 0 or false, the message is left unchanged from its last
-                // value, so the result depends on the earlier call.
+                // If the service returns 0 or false, the message keeps the failure text set here.
+                _asyncErrMsg = "保存失败";
                 if (_isNew)
                 {
                     if (_clientFeedConversion.InserWeighing(_dbPigWeight) > 0)
