@@ -40,7 +40,7 @@ namespace WelnoRix.PigData
         public FormPigWeightMain(Form formParent_)
         {
             InitializeComponent();
-            // The running handlers clear and refill _tablePigWeight and read the editors off the
+            // The running handlers build a new _tablePigWeight and read the editors off the
             // UI thread, so DevExpress's cross-thread check is switched off here. Turning it back
             // on would make those background loads raise.
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
@@ -177,9 +177,9 @@ namespace WelnoRix.PigData
         {
             try
             {
-                // The table is emptied before the service calls, so the previous page never
-                // lingers; if a call throws, the grid gets an empty or partly filled table.
-                _tablePigWeight.Clear();
+                // A fresh table is built before the service calls, so the previous page never
+                // lingers and the table bound to the grid is not changed off the UI thread.
+                _tablePigWeight = FormatTable();
                 string strPigPly = comboPigSty.Properties.GetCheckedItems().ToString();
                 // The count and the page come from two separate calls with the same filter; _total
                 // drives the pager, and _index with _PageSize picks the page.
@@ -254,6 +254,10 @@ namespace WelnoRix.PigData
                 {
                     _asyncErrMsg = string.Empty;
                 }
+                else
+                {
+                    _asyncErrMsg = "删除失败";
+                }
             }
             catch (Exception ex)
             {
@@ -283,6 +287,7 @@ namespace WelnoRix.PigData
         /// <param name="e"></param>
         private void buttonQuery_Click(object sender, EventArgs e)
         {
+            _index = 1;
             _asyncQuery.run();
         }
 
