@@ -613,7 +613,7 @@ namespace PigInfo
                         insertMoveSty = new PigInfo.SPig.DB_MoveSty();
                         insertMoveSty.Amount = 1;
                         insertMoveSty.CorpID = "";
-                        insertMoveSty.DeptID = 1;
+                        insertMoveSty.DeptID = UserAuth.deptID;
                         insertMoveSty.EarNumber = textEdit1.Text;
                         insertMoveSty.InsertTime = DateTime.Now;
                         // The move goes from comboBoxEdit11 into the sty selected in
@@ -734,6 +734,8 @@ namespace PigInfo
                     
                       // CheckData must run first. It fills _pigSet, and CheckIncomeData reads both
                       // sheet tables from it by name.
+                      try
+                      {
                       string t_ErrorMsg =  CheckData(openDialog.FileName);
                       if (string.IsNullOrEmpty(t_ErrorMsg))
                       {
@@ -764,6 +766,11 @@ namespace PigInfo
                           txtErrorInfo.Text = t_ErrorMsg;
                           txtErrorInfo.Visible = true;
                           XtraMessageBox.Show("数据校验异常，请在错误信息提示栏中查看相关错误信息");
+                      }
+                      }
+                      catch (Exception ex)
+                      {
+                          XtraMessageBox.Show(ex.Message);
                       }
                       
                   }
