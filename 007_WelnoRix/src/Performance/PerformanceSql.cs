@@ -238,7 +238,7 @@ namespace WelnoRix.Performance
         /// <summary>
         /// 出栏率
         /// </summary>
-        public const string TotalPigSaleRate = "SELECT ISNULL(SUM(RealAmount), 0) AS SumAmount FROM PigAmount WHERE DeptID = {0} AND InventoryDate = (SELECT MAX(InventoryDate) FROM PigAmount WHERE DeptID = {0} AND InventoryDate >= {1} AND InventoryDate <= {2}) AND PigStyID = (SELECT ID FROM PigSty WHERE DeptID = {0} and PigTypeID = 3) AND PigTypeID = 3";
+        public const string TotalPigSaleRate = "SELECT ISNULL(SUM(RealAmount), 0) AS SumAmount FROM PigAmount WHERE DeptID = {0} AND InventoryDate = (SELECT MAX(InventoryDate) FROM PigAmount WHERE DeptID = {0} AND InventoryDate >= {1} AND InventoryDate <= {2}) AND PigStyID IN (SELECT ID FROM PigSty WHERE DeptID = {0} and PigTypeID = 3) AND PigTypeID = 3";
 
         /// <summary>
         /// 猪的批次成本
