@@ -32,8 +32,11 @@ namespace WelnoRix.Performance
             {
                 return String.Empty;
             }
-            // Returned unchanged, not rebuilt, so a leading ORDER BY is present only when the
-            // caller supplied it.
+            // A leading ORDER BY is added when the caller did not supply one.
+            if (!SortClausePattern.Match(sortStr_).Groups[1].Success)
+            {
+                return " ORDER BY " + sortStr_;
+            }
             return sortStr_;
         }
 
@@ -107,9 +110,9 @@ namespace WelnoRix.Performance
                     index++;
                     // pageIndex_ is 1-based. Page 2 at size 20 keeps rows 21 to 40, and every row
                     // off the page is skipped before any per-group query runs.
-                    if (index <= pageIndex_ * (pageSize_))
+                    if (pageSize_ <= 0 || index <= pageIndex_ * (pageSize_))
                     {
-                        if (index > (pageIndex_ - 1) * (pageSize_))
+                        if (pageSize_ <= 0 || index > (pageIndex_ - 1) * (pageSize_))
                         {
                             //获取猪群转栏记录
                             t_GroupMoveSty_ = GetPigGroupMoveSty(DeptID_, curRow["PigGroupNumber"].ToString(), BeginTime_, EndTime_);
