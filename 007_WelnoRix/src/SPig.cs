@@ -1108,7 +1108,7 @@ namespace WelnoRix
                             , new SqlParameter("@Remark", moveSty_.Remark) //说明
                             , new SqlParameter("@NnjydCodd_IsPiggy", moveSty_.NnjydCodd_IsPiggy) //是否仔猪转种猪
                             , new SqlParameter("@IsDM", moveSty_.IsDM)
-                            , new SqlParameter("@IntoPalingID", breeder_.PigPalingID.Value) //转入栏位
+                            , new SqlParameter("@IntoPalingID", breeder_.PigPalingID==null?0:breeder_.PigPalingID) //转入栏位
                         };
                         lsSql.Add(new StructClass(sbMoveStySql.ToString(), sqlMoveStyParams));
                     }
@@ -1197,9 +1197,12 @@ namespace WelnoRix
 
             try
             {
-                // The queued statements run in one transaction; a database error is added to the
-                // returned message instead of being thrown, so the batch goes on to the next pig.
-                DataOperation.ExecuteSqlTranWithIndentity(lsSql);
+                // The queued statements run in one transaction, unless a check refused the pig's
+                // move or intake record (a pig sent with neither is saved alone); a database error
+                // is added to the returned message instead of being thrown, so the batch goes on
+                // to the next pig.
+                if (sbMsg.Length == 0 || (change_ == null && moveSty_ == null))
+                    DataOperation.ExecuteSqlTranWithIndentity(lsSql);
             }
             catch (Exception ex)
             {
