@@ -201,7 +201,7 @@ namespace WelnoRix
         public bool UpdatePigWorth(DB_PigWorth item)
         {
             bool result = DataOperation.Update<DB_PigWorth>("PigWorth", item);
-            string _sql = "select top 1*from PigWorth where createtime>'" + item.CreateTime + "'and deptid=" + item.DeptID + " order by createtime";
+            string _sql = "select top 1*from PigWorth where createtime>(select createtime from PigWorth where id=" + item.ID + ") and deptid=" + item.DeptID + " order by createtime";
             List<DB_PigWorth> _ParentList = new List<DB_PigWorth>();
             _ParentList = DataOperation.Select<DB_PigWorth>(_sql);
             if (_ParentList.Count > 0)
