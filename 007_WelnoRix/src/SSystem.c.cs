@@ -354,7 +354,7 @@ namespace WelnoRix
                         strsty += ",'" + EscapeSql(ear) + "'";
                     }
                 }
-                string sql = "update pigsty set piggys=" + Amount;
+                string sql = "update pigsty set Amount=" + Amount;
                 sql += " where DeptID=" + DeptID;
                 sql += " and pigstynumber in(" + strsty + ")";
                 return DataOperation.ExecuteSql(sql);
