@@ -842,7 +842,14 @@ namespace Article
         {
             // The wait lets typing settle before querying. Each keystroke restarts it.
             Thread.Sleep(1000);
-            CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, articleTypeID.ToString(), comboArticleName.Text.Trim()).ToList();
+            // The typed text is read and the list filled on the form's thread; a failed search is
+            // shown there too.
+            try
+            {
+            string name = (string)Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
+            CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, articleTypeID.ToString(), name).ToList();
+            BeginInvoke(new MethodInvoker(() =>
+            {
 
             comboArticleName.Properties.Items.Clear();
             if (CmbClass_Article != null)
@@ -856,6 +863,16 @@ namespace Article
             // batches.
             if (comboArticleName.Properties.Items.Count == 1)
                 comboArticleName.SelectedIndex = 0;
+            }));
+            }
+            catch (ThreadAbortException)
+            {
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke(new MethodInvoker(() => XtraMessageBox.Show(ex.Message)));
+            }
         }
     }
 }

@@ -659,7 +659,14 @@ namespace DiseaseObjectOp
             // A one second pause after the last edit before the name search runs.
             Thread.Sleep(1000);
 
-            CmbClass_Article = _ArticleClient.AttrGetCmbByName(SharedLibrary.UserAuth.deptID.Value, articleTypeID.ToString(), comboArticleName.Text.Trim()).ToList();
+            // The typed text is read and the list filled on the form's thread; a failed search is
+            // shown there too.
+            try
+            {
+            string name = (string)Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
+            CmbClass_Article = _ArticleClient.AttrGetCmbByName(SharedLibrary.UserAuth.deptID.Value, articleTypeID.ToString(), name).ToList();
+            BeginInvoke(new MethodInvoker(() =>
+            {
             this.comboArticleName.Properties.Items.Clear();
             if (CmbClass_Article != null)
             {
@@ -671,6 +678,16 @@ namespace DiseaseObjectOp
             if (this.comboArticleName.Properties.Items.Count == 1)
             {
                 comboArticleName.SelectedIndex = 0;
+            }
+            }));
+            }
+            catch (ThreadAbortException)
+            {
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke(new MethodInvoker(() => DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message)));
             }
         }
     }
