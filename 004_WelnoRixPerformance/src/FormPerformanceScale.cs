@@ -382,6 +382,7 @@ namespace WelnoRix.Performance
         /// <param name="e"></param>
         private void ButtonQuery_Click(object sender, EventArgs e)
         {
+            _Index = 1;
             _AsyncQuery.run();
         }
 

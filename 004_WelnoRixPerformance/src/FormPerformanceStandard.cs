@@ -370,6 +370,7 @@ namespace WelnoRix.Performance
 		//----------------查询功能------------
 		private void ButtonQuery_Click(object sender, EventArgs e)
 		{
+			this._Index = 1;
 			this._AsyncQuery.run();
 		}
 
