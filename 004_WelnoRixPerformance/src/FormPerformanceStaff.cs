@@ -360,6 +360,10 @@ namespace WelnoRix.Performance
                 {
                     this._AsyncErrMsg = String.Empty;
                 }
+                else
+                {
+                    this._AsyncErrMsg = "删除失败";
+                }
             }
             catch (Exception ex)
             {
@@ -387,6 +391,10 @@ namespace WelnoRix.Performance
                 if (this._ClientStaff.InsertList(this._ListImportStaff) > 0)
                 {
                     this._AsyncErrMsg = String.Empty;
+                }
+                else
+                {
+                    this._AsyncErrMsg = "导入数据失败";
                 }
             }
             catch (Exception ex)
