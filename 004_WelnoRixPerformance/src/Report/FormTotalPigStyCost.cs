@@ -806,7 +806,7 @@ namespace WelnoRix.Performance.Report {
             if (this._pageIndex < 1) {
                 this._pageIndex = 1;
             } else if ((this._pageListStyCost != null) && (this._pageIndex > this._pageListStyCost.PageCount)) {
-                this._pageIndex = this._pageListStyCost.PageCount;
+                this._pageIndex = Math.Max(this._pageListStyCost.PageCount, 1);
             }
             // Writing the clamped value back keeps the spinner and _pageIndex in agreement. For
             // example, typing 0 shows 1, and typing 9 with 5 pages shows 5.
