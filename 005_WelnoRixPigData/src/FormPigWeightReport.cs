@@ -208,7 +208,7 @@ namespace WelnoRix.PigData
         {
             try
             {
-                _tableReport.Clear();
+                _tableReport = _tableReport.Clone();
                 _total = _clientFeedConversion.CountWeighReport(UserAuth.deptID.Value);
                 _listReport = _clientFeedConversion.QueryWeighReport(UserAuth.deptID.Value, UserDataClass._PageSize, _index);
                 foreach (DB_PigWeighReport entity in _listReport)
