@@ -118,6 +118,13 @@ namespace WelnoRix.Tests
             // 2 matings in March against 4 a month: 50%
             DataRow row = StaffReport("达成率报表");
             Assert.Equal(new[] { "测试场", "张三", "配种头数", "月", "期内配种头数", "4", "2", "50%" }, Cells(row, "部门名称", "员工姓名", "指标名称", "周期", "指标描述", "标准值", "实际值", "考核结果"));
+            // a standard of 0 for the period gives no rate
+            Sql("update PerformanceStandard set MonthValue = 0 where DeptID = {D}");
+            ucPaging paging = All(_host).OfType<ucPaging>().Single();
+            Click("ButtonQuery");
+            Wait(() => paging.dt.Rows.Count == 1 && paging.dt.Rows[0] != row && Loaded(paging) || _messages.Count > 0);
+            Assert.Empty(_messages);
+            Assert.Equal(new[] { "0", "2", "" }, Cells(paging.dt.Rows[0], "标准值", "实际值", "考核结果"));
         }
 
         [Fact]
@@ -252,6 +259,14 @@ namespace WelnoRix.Tests
             {
                 detail.Dispose();
             }
+
+            // a pen with no cost: no pages, and 下页 stays on page 1
+            Get<TextBox>(_host, "textStyNumber").Text = "无此舍";
+            Click("ButtonTotal");
+            var pages = typeof(FormTotalPigStyCost).GetField("_pageListStyCost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Wait(() => ((WelnoRix.Performance.Entity.PageListObject<WelnoRix.Performance.Entity.PigStyCost>)pages.GetValue(All(_host).OfType<FormTotalPigStyCost>().Single())).RecordCount == 0);
+            Click("buttonNext");
+            Assert.Equal(1, Get<SpinEdit>(_host, "spinPageIndex").Value);
         }
 
         [Fact]

@@ -105,6 +105,11 @@ namespace WelnoRix.Tests
                 new BatchAddBreeder { insertType = 1, breederInfo = Breeder("I1"), changeInfo = Intake("I1") },
                 new BatchAddBreeder { insertType = 1, breederInfo = Breeder("I3"), changeInfo = null } }));
             Assert.Equal(1, DataOperation.GetRecordCount("MoveSty", "DeptID=" + _farm.Dept + " and EarNumber='I2' and IntoPalingID=" + _farm.SowPen));
+            // a pig whose pen check fails is left out whole, pen counts too; one sent with no record (I3) is saved alone
+            Assert.Equal("猪舍[仔猪舍]没有仔猪;耳号[I4]的转舍记录保存失败;", _pig.importBreeders(new[] {
+                new BatchAddBreeder { insertType = 0, breederInfo = Breeder("I4"), moveStyInfo = Move("I4", _farm.PigletSty) } }));
+            Assert.Equal(new[] { "I3" }, _pig.getBreeder(_farm.Dept, "I3,I4").Select(b => b.EarNumber));
+            Assert.Equal(0, DataOperation.Get<DB_PigSty>("PigSty", _farm.PigletSty).Piggys);
         }
 
         [Fact]
