@@ -13,7 +13,7 @@ if [ "${1:-}" = --fresh ]; then psu "-c 'drop database if exists welnorix with (
 if [ "$(psu "-c \"select 1 from pg_database where datname='welnorix'\"")" != 1 ]; then
   psu "-c 'create database welnorix owner welnorix'"
   # the T-SQL helpers first, then the program's schema in file-name order
-  for f in stubs/SqlServer/tsql.sql 007_WelnoRix/sql/*.sql; do
+  for f in stubs/SqlServer/tsql.sql WelnoRix/sql/*.sql; do
     [ -f "$f" ] || continue
     PGPASSWORD=welnorix psql -h 127.0.0.1 -U welnorix -d welnorix -v ON_ERROR_STOP=1 -q -f "$f"
   done

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>001/002 supplies screens (物资管理) opened from the client's menu for a farm of their own, driven through their controls
+    /// <summary>Article/AticleUse supplies screens (物资管理) opened from the client's menu for a farm of their own, driven through their controls
     /// against the server; data seeded through ISArticle (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class ArticleTests : ScreenTest
@@ -942,7 +942,7 @@ namespace WelnoRix.Tests
 
         #endregion
 
-        #region 物资使用 (002 ucUseStockList)
+        #region 物资使用 (AticleUse ucUseStockList)
 
         [Fact]
         public void UseScreenQueryEditVoidAndTheStockDialogs()
@@ -982,7 +982,7 @@ namespace WelnoRix.Tests
             Assert.Equal(10m, Remain(b1));
             Assert.Equal(new[] { "购买" }, Column(paging.dt, "类型"));
 
-            // 入库 and 出库 open 001's dialogs; a batch saved in 入库 is listed once the dialog closes
+            // 入库 and 出库 open Article's dialogs; a batch saved in 入库 is listed once the dialog closes
             var opened = new List<string>();
             Attr("乳猪料", "40kg", 1);
             Steps(Drive(new Func<Form, bool>[] { f => { opened.Add(f.GetType().FullName); return true; } }.Concat(StockInFeed("R1", "2.5", "1.25"))

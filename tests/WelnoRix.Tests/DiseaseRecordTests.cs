@@ -17,7 +17,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>003 records (ucDisRecord, fmDisRecord, ChoseList, fmOutstock) opened from the client's menu for a farm of their own,
+    /// <summary>DiseaseObjectOp records (ucDisRecord, fmDisRecord, ChoseList, fmOutstock) opened from the client's menu for a farm of their own,
     /// driven through their controls against the server (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class DiseaseRecordTests : ScreenTest

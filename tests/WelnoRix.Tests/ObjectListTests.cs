@@ -18,7 +18,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>003 item catalogue (ObjectList, EditOrAddObject) opened from the client's menu, driven through its controls against the server (needs a display: xvfb-run).</summary>
+    /// <summary>DiseaseObjectOp item catalogue (ObjectList, EditOrAddObject) opened from the client's menu, driven through its controls against the server (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class ObjectListTests : ScreenTest
     {

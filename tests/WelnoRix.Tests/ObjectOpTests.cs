@@ -5,7 +5,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>IObjectOp through WCF (the 003 proxy against the running server) and PostgreSQL.</summary>
+    /// <summary>IObjectOp through WCF (the DiseaseObjectOp proxy against the running server) and PostgreSQL.</summary>
     [Collection("server")]
     public class ObjectOpTests
     {

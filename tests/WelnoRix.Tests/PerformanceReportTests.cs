@@ -14,7 +14,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>004 绩效考核 reports (达成率报表, 员工得分报表, 猪群成本分析, 种猪饲养成本, 猪舍饲养成本) opened from the client's menu for a
+    /// <summary>WelnoRix.Performance 绩效考核 reports (达成率报表, 员工得分报表, 猪群成本分析, 种猪饲养成本, 猪舍饲养成本) opened from the client's menu for a
     /// farm of their own, on rows the tests make for March 2026, with their detail windows (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class PerformanceReportTests : ScreenTest

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>004 绩效考核 settings (指标标准值, 考核值设置, 员工考核设置) opened from the client's menu for a farm of their own,
+    /// <summary>WelnoRix.Performance 绩效考核 settings (指标标准值, 考核值设置, 员工考核设置) opened from the client's menu for a farm of their own,
     /// driven through their controls and dialogs (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class PerformanceTests : ScreenTest
@@ -317,7 +317,7 @@ namespace WelnoRix.Tests
         }
     }
 
-    /// <summary>The period rules the 004 screens rest on: FunctionClass's names and codes, Common.GetStandardValue.</summary>
+    /// <summary>The period rules the WelnoRix.Performance screens rest on: FunctionClass's names and codes, Common.GetStandardValue.</summary>
     public class PerformanceRuleTests
     {
         [Fact]

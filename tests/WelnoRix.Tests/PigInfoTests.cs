@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>006 种猪新增 (fmAddPig), opened modally from the client's menu and driven from a timer, on a farm of its own
+    /// <summary>PigInfo 种猪新增 (fmAddPig), opened modally from the client's menu and driven from a timer, on a farm of its own
     /// (dept, corp codes, a company, sties 母猪舍/公猪舍/育肥舍 and pens) made in PostgreSQL (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class PigInfoTests : IDisposable

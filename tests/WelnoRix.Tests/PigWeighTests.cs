@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>005 猪只称重 (FormPigWeightMain, FormPigWeightEdit) and its 料肉比 calculator (FormReportMain hosting FormPigWeightReport)
+    /// <summary>WelnoRix.PigData 猪只称重 (FormPigWeightMain, FormPigWeightEdit) and its 料肉比 calculator (FormReportMain hosting FormPigWeightReport)
     /// opened from the client's menu for a farm of their own, driven through their controls (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class PigWeighTests : ScreenTest

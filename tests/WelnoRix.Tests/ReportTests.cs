@@ -16,7 +16,7 @@ using Xunit;
 
 namespace WelnoRix.Tests
 {
-    /// <summary>报表 (008 猪舍成本 / 猪群成本, 009 平均非生产天数) opened from the client's menu for a farm of their own,
+    /// <summary>报表 (Report 猪舍成本 / 猪群成本, SowAVGNowork 平均非生产天数) opened from the client's menu for a farm of their own,
     /// driven through their controls and dialogs (needs a display: xvfb-run).</summary>
     [Collection("server")]
     public class ReportTests : ScreenTest

@@ -24,7 +24,7 @@ namespace WelnoRix
         /// </summary>
         public DataSet getCorpCodeTable(string corpID, string sqlWhere)
         {
-            // sqlWhere comes from the client as written (the 006 client sends
+            // sqlWhere comes from the client as written (the PigInfo client sends
             // " and codetypecode = 'Variety'") and is appended unchanged; only corpID is a parameter.
             // The quoted aliases keep the column names' case (PostgreSQL folds bare names to lower).
             return DataOperation.Select("select ID as \"ID\", CorpID as \"CorpID\", CodeTypeCode as \"CodeTypeCode\", CodeCode as \"CodeCode\", CodeName as \"CodeName\""

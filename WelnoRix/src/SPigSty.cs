@@ -13,7 +13,7 @@ namespace WelnoRix
         /// <summary>
         /// No work-order table exists, so the check is the farm's last stocktake (as SPigPaling reads it): a record dated
         /// before the last PigInventory.InventoryDate of the sty's farm would not count in the stock
-        /// after that stocktake (the 006 screen warns of the same). False with the reason in
+        /// after that stocktake (the PigInfo screen warns of the same). False with the reason in
         /// errorMsg for an unknown sty or an earlier workTime; otherwise true and errorMsg empty.
         /// </summary>
         public bool ChackWorkingOrder(int styID, DateTime workTime, out string errorMsg)

@@ -95,7 +95,7 @@ namespace WelnoRix
 
         /// <summary>
         /// 猪场上次盘点日期: one row (the latest InventoryDate), or none when the farm has no
-        /// stocktake; max() would give a NULL row that the 006 client cannot parse.
+        /// stocktake; max() would give a NULL row that the PigInfo client cannot parse.
         /// </summary>
         public DataSet GetLastPigInventoryDate(int DeptID)
         {
