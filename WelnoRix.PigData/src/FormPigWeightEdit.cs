@@ -191,13 +191,18 @@ namespace WelnoRix.PigData
         {
             try
             {
-                // If the service returns 0 or false, the message keeps the failure text set here.
-                _asyncErrMsg = "保存失败";
+                // If the service returns 0 or false, the message is the failure text. It is set
+                // only once the call has answered: the house lookup's after-step reads the same
+                // message, and a save still running must not show there as failed.
                 if (_isNew)
                 {
                     if (_clientFeedConversion.InserWeighing(_dbPigWeight) > 0)
                     {
                         _asyncErrMsg = string.Empty;
+                    }
+                    else
+                    {
+                        _asyncErrMsg = "保存失败";
                     }
                 }
                 else
@@ -205,6 +210,10 @@ namespace WelnoRix.PigData
                     if (_clientFeedConversion.UpdateWeighing(_dbPigWeight))
                     {
                         _asyncErrMsg = string.Empty;
+                    }
+                    else
+                    {
+                        _asyncErrMsg = "保存失败";
                     }
                 }
             }
