@@ -307,21 +307,8 @@ namespace Article
                 this.BeginInvoke(new MethodInvoker(delegate { XtraMessageBox.Show(exception.Message); }));
                 return;
             }
-            this.Invoke(new MethodInvoker(delegate
-            {
-                this.comboBoxEdit_article.Properties.Items.Clear();
-                if (this.CmbClass_Article != null)
-                {
-                    foreach (SArticle.CmbClass item in this.CmbClass_Article)
-                    {
-                        this.comboBoxEdit_article.Properties.Items.Add(new CmbInfo(item.ID, item.name));
-                    }
-                }
-                if (this.comboBoxEdit_article.Properties.Items.Count == 1)
-                {
-                    this.comboBoxEdit_article.SelectedIndex = 0;
-                }
-            }));
+            // The list is filled as after the category's search.
+            this.Invoke(new MethodInvoker(this._Async_afterRunning_Article));
         }
 
         private void InitializeComponent()

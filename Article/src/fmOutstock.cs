@@ -846,24 +846,11 @@ namespace Article
             // shown there too.
             try
             {
-            string name = (string)Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
-            CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, articleTypeID.ToString(), name).ToList();
-            BeginInvoke(new MethodInvoker(() =>
-            {
-
-            comboArticleName.Properties.Items.Clear();
-            if (CmbClass_Article != null)
-            {
-                foreach (var item in CmbClass_Article)
-                {
-                    comboArticleName.Properties.Items.Add(new CmbInfo(item.ID, item.name));
-                }
-            }
-            // As with the async lookup, an exact single match is selected, which loads its
-            // batches.
-            if (comboArticleName.Properties.Items.Count == 1)
-                comboArticleName.SelectedIndex = 0;
-            }));
+                string name = (string)Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
+                CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, articleTypeID.ToString(), name).ToList();
+                // As with the async lookup, an exact single match is selected, which loads its
+                // batches.
+                BeginInvoke(new MethodInvoker(_Async_afterRunning_Article));
             }
             catch (ThreadAbortException)
             {

@@ -538,24 +538,10 @@ namespace Article
                 // A one-second wait before querying, so fast typing triggers a single lookup.
                 System.Threading.Thread.Sleep(1000);
                 string articleName = (string)comboArticleName.Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
-                List<SArticle.CmbClass> articles = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, inArticleTypeID, articleName).ToList();
-                comboArticleName.BeginInvoke(new MethodInvoker(() =>
-                {
-                CmbClass_Article = articles;
-                comboArticleName.Properties.Items.Clear();
-
-                foreach (SArticle.CmbClass c in CmbClass_Article)
-                {
-                    comboArticleName.Properties.Items.Add(new CmbInfo(c.ID, c.name));
-                }
-
+                CmbClass_Article = _ArticleClient.AttrGetCmbByName(UserAuth.deptID.Value, inArticleTypeID, articleName).ToList();
                 // A single match is selected automatically. That sets SelectedIndex to 0, so this
                 // change does not start another lookup.
-                if (comboArticleName.Properties.Items.Count == 1)
-                {
-                    comboArticleName.SelectedIndex = 0;
-                }
-                }));
+                comboArticleName.BeginInvoke(new MethodInvoker(_Async_afterRunning_Article));
             }
             catch (System.Threading.ThreadAbortException)
             {

@@ -663,23 +663,9 @@ namespace DiseaseObjectOp
             // shown there too.
             try
             {
-            string name = (string)Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
-            CmbClass_Article = _ArticleClient.AttrGetCmbByName(SharedLibrary.UserAuth.deptID.Value, articleTypeID.ToString(), name).ToList();
-            BeginInvoke(new MethodInvoker(() =>
-            {
-            this.comboArticleName.Properties.Items.Clear();
-            if (CmbClass_Article != null)
-            {
-                foreach (var n in CmbClass_Article)
-                {
-                    this.comboArticleName.Properties.Items.Add(new SharedLibrary.CmbInfo(n.ID, n.name));
-                }
-            }
-            if (this.comboArticleName.Properties.Items.Count == 1)
-            {
-                comboArticleName.SelectedIndex = 0;
-            }
-            }));
+                string name = (string)Invoke(new Func<string>(() => comboArticleName.Text.Trim()));
+                CmbClass_Article = _ArticleClient.AttrGetCmbByName(SharedLibrary.UserAuth.deptID.Value, articleTypeID.ToString(), name).ToList();
+                BeginInvoke(new MethodInvoker(_Async_afterRunning_Article));
             }
             catch (ThreadAbortException)
             {
