@@ -213,7 +213,7 @@ namespace WelnoRix
                     List<R_Channels> lst_45 = new List<R_Channels>();
                     foreach (R_Channels chr in returnChannelsQuerys)
                     {
-                        if (chr.reportResult.Value <= 35)
+                        if (chr.reportName != item.name || chr.reportResult.Value <= 35)
                             lst_45.Add(chr);
                     }
                     returnChannelsQuerys = lst_45;                   
@@ -224,7 +224,7 @@ namespace WelnoRix
                     List<R_Channels> lst_57 = new List<R_Channels>();
                     foreach (R_Channels chr in returnChannelsQuerys)
                     {
-                        if (chr.reportResult.Value <= 33)
+                        if (chr.reportName != item.name || chr.reportResult.Value <= 33)
                             lst_57.Add(chr);
                     }
                     returnChannelsQuerys = lst_57; 
@@ -1723,8 +1723,8 @@ namespace WelnoRix
             out decimal sellCost, out int otherCOCount, out decimal otherCOCost)
         {
             feedCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 1);
-            vaccineCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 2);
-            medicineCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 3);
+            vaccineCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 3);
+            medicineCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 2);
             consumableCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 4);
             materialCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 5);
             otherCost = getPigStyArticleSumCost(pigStyID, startTime.ToString(), endTime.ToString(), 6);
@@ -2238,7 +2238,7 @@ namespace WelnoRix
                         }
                         if (t_styCost.IncreaseWeight > 0)
                         {
-                            t_styCost.KgCost = Math.Round(t_styCost.PigDayCost / t_styCost.IncreaseWeight, 2);
+                            t_styCost.KgCost = Math.Round(t_styCost.TotalCost / t_styCost.IncreaseWeight, 2);
                         }
                     }
                 }
@@ -2271,7 +2271,7 @@ namespace WelnoRix
                     t_detail.ArticleSummary = decimal.Parse(dr["Cost"].ToString());
                     if (changeList != null && changeList.Count > 0)
                     {
-                        PigStyAmountChange t_styAmount = changeList.LastOrDefault(o => o.ChangeTime <= endTime_);
+                        PigStyAmountChange t_styAmount = changeList.LastOrDefault(o => o.ChangeTime <= t_detail.UseTime);
                         if (t_styAmount == null)
                         {
                             t_styAmount = changeList[0];

@@ -80,7 +80,8 @@ namespace WelnoRix.Tests
             Assert.Equal(new object[] { "育肥舍", 10, 11, 365, 12.17m }, new object[] { fat.StyNumber, fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount });
             // from 30 kg a head (the weighing before the period) to 50, times the average count
             Assert.Equal(243.40m, fat.IncreaseWeight);
-            Assert.Equal(new[] { 300m, 30m, 0m, 330m, 0.90m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost });
+            // 公斤成本: the total cost over the weight gained
+            Assert.Equal(new[] { 300m, 30m, 0m, 330m, 0.90m, 1.36m }, new[] { fat.FeedCost, fat.PharmicCost, fat.VaccineCost, fat.TotalCost, fat.PigDayCost, fat.KgCost });
             // piglets: 10 at the start, +12 for 21 days, -10 for 11 days and -2 for 6 days
             PigStyCost piglets = all.Single(c => c.StyNumber == "仔猪舍[仔猪]");
             Assert.Equal(new object[] { 10, 10, 430, 14.33m }, new object[] { piglets.BeginAmount, piglets.EndAmount, piglets.TotalAmount, piglets.AverageAmount });
@@ -92,12 +93,12 @@ namespace WelnoRix.Tests
             Assert.Equal(new[] { _farm.FatSty }, _report.PigStyCost(_farm.Dept, begin, end, "育肥", 10, 1, "", out count).Select(c => c.StyID));
             Assert.Equal(1, count);
 
-            // the supplies of the pen in the period, newest first, each over the count at the end (11)
+            // the supplies of the pen in the period, newest first, each over the count when it was used (15 on 3-15, 10 on 3-05)
             List<PigStyCostDetail> detail = _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 10, 1, " ORDER BY OptTime DESC", out count);
             Assert.Equal(2, count);
-            Assert.Equal(new object[] { "阿莫西林", "药品", 6m, 5m, 30m, 11, 2.73m, At(3, 15) },
+            Assert.Equal(new object[] { "阿莫西林", "药品", 6m, 5m, 30m, 15, 2.00m, At(3, 15) },
                 new object[] { detail[0].AritcleName, detail[0].ArticleType, detail[0].UseCount, detail[0].ArticleUnitPrice, detail[0].ArticleSummary, detail[0].PigCount, detail[0].AloneCost, detail[0].UseTime });
-            Assert.Equal(new[] { 27.27m }, _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 1, 2, " ORDER BY OptTime DESC", out count).Select(d => d.AloneCost));
+            Assert.Equal(new[] { 30.00m }, _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 1, 2, " ORDER BY OptTime DESC", out count).Select(d => d.AloneCost));
         }
 
         [Fact]
@@ -115,7 +116,7 @@ namespace WelnoRix.Tests
             PigStyCost fat = _report.PigStyCost(_farm.Dept, begin, end, "育肥舍", 10, 1, " ORDER BY PigStyNumber ASC", out count).Single(c => c.StyID == _farm.FatSty);
             // 20 head for the 10 days from 11-21 over 30 days; 200.00 over 200 head-days
             Assert.Equal(new object[] { 0, 20, 200, 6.67m, 1.00m }, new object[] { fat.BeginAmount, fat.EndAmount, fat.TotalAmount, fat.AverageAmount, fat.PigDayCost });
-            // the use over this pen's 20 head at the end, not X育肥舍's 7
+            // the use over this pen's 20 head, not X育肥舍's 7
             PigStyCostDetail use = _report.PigStyCostDetail(_farm.Dept, _farm.FatSty, "育肥舍", begin, end, 10, 1, "", out count).Single();
             Assert.Equal(new object[] { 20, 10.00m }, new object[] { use.PigCount, use.AloneCost });
         }
@@ -152,7 +153,7 @@ namespace WelnoRix.Tests
             Assert.Equal(new[] { g4 }, _report.QueryPigGroupCostByPage(_farm.Dept, "", "", end, 1, 2).Select(g => g.PigGroupID));
             PigGroupCostResult r = groups[0];
             // a head's cost: 100, +200/10 +50/10 = 125 when 2 died, +160/8 = 145 when sold and moved
-            Assert.Equal(new object[] { "G1", 10, 1000m, 29, 360m, 50m }, new object[] { r.PigGroupNumber, r.InitCount, r.InitCost, r.WeanDay, r.FeedCost, r.VaccineCost + r.MedicineCost });
+            Assert.Equal(new object[] { "G1", 10, 1000m, 29, 360m, 50m, 0m }, new object[] { r.PigGroupNumber, r.InitCount, r.InitCost, r.WeanDay, r.FeedCost, r.MedicineCost, r.VaccineCost });
             Assert.Equal(new object[] { 2, 250m, 3, 435m, 1, 145m, 0, 0 }, new object[] { r.DeathCount, r.DeathCost, r.SellCount, r.SellCost, r.OutCount, r.OutCost, r.InCount, r.BuyCount });
             Assert.Equal(new object[] { 4, 145m }, new object[] { r.AmountCount, r.AveCost });
             // G4 from its stocktake at no cost; the pig from G1 joins 5 at 0: 145/6 a head

@@ -71,6 +71,11 @@ namespace WelnoRix.Tests
             // several lines up to a week, in the lines' order
             line = _report.QueryChannels(2026, 0, 2, sum + "," + ope, _farm.Dept.ToString());
             Assert.Equal(new object[] { name + "S", 10m, name + "S", 20m, name + "O", 2.86m }, line.SelectMany(c => new object[] { c.reportName, c.reportResult }));
+            // line 57 keeps its own results up to 33; the month's 99 of the line before it stays
+            Sql("insert into reportManage (ID, name, type, sort) values (57, '" + name + "57', 'SUM', 3)");
+            Sql("insert into ReportGroupResult (reportID, reportCount, reportYear, reportType, reportIndex, deptID) values (57, 40, 2026, 1, 1, " + _farm.Dept + "), (57, 20, 2026, 1, 2, " + _farm.Dept + ")");
+            line = _report.QueryChannels(2026, 1, 2, sum + ",57", _farm.Dept.ToString());
+            Assert.Equal(new object[] { name + "S", 99m, name + "57", 20m }, line.SelectMany(c => new object[] { c.reportName, c.reportResult }));
 
             // a target saved twice is one row; a doubled one is made one again
             _report.SaveCriterion(new List<DB_ReportSetting> { new DB_ReportSetting { reportID = sum, reportType = 0, criterion = 12.5m } }, _farm.Dept);
