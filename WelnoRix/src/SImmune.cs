@@ -608,8 +608,8 @@ namespace WelnoRix
                 // Monthly (month part 0): the cycle starts on day EffectTime%100 of this month, or
                 // of the previous month if that day is still ahead. For example, EffectTime 15
                 // checked on the 10th gives the 15th of last month up to the 15th of this month. A
-                // day that the month does not have makes Parse throw.
-                s_day = DateTime.Parse(now.Year + "-" + now.Month + "-" + _DB_ImmuneProcedure.EffectTime % 100);
+                // day that the month does not have is its last day.
+                s_day = DateTime.Parse(now.Year + "-" + now.Month + "-" + Math.Min(_DB_ImmuneProcedure.EffectTime.Value % 100, DateTime.DaysInMonth(now.Year, now.Month)));
                 if (s_day > now) { s_day = s_day.AddMonths(-1); }
                 e_day = s_day.AddMonths(1);
             }
@@ -617,8 +617,9 @@ namespace WelnoRix
             {
                 // Yearly (year part 0): the cycle starts on month/day this year, or last year if
                 // that date is still ahead. For example, EffectTime 315 checked in February gives
-                // the 15th of March last year up to the same day this year.
-                s_day = DateTime.Parse(now.Year + "-" + _DB_ImmuneProcedure.EffectTime % 10000 / 100 + "-" + _DB_ImmuneProcedure.EffectTime % 100);
+                // the 15th of March last year up to the same day this year. 29 February is the 28th in
+                // a year that lacks it.
+                s_day = DateTime.Parse(now.Year + "-" + _DB_ImmuneProcedure.EffectTime % 10000 / 100 + "-" + Math.Min(_DB_ImmuneProcedure.EffectTime.Value % 100, DateTime.DaysInMonth(now.Year, _DB_ImmuneProcedure.EffectTime.Value % 10000 / 100)));
                 if (s_day > now) { s_day = s_day.AddYears(-1); }
                 e_day = s_day.AddYears(1);
             }

@@ -175,6 +175,9 @@ namespace WelnoRix.Tests
             // a second dose in the pen it is in now completes the cycle
             Dose(vaccine, "PigSty", _farm.FatSty, Day.AddDays(-3));
             Assert.Empty(_immune.Tips(_farm.Dept, id.ToString(), Day));
+            // cycles from a day that June 2026 lacks: monthly on the 31st, yearly on 29 February
+            List<int> ids = Insert(Procedure("月免疫", 101, effect: 31), Procedure("闰日免疫", 101, effect: 229));
+            Assert.Empty(_immune.Tips(_farm.Dept, ids[0] + "," + ids[1], Day));
         }
     }
 
