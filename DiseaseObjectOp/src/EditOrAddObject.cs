@@ -92,10 +92,15 @@ namespace DiseaseObjectOp
 
         /// <summary>
         /// Each click attaches the handlers again. Both handlers detach themselves after firing, so
-        /// each click saves once.
+        /// each click saves once. An item needs its category.
         /// </summary>
         private void simpleButton_sure_Click(object sender, EventArgs e)
         {
+            if (combo_ObjType.SelectedIndex < 0)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("请选择项目类别");
+                return;
+            }
             _Async.running += new SharedLibrary.Async.Running(_Async_running_Query);
             _Async.afterRunning += new SharedLibrary.Async.AfterRunning(_Async_afterRunning_Query);
             _Async.run();

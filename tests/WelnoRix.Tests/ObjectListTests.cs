@@ -210,7 +210,13 @@ namespace WelnoRix.Tests
             Click("simpleButton3");
             Click("simpleButton4");
 
-            Assert.Equal(new[] { "选中一项需要修改的数据", "选中至少一项需要删除的数据" }, _messages);
+            // 新增 with no category chosen
+            Steps(Script(On<DiseaseObjectOp.EditOrAddObject>(f => Get<ComboBox>(f, "combo_ObjType").Items.Count > 0, f => Get<Button>(f, "simpleButton_sure").PerformClick()),
+                Box(DialogResult.OK), On<DiseaseObjectOp.EditOrAddObject>(f => true, f => Get<Button>(f, "simpleButton1").PerformClick())));
+            Click("simpleButton2");
+
+            Assert.Null(_error);
+            Assert.Equal(new[] { "选中一项需要修改的数据", "选中至少一项需要删除的数据", "请选择项目类别" }, _messages);
             Assert.Empty(Stored());
         }
     }
