@@ -272,9 +272,10 @@ namespace Article
                 _tableOutArticle.Clear();
                 _tableOutUse.Clear();
 
-                // The use type was locked while targets existed. With both lists now empty, it can
-                // be chosen again.
+                // The use type was locked while targets existed, and Add after a non-cost use. With
+                // both lists now empty, both can be used again.
                 radioGroupUseType.Enabled = true;
+                buttonPigAdd.Enabled = true;
                 textEditRemark.Text = string.Empty;
                 
             }
@@ -297,6 +298,8 @@ namespace Article
             }
             catch (Exception ex)
             {
+                // No batch is held after a failed lookup, so Add refuses until one is read.
+                _V_stockArticle = null;
                 _AsyncErrMsg = ex.Message;
             }
         }
@@ -771,9 +774,13 @@ namespace Article
             // The wait lets typing settle before the service is queried. A later keystroke cancels
             // this thread during the wait.
             Thread.Sleep(800);
+            // The use type and the typed text are read on the form's thread, and a failed search
+            // is shown there. A form closed during the search has no handle left: nothing is shown.
+            try
+            {
             // Any index other than 0 searches pens. Pig searches use the ear number field, and pen
             // searches use the pen number field.
-            if (radioGroupUseType.SelectedIndex == 0)
+            if ((int)Invoke(new Func<int>(() => radioGroupUseType.SelectedIndex)) == 0)
             {
                 useType = "Breeder";
                 filed = "EarNumber";
@@ -783,18 +790,20 @@ namespace Article
                 useType = "PigSty";
                 filed = "PigstyNumber";
             }
-             key = comboPig.Text.Trim();
+             key = (string)Invoke(new Func<string>(() => comboPig.Text.Trim()));
             // Matches are limited to the user's department and to the text typed so far.
             CmbClass_UseType = _ArticleClient.UseGetCmb(UserAuth.deptID.Value, useType, filed, key).ToList();
             MyInvoke mi = new MyInvoke(SetTxt);
-            // The results are filled in on the UI thread. SetTxt ignores the string argument. A form
-            // closed during the search has no handle left: the results are dropped.
-            try
-            {
-                this.BeginInvoke(mi, new object[] { "abc" });
+            // The results are filled in on the UI thread. SetTxt ignores the string argument.
+            this.BeginInvoke(mi, new object[] { "abc" });
             }
-            catch (InvalidOperationException)
+            catch (ThreadAbortException)
             {
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke(new MethodInvoker(() => XtraMessageBox.Show(ex.Message)));
             }
             
         }

@@ -180,6 +180,8 @@ namespace DiseaseObjectOp
             }
             catch (Exception ex)
             {
+                // No batch is held after a failed lookup, so Add refuses until one is read.
+                _V_stockArticle = null;
                 _AsyncErrMsg = ex.Message;
             }
         }
@@ -231,9 +233,9 @@ namespace DiseaseObjectOp
             {
                 comboArticleType.SelectedIndex=-1;
             }
-            // Setting index 0 fires radioGroupUseType_SelectedIndexChanged, which starts the first
-            // pig search.
-            radioGroupUseType.SelectedIndex = 0;
+            // Setting the index fires radioGroupUseType_SelectedIndexChanged, which starts the first
+            // search: of pens when the preloaded targets are pens, else of pigs.
+            radioGroupUseType.SelectedIndex = _listStockOutUse.Count > 0 && _listStockOutUse[0].UseType == "PigSty" ? 1 : 0;
         }
 
         private void _Async_running_Article()
@@ -582,9 +584,14 @@ namespace DiseaseObjectOp
             // queried.
             Thread.Sleep(800);
             
+            // The use type and the typed text are read on the form's thread, and a failed search
+            // is shown there. The form may have closed meanwhile (its handle gone): then nothing is
+            // shown.
+            try
+            {
             // Any selection other than index 0 searches pens. The field name tells the service
             // which column the typed text is matched against.
-            if (this.radioGroupUseType.SelectedIndex == 0)
+            if ((int)Invoke(new Func<int>(() => this.radioGroupUseType.SelectedIndex)) == 0)
             {
                 useType = "Breeder";
                 filed = "EarNumber";
@@ -594,19 +601,21 @@ namespace DiseaseObjectOp
                 useType = "PigSty";
                 filed = "PigstyNumber";
             }
-            key = comboPig.Text.Trim();
+            key = (string)Invoke(new Func<string>(() => comboPig.Text.Trim()));
             CmbClass_UseType = _ArticleClient.UseGetCmb(SharedLibrary.UserAuth.deptID.Value, useType, filed, key).ToList();
 
             // SetTxt fills the combo, so it is posted back to the form's thread. The string
             // argument is not read.
             MyInvoke d = new MyInvoke(SetTxt);
-            // The form may have closed meanwhile (its handle gone): then there is nothing to fill.
-            try
-            {
-                this.BeginInvoke(d, "abc");
+            this.BeginInvoke(d, "abc");
             }
-            catch (InvalidOperationException)
+            catch (ThreadAbortException)
             {
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke(new MethodInvoker(() => DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message)));
             }
         }
         private void SetTxt(string s)

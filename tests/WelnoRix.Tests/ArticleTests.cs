@@ -437,7 +437,9 @@ namespace WelnoRix.Tests
                     Post(f, "buttonSave");
                     return true;
                 },
-                f => _messages.Count == 2
+                f => _messages.Count == 2,
+                // the next booking can add its target again
+                f => { Assert.True(Get<Button>(f, "buttonPigAdd").Enabled); return true; }
             }).ToArray()));
             RequeryStock(() => Click("simpleButton1"));
 

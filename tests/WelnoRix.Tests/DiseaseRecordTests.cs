@@ -377,17 +377,16 @@ namespace WelnoRix.Tests
             _host = null;
         }
 
-        /// <summary>fmOutstock's 删除 buttons remove the selected lines and only those; a record with no ear number issues to its pen.</summary>
+        /// <summary>fmOutstock's 删除 buttons remove the selected lines and only those; a record with no ear number issues to its pen,
+        /// and the use type stays 猪舍 with its pen.</summary>
         [Fact]
         public void OutstockRemovesTheSelectedLines()
         {
-            int p1 = Pig("P1");
-            Pig("P2");
             int[] batches = Stock(10, 20);
             Screen("疾病记录");
             string[][] articles = null, uses = null;
             string[] kept = null;
-            Func<fmOutstock, bool> ready = f => Get<ComboBox>(f, "comboPig").Items.Count == 2;
+            Func<fmOutstock, bool> ready = f => Get<ComboBox>(f, "comboPig").Items.Count == 4 && Get<RadioGroup>(f, "radioGroupUseType").SelectedIndex == 1;
             Steps(Script(
                 Dialog(f =>
                 {
@@ -405,9 +404,9 @@ namespace WelnoRix.Tests
                 {
                     Press(f, "buttonArticleAdd");
                     ComboBox pigs = Get<ComboBox>(f, "comboPig");
-                    foreach (string ear in new[] { "P1", "P2" })
+                    foreach (string sty in new[] { "公猪舍", "育肥舍" })
                     {
-                        pigs.SelectedIndex = pigs.FindStringExact(ear);
+                        pigs.SelectedIndex = pigs.FindStringExact(sty);
                         Press(f, "buttonPigAdd");
                     }
                     articles = Rows(f, "gridControlArticle");
@@ -427,12 +426,12 @@ namespace WelnoRix.Tests
             Assert.Null(_error);
 
             Assert.Equal(new[] { "B0", "B1" }, articles.Select(a => a[3]));
-            Assert.Equal(new[] { new[] { "猪舍", "母猪舍" }, new[] { "猪只", "P1" }, new[] { "猪只", "P2" } }, uses);
-            Assert.Equal(new[] { "B1", "猪只", "P1" }, kept);
+            Assert.Equal(new[] { new[] { "猪舍", "母猪舍" }, new[] { "猪舍", "公猪舍" }, new[] { "猪舍", "育肥舍" } }, uses);
+            Assert.Equal(new[] { "B1", "猪舍", "公猪舍" }, kept);
             Assert.Equal(new[] { "保存成功" }, _messages);
             Assert.Equal(new decimal?[] { 10, 19 }, batches.Select(b => _article.StockGetV(b).remain));
             V_ArticleStock issued = Issued(batches[1]).Single();
-            Assert.Equal(new object[] { 1m, "Breeder", p1 }, new object[] { issued.amount, issued.useType, issued.useID });
+            Assert.Equal(new object[] { 1m, "PigSty", _farm.BoarSty }, new object[] { issued.amount, issued.useType, issued.useID });
         }
     }
 }
