@@ -499,6 +499,8 @@ namespace WelnoRix.Performance
                     _ListImportScale = new List<PerformanceScale>();
 
                     PerformanceScale t_Scale;
+                    try
+                    {
                     foreach (DataRow t_Row in t_DataSet.Tables[0].Rows)
                     {
                         t_Scale = new PerformanceScale();
@@ -507,9 +509,9 @@ namespace WelnoRix.Performance
                         t_Scale.Standard = new PerformanceStandard();
 
                         t_Scale.Period = FunctionClass.GetPeriodValue(t_Row["周期"].ToString());
-                        // The sheet must have columns with exactly these names. A cell that fails
-                        // int.Parse or decimal.Parse throws out of this handler before anything is
-                        // sent.
+                        // The sheet must have columns with exactly these names. A missing column or a
+                        // cell that fails int.Parse or decimal.Parse stops the import before anything
+                        // is sent, and its row is shown.
                         t_Scale.Standard.ID = int.Parse(t_Row["标准值编号"].ToString());
                         t_Scale.MinValue = decimal.Parse(t_Row["最小值"].ToString());
                         t_Scale.MaxValue = decimal.Parse(t_Row["最大值"].ToString());
@@ -521,6 +523,15 @@ namespace WelnoRix.Performance
                         t_Scale.UserID = UserAuth.userID.Value;
                         t_Scale.InsertTime = DateTime.Now;
                         _ListImportScale.Add(t_Scale);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        // The sheet's first row holds the column names, so the failed row is the
+                        // count of rows read plus 2.
+                        XtraMessageBox.Show("第" + (_ListImportScale.Count + 2) + "行数据有误:" + ex.Message);
+                        _ListImportScale = null;
+                        return;
                     }
 
                     // If the sheet has no rows, the list is dropped and nothing is sent.

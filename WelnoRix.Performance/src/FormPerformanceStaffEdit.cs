@@ -288,6 +288,9 @@ namespace WelnoRix.Performance
                 this._ListStaffUpdate = new List<PerformanceStaff>();
             }
 
+            // The new records are made again on each save, so a save retried after a failure
+            // does not send them twice.
+            this._ListStaffAdd.Clear();
             foreach (Worker t_Worker in this._ListSelectedWorker)
             {
                 // An existing assignment is matched by worker ID, and the first match is used.

@@ -228,6 +228,23 @@ namespace WelnoRix.Tests
             DataTable dt = Total("种猪饲养成本", 2);
             Assert.Equal(new[] { new[] { "S1", "454", "10.00", "8.04" }, new[] { "S3", "0", "10.00", "10.00" } },
                 dt.Rows.Cast<DataRow>().Select(r => Cells(r, "EarNumber", "IncomeDay", "TotalCost", "YearCost")));
+
+            // a page of 1 row: page 2 holds S3; a new 统计 for S1 starts again at page 1
+            int size = UserDataClass._PageSize;
+            try
+            {
+                Get<NumericUpDown>(_host, "nudPageSize").Value = 1;
+                Wait(() => dt.Rows.Count == 1 && dt.Rows[0]["EarNumber"].ToString() == "S1");
+                Click("btnNext");
+                Wait(() => dt.Rows.Count == 1 && dt.Rows[0]["EarNumber"].ToString() == "S3");
+                Get<TextBox>(_host, "textEarNumber").Text = "S1";
+                Click("ButtonTotal");
+                Wait(() => dt.Rows.Count == 1 && dt.Rows[0]["EarNumber"].ToString() == "S1");
+            }
+            finally
+            {
+                UserDataClass._PageSize = size;
+            }
         }
 
         [Fact]

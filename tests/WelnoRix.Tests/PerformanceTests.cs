@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataBaseOperation;
 using DevExpress.XtraEditors;
+using NPOI.HSSF.UserModel;
 using SharedLibrary;
 using WelnoRix.Common;
 using WelnoRix.Performance;
@@ -225,8 +226,22 @@ namespace WelnoRix.Tests
             // 导出, 删除 both, 导入 the export
             DataTable file = Export();
             Assert.Equal(new[] { "年", _paging.dt.Rows[1]["标准值编号"].ToString(), "100", "150.5", "100", "高" }, Cells(file, 1, "周期", "标准值编号", "最小值", "最大值", "考核值", "备注"));
+            // the same sheet with a 最小值 that is no number
+            string bad = Path.Combine(Path.GetTempPath(), "perf-" + Guid.NewGuid() + ".xls");
+            using (FileStream input = File.OpenRead((string)file.ExtendedProperties["path"]))
+            using (FileStream output = File.Create(bad))
+            {
+                HSSFWorkbook book = new HSSFWorkbook(input);
+                book.GetSheetAt(0).GetRow(1).GetCell(file.Columns.IndexOf("最小值")).SetCellValue("无");
+                book.Write(output);
+            }
             DeleteBothAndImport(file, 2);
             Assert.Equal("导入数据成功,共导入2条数据", _messages.Last());
+            Steps(FileName(bad), Box(DialogResult.OK));
+            Click("ButtonLoadIn");
+            File.Delete(bad);
+            Assert.StartsWith("第2行数据有误:", _messages.Last());
+            Assert.Equal(2, _paging.dt.Rows.Count);
             Assert.Equal(new[] { "季", "年" }, Column(_paging.dt, "周期"));
             Assert.Equal(new[] { "120", "480" }, Column(_paging.dt, "标准值"));
             Assert.Equal(new[] { "60", "100" }, Column(_paging.dt, "考核值"));
@@ -259,9 +274,17 @@ namespace WelnoRix.Tests
                     workers(f)[0].Checked = workers(f)[1].Checked = true;
                     Get<Button>(f, "ButtonOK").PerformClick();
                 }),
+                // a save that the database refuses, then the same save again
                 On<FormPerformanceStaffEdit>(f => Get<TextEdit>(f, "TextStaffName").Text != "", f =>
                 {
                     Assert.Equal("张三,李四", Get<TextEdit>(f, "TextStaffName").Text);
+                    Get<TextEdit>(f, "TextRemark").Text = "拒绝";
+                    Get<Button>(f, "ButtonSave").PerformClick();
+                }),
+                Box(DialogResult.OK),
+                On<FormPerformanceStaffEdit>(f => true, f =>
+                {
+                    Get<TextEdit>(f, "TextRemark").Text = "";
                     Get<Button>(f, "ButtonSave").PerformClick();
                 }),
                 Box(DialogResult.Yes),
@@ -269,8 +292,17 @@ namespace WelnoRix.Tests
                 On<FormPerformanceStaffEdit>(f => Get<TextEdit>(f, "TextStaffName").Text == "", f => Get<Button>(f, "ButtonSave").PerformClick()),
                 Box(DialogResult.OK),
                 On<FormPerformanceStaffEdit>(f => true, f => Get<Button>(f, "ButtonCancel").PerformClick())));
-            Query("ButtonNew", () => _paging.dt.Rows.Count == 2);
-            Assert.Equal(new[] { "保存成功,是否继续添加?", "请至少选择一位员工!" }, _messages);
+            DataOperation.ExecuteSql("alter table PerformanceStaff add constraint refused check (Remark is distinct from '拒绝')");
+            try
+            {
+                Query("ButtonNew", () => _paging.dt.Rows.Count == 2);
+            }
+            finally
+            {
+                DataOperation.ExecuteSql("alter table PerformanceStaff drop constraint refused");
+            }
+            Assert.StartsWith("保存失败:", _messages[0]);
+            Assert.Equal(new[] { "保存成功,是否继续添加?", "请至少选择一位员工!" }, _messages.Skip(1));
             Assert.Equal(2, _staff.GetRecordCount(new Hashtable { { "@DeptID", _dept } }));
             Assert.Equal(new[] { "张三", "李四" }, Column(_paging.dt, "员工姓名"));
             Assert.Equal(new[] { "配种头数", "月", "40.00", "头", "指标范围:0 - 30, 考核值:60;\r\n指标范围:30 - 50, 考核值:100;\r\n" }, Cells(_paging.dt, 0, "指标名称", "周期", "标准值", "单位", "考核描述"));

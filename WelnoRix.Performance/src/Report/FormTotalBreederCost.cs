@@ -190,6 +190,8 @@ namespace WelnoRix.Performance.Report
             // the captured filters, but the boxes no longer show what was searched.
             textEarNumber.Text = string.Empty;
             textStyNumber.Text = string.Empty;
+            // A new 统计 starts again at page 1.
+            _currIndex = 1;
             _AsyncTotal.run();
         }
 
