@@ -109,6 +109,12 @@ namespace WelnoRix.Tests
             return On<fmDisRecord>(f => Get<Button>(f, "simpleButton_save").Enabled, act);
         }
 
+        /// <summary>A phase on fmDisRecord once the picked items have joined its details (ChoseList's ShowDialog has returned): the button is pressed.</summary>
+        Func<Form, bool> Press(int details, string button)
+        {
+            return On<fmDisRecord>(f => ((DataTable)Get<GridControl>(f, "gridControl1").DataSource).Rows.Count == details, f => Press(f, button));
+        }
+
         /// <summary>A phase on ChoseList once listed: the named items are picked.</summary>
         Func<Form, bool> Pick(params string[] names)
         {
@@ -210,7 +216,7 @@ namespace WelnoRix.Tests
                     Press(f, "simpleButton_add");
                 }),
                 Pick(Names[type]),
-                Dialog(f => Press(f, "simpleButton_save")),
+                Press(Names[type].Length, "simpleButton_save"),
                 Box(DialogResult.OK)));
             Requery(() => Click("simpleButton1"));
 
@@ -235,9 +241,9 @@ namespace WelnoRix.Tests
                     Press(f, "simpleButton_add");
                 }),
                 Pick("蓝耳"),
-                Dialog(f => Press(f, "simpleButton_recipe")),
+                Press(1, "simpleButton_recipe"),
                 Pick("青霉素"),
-                Dialog(f => Press(f, "simpleButton_save")),
+                Press(2, "simpleButton_save"),
                 Box(DialogResult.OK)));
             Requery(() => Click("simpleButton1"));
 
